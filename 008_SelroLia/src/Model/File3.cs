@@ -1,0 +1,649 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Web;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media.Converters;
+using System.Windows.Threading;
+using System.Xml.Serialization;
+using SelroLia;
+using SelroLia.Design;
+using SelroLia.Design.CommandManager;
+using SelroLia.Design.Documents;
+using SelroLia.Design.Library;
+using SelroLia.Design.Localization;
+using SelroLia.Design.Model;
+using SelroLia.Design.Notifications;
+using SelroLia.Design.PluginManager;
+using SelroLia.Design.Reporting;
+using SelroLia.Design.Views;
+using SelroLia.Model;
+using SelroLia.Model.Geometry;
+using SelroLia.Model.History;
+using SelroLia.Model.Model2D;
+using SelroLia.Model.Model3D;
+using SelroLia.Model.PropertyManagement;
+using SelroLia.Model.Structure;
+
+namespace SelroLia.Model
+{
+    public sealed class ParentObject
+    {
+        ModelObject m_Object;
+
+        int m_Type;
+
+        internal ParentObject(ModelObject @object, int type)
+        {
+            this.m_Object = @object;
+            this.m_Type = type;
+        }
+
+        public ModelObject Object
+        {
+            get
+            {
+                return this.m_Object;
+            }
+        }
+
+        public int Type
+        {
+            get
+            {
+                return this.m_Type;
+            }
+        }
+    }
+
+    /// <summary>
+    /// Read-only wrapper over a list of ParentObject. Both enumerators read the list directly
+    /// without copying it.
+    /// </summary>
+    public sealed class ParentObjects : System.Collections.Generic.IEnumerable<ParentObject>
+    {
+        System.Collections.Generic.List<ParentObject> _array;
+
+        public System.Collections.Generic.IEnumerator<ParentObject> GetEnumerator()
+        {
+            var enumerator = (System.Collections.Generic.IEnumerator<ParentObject>)this._array.GetEnumerator();
+            // Keeps this wrapper reachable until the enumerator has been taken. This follows the
+            // pattern the handle-based members use.
+            GC.KeepAlive(this);
+            return enumerator;
+        }
+
+        protected System.Collections.IEnumerator GetEnumeratorBase()
+        {
+            var enumerator = (System.Collections.IEnumerator)this._array.GetEnumerator();
+            GC.KeepAlive(this);
+            return enumerator;
+        }
+
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
+        {
+            return this.GetEnumeratorBase();
+        }
+    }
+
+    public abstract partial class ModelObject : System.ICloneable, System.IComparable
+    {
+        /// <summary>
+        /// Points to the native object. IntPtr.Zero means detached or disposed, and members that
+        /// read through the handle depend on that state.
+        /// </summary>
+        internal IntPtr repHandle;
+
+        /// <summary>
+        /// A null pointer gives null. Otherwise the manager returns the managed wrapper for the
+        /// native object.
+        /// </summary>
+        internal static ModelObject FromHandle(IntPtr handle)
+        {
+            unsafe
+            {
+                CTFObject* pObj = (CTFObject*)handle.ToPointer();
+                if (null != pObj)
+                {
+                    return (ModelObject)Container.Manager.GetObject(pObj);
+                }
+                return null;
+            }
+        }
+
+        internal virtual IntPtr HandleForSelection
+        {
+            get
+            {
+                return this.HandleForGet;
+            }
+        }
+
+        /// <summary>
+        /// Only clears the pointer; the native object is not released here. Afterward IsDetached
+        /// and IsDisposed both return true.
+        /// </summary>
+        internal void Detach()
+        {
+            this.repHandle = IntPtr.Zero;
+        }
+
+        internal bool IsDetached()
+        {
+            bool result = (this.repHandle == IntPtr.Zero);
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        /// <summary>
+        /// Virtual hooks for the change cycle. The Internal wrappers below let assembly code call
+        /// them while they stay protected.
+        /// </summary>
+        protected virtual bool Complete()
+        {
+            return true;
+        }
+
+        protected virtual void OnEndChanges()
+        {
+        }
+
+        protected virtual void OnCancelChanges()
+        {
+        }
+
+        protected virtual bool IsTemporaryObject()
+        {
+            return false;
+        }
+
+        internal bool CompleteInternal()
+        {
+            return this.Complete();
+        }
+
+        internal void OnEndChangesInternal()
+        {
+            this.OnEndChanges();
+        }
+
+        internal void OnCancelChangesInternal()
+        {
+            this.OnCancelChanges();
+        }
+
+        internal bool IsTemporaryObjectInternal()
+        {
+            return this.IsTemporaryObject();
+        }
+
+        /// <summary>
+        /// Measures all values, then returns the first whose Name matches exactly (case-sensitive).
+        /// Returns null when nothing matches. Every value is computed even if only one is wanted.
+        /// </summary>
+        public static SelroLia.Model.Measure.Value Measure(ObjectArray objects, string valueName, ModelObject lcs)
+        {
+            foreach (SelroLia.Model.Measure.Value value in Measure(objects, lcs))
+            {
+                if (value.Name == valueName)
+                {
+                    return value;
+                }
+            }
+            return null;
+        }
+
+        public Document Document
+        {
+            get
+            {
+                unsafe
+                {
+                    CTFObject* thisObjectHandle = (CTFObject*)this.HandleForGet;
+                    // A detached object has no document, so this returns null instead of asking
+                    // native code.
+                    if (null == thisObjectHandle)
+                    {
+                        // KeepAlive appears on every return path so the wrapper cannot be
+                        // collected while its raw handle is still in use.
+                        GC.KeepAlive(this);
+                        return null;
+                    }
+                    Container container = Container.Manager;
+                    CTfw32Doc* pDocument = Module1.lip(thisObjectHandle);
+                    Document result = container.GetDocument(pDocument);
+                    GC.KeepAlive(this);
+                    return result;
+                }
+            }
+        }
+
+        public virtual ObjectType GroupType
+        {
+            get
+            {
+                return ObjectType.Undefined;
+            }
+        }
+
+        /// <summary>
+        /// Compares for exact equality with GroupType. The base class returns Undefined, so it
+        /// matches only Undefined unless a subclass overrides it.
+        /// </summary>
+        public bool IsKindOf(ObjectType type)
+        {
+            return this.GroupType == type;
+        }
+
+        /// <summary>
+        /// Describes a link to another object together with flag bits. The flag values are single
+        /// bits and can be combined in States.
+        /// </summary>
+        public class Reference
+        {
+            bool _allowDelete;
+
+            bool _ignoreAllowDeteteForOneChild;
+
+            bool _deleteParentObjects;
+
+            public enum ReferenceStates
+            {
+                SupplementalInformation = 0x1,
+                NotMark = 0x8,
+                NotShowInTree = 0x10,
+                NotCheckChanged = 0x20,
+            }
+
+            ModelObject m_pObject;
+            uint m_nStates;
+
+
+            public Reference(uint states)
+            {
+                this.m_pObject = null;
+                this.m_nStates = states;
+            }
+
+            public Reference(ModelObject @object, uint states)
+            {
+                this.m_pObject = @object;
+                this.m_nStates = states;
+            }
+
+            public Reference(ModelObject @object)
+            {
+                this.m_pObject = @object;
+                this.m_nStates = 0;
+            }
+
+            public ModelObject Object
+            {
+                get
+                {
+                    return this.m_pObject;
+                }
+            }
+
+            public uint States
+            {
+                get
+                {
+                    return this.m_nStates;
+                }
+            }
+
+            /// <summary>
+            /// Lets a plain ModelObject be passed where a Reference is expected, with states set to
+            /// 0.
+            /// </summary>
+            public static implicit operator ModelObject.Reference(ModelObject @object)
+            {
+                return new ModelObject.Reference(@object);
+            }
+
+            public bool AllowDelete
+            {
+                get
+                {
+                    return this._allowDelete;
+                }
+                set
+                {
+                    this._allowDelete = value;
+                }
+            }
+
+            public bool IgnoreAllowDeteteForOneChild
+            {
+                get
+                {
+                    return this._ignoreAllowDeteteForOneChild;
+                }
+                set
+                {
+                    this._ignoreAllowDeteteForOneChild = value;
+                }
+            }
+
+            public bool DeleteParentObjects
+            {
+                get
+                {
+                    return this._deleteParentObjects;
+                }
+                set
+                {
+                    this._deleteParentObjects = value;
+                }
+            }
+        }
+
+        /// <summary>
+        /// The single-reference overloads use indices (0, 0), the first slot of the reference
+        /// array.
+        /// </summary>
+        public virtual void SetReference(int id, ModelObject.Reference reference)
+        {
+            this.SetReference(id, reference, new ModelObject.ArrayIndices(0, 0));
+        }
+
+        public virtual ModelObject GetReference(int id)
+        {
+            return this.GetReference(id, new ModelObject.ArrayIndices(0, 0));
+        }
+
+        public void SetFileLinkReference(int id, FileLink link)
+        {
+            this.SetFileLinkReference(id, link, new ModelObject.ArrayIndices(0, 0));
+        }
+
+        public FileLink GetFileLinkReference(int id)
+        {
+            return this.GetFileLinkReference(id, new ModelObject.ArrayIndices(0, 0));
+        }
+
+        public class ArrayIndices
+        {
+            uint m_nIndex1;
+            uint m_nIndex2;
+
+            public ArrayIndices(uint index1, uint index2)
+            {
+                this.m_nIndex1 = index1;
+                this.m_nIndex2 = index2;
+            }
+
+            public ArrayIndices(uint index)
+            {
+                this.m_nIndex1 = index;
+                this.m_nIndex2 = 0;
+            }
+
+            public uint Index1
+            {
+                get
+                {
+                    return this.m_nIndex1;
+                }
+            }
+
+            public uint Index2
+            {
+                get
+                {
+                    return this.m_nIndex2;
+                }
+            }
+
+            /// <summary>
+            /// Lets a uint index be passed directly; the second index becomes 0.
+            /// </summary>
+            public static implicit operator ModelObject.ArrayIndices(uint index)
+            {
+                return new ModelObject.ArrayIndices(index);
+            }
+        }
+
+        public ModelAttributes GetAttributes()
+        {
+            return new ModelAttributes(this);
+        }
+
+        [Obsolete("This property is obsolete and will be removed. Please use 'GetAttributes' method.")]
+        public ModelObjectAttributes Attributes
+        {
+            get
+            {
+                return new ModelObjectAttributes(this);
+            }
+        }
+
+        public ParentObjects Parents
+        {
+            get
+            {
+                return new ParentObjects(this);
+            }
+        }
+
+        [Obsolete("This property is obsolete and will be removed. Please use 'Visible' property.")]
+        public bool IsVisible
+        {
+            get
+            {
+                return this.Visible;
+            }
+        }
+
+        public ModelObjectGroup ModelObjectGroup
+        {
+            get
+            {
+                unsafe
+                {
+                    tf2d.ElementGroup* pObject = Module1.plr((CTFObject*)(void*)(IntPtr)this.HandleForGet, false);
+                    ModelObjectGroup result = (ModelObjectGroup)Container.Manager.GetObject((CTFObject*)pObject);
+                    GC.KeepAlive(this);
+                    return result;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Orders objects by ObjectId. The cast throws InvalidCastException for any other type, and
+        /// a null argument throws NullReferenceException.
+        /// </summary>
+        public virtual int CompareTo(object other)
+        {
+            int result = this.ObjectId.CompareTo(((ModelObject)other).ObjectId);
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        /// <summary>
+        /// All three handles must be non-null, or this throws. It then needs an undo manager for
+        /// which Module1.loh is true, and the created style must pass Module1.pot(pRet) &gt;= 0.
+        /// Each failure throws InvalidOperationException with a message by number.
+        /// </summary>
+        protected IntPtr CreateStyle(IntPtr styleHandle, IntPtr keyHandle)
+        {
+            unsafe
+            {
+                CTFObject* pObject = (CTFObject*)this.repHandle;
+                if (pObject == null)
+                {
+                    throw new InvalidOperationException(Module1.gcTFGetMessage(40705));
+                }
+                BASIC_STYLE* pStyle = (BASIC_STYLE*)styleHandle;
+                if (pStyle == null)
+                {
+                    throw new InvalidOperationException(Module1.gcTFGetMessage(40705));
+                }
+                ParentInfo* pKey = (ParentInfo*)keyHandle;
+                if (pKey == null)
+                {
+                    throw new InvalidOperationException(Module1.gcTFGetMessage(40705));
+                }
+                CTfw32Doc* pDocument = Module1.lip(pObject);
+                if (pDocument != null)
+                {
+                    UndoManager* pUndoManager = Module1.lqt(pDocument, false);
+                    if (pUndoManager != null && Module1.loh(pUndoManager))
+                    {
+                        BASIC_STYLE* pRet = Module1.lqh(pUndoManager, pObject, pStyle, pKey);
+                        if (pRet != null && Module1.pot(pRet) >= 0)
+                        {
+                            IntPtr result = new IntPtr((void*)pRet);
+                            GC.KeepAlive(this);
+                            return result;
+                        }
+                        throw new InvalidOperationException(Module1.gcTFGetMessage(40704));
+                    }
+                }
+                // This is reached when there is no document or no usable undo manager.
+                throw new InvalidOperationException(Module1.gcTFGetMessage(40706));
+            }
+        }
+
+        internal unsafe CTFObject* repGet
+        {
+            get
+            {
+                CTFObject* result = (CTFObject*)(void*)(IntPtr)this.HandleForGet;
+                GC.KeepAlive(this);
+                return result;
+            }
+        }
+
+        internal unsafe CTFObject* repSet
+        {
+            get
+            {
+                CTFObject* result = (CTFObject*)(void*)(IntPtr)this.HandleForSet;
+                GC.KeepAlive(this);
+                return result;
+            }
+        }
+
+        internal void CheckObject(Parameter @object)
+        {
+            unsafe
+            {
+                this.Document.CheckParameter(@object);
+            }
+            GC.KeepAlive(this);
+        }
+
+        internal void CheckObject(ModelObject @object)
+        {
+            unsafe
+            {
+                this.Document.CheckObject(@object);
+            }
+            GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// The value is passed through Module1.pmf with its unit, object and document before it is
+        /// returned, the same as in GetRealProperty.
+        /// </summary>
+        [Obsolete("This method is obsolete and will be removed. Please use 'GetRealProperty' method.")]
+        public double GetRealProp(string prop, ref bool exist)
+        {
+            unsafe
+            {
+                RealProperty pStruRealProperty = this.GetRealPropertyWithUnit(prop);
+                if (pStruRealProperty != null)
+                {
+                    exist = true;
+                    CTfw32Doc* pDocument = Module1.llj((CTFObject*)(void*)(IntPtr)this.HandleForGet);
+                    CTFObject* pObject = (CTFObject*)(void*)(IntPtr)this.HandleForGet;
+                    tftypes.Unit* pU = pStruRealProperty.GetUnit();
+                    double dValueReal = pStruRealProperty.Value;
+                    double result = Module1.pmf(dValueReal, pU, pObject, pDocument);
+                    GC.KeepAlive(this);
+                    return result;
+                }
+                exist = false;
+                GC.KeepAlive(this);
+                return 0.0;
+            }
+        }
+
+        [Obsolete("This method is obsolete and will be removed. Please use 'GetTextProperty' method.")]
+        public string GetTextProp(string prop, ref bool exist)
+        {
+            unsafe
+            {
+                string text = this.GetTextProperty(prop);
+                if (text != null)
+                {
+                    exist = true;
+                    GC.KeepAlive(this);
+                    return text;
+                }
+                // On this path the result is string.Empty, not null, so check exist rather than
+                // the text.
+                exist = false;
+                return string.Empty;
+            }
+        }
+
+        /// <summary>
+        /// Checks the same condition as IsDetached, so a detached object also reports that it is
+        /// disposed.
+        /// </summary>
+        public bool IsDisposed
+        {
+            get
+            {
+                bool result = (this.repHandle == IntPtr.Zero);
+                GC.KeepAlive(this);
+                return result;
+            }
+        }
+
+        /// <summary>
+        /// Returns null when the property does not exist. Otherwise the value goes through
+        /// Module1.pmf with its unit, like GetRealProp.
+        /// </summary>
+        public double? GetRealProperty(string propertyName)
+        {
+            unsafe
+            {
+                double? result = null;
+                RealProperty pStruRealProperty = this.GetRealPropertyWithUnit(propertyName);
+                if (pStruRealProperty != null)
+                {
+                    CTfw32Doc* pDocument = Module1.llj((CTFObject*)(void*)(IntPtr)this.HandleForGet);
+                    CTFObject* pObject = (CTFObject*)(void*)(IntPtr)this.HandleForGet;
+                    tftypes.Unit* pU = pStruRealProperty.GetUnit();
+                    double dValueReal = pStruRealProperty.Value;
+                    result = new double?(Module1.pmf(dValueReal, pU, pObject, pDocument));
+                }
+                GC.KeepAlive(this);
+                return result;
+            }
+        }
+
+        /// <summary>
+        /// Unlike GetRealProperty, the raw value is returned without the pmf unit step.
+        /// </summary>
+        public double? GetRelation(ModelObject other, string relationName)
+        {
+            unsafe
+            {
+                double? result = null;
+                RealProperty value = this.GetRelationWithUnit(other, relationName);
+                if (value != null)
+                {
+                    result = new double?(value.Value);
+                }
+                GC.KeepAlive(this);
+                return result;
+            }
+        }
+    }
+}

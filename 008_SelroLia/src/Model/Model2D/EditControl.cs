@@ -1,0 +1,14 @@
+namespace SelroLia.Model.Model2D
+{
+	/// <summary>
+	/// Edit field control; only the ControlType differs from VariableControl here.
+	/// </summary>
+	public class EditControl : VariableControl
+	{
+		public override ControlType ControlType
+		{
+			get { return ControlType.Edit; }
+		}
+	}
+
+}

@@ -1,0 +1,11 @@
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+
+namespace SelroLia.QualityManagement.ad;
+
+[StructLayout(LayoutKind.Sequential, Size = 16)]
+[NativeCppClass]
+internal struct ModuleLoader
+{
+	private long data;
+}

@@ -1,0 +1,138 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using SelroLia.Model;
+
+internal sealed partial class ModelObjectCollection2 : ICollection<ModelObject>
+{
+	private Document repDocument;
+
+	private bool rep3D;
+
+	/// <summary>
+	/// Read-only view over the document's model objects; the flag is passed on to every enumerator
+	/// it creates.
+	/// </summary>
+	public ModelObjectCollection2(Document document, [MarshalAs(UnmanagedType.U1)] bool _3d)
+	{
+		repDocument = document;
+		rep3D = _3d;
+	}
+
+	/// <summary>
+	/// Every call builds a new enumerator over a fresh native document pointer, so enumerations
+	/// never share their position.
+	/// </summary>
+	public unsafe IEnumerator<ModelObject> GetEnumeratorT()
+	{
+		var arg = rep3D;
+		return new Enumerator(repDocument.GetDocument(), arg);
+	}
+
+	IEnumerator<ModelObject> IEnumerable<ModelObject>.GetEnumerator()
+	{
+		return this.GetEnumeratorT();
+	}
+
+	public unsafe IEnumerator GetEnumerator()
+	{
+		var arg = rep3D;
+		return new Enumerator(repDocument.GetDocument(), arg);
+	}
+
+	public int Count => GetCountInternal();
+
+	bool ICollection<ModelObject>.IsReadOnly
+	{
+		[return: MarshalAs(UnmanagedType.U1)]
+		get
+		{
+			return true;
+		}
+	}
+
+	/// <summary>
+	/// The collection is read-only, so every mutating or lookup member throws
+	/// NotSupportedException.
+	/// </summary>
+	void ICollection<ModelObject>.Add(ModelObject item)
+	{
+		throw new NotSupportedException();
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	bool ICollection<ModelObject>.Remove(ModelObject item)
+	{
+		throw new NotSupportedException();
+	}
+
+	void ICollection<ModelObject>.Clear()
+	{
+		throw new NotSupportedException();
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	bool ICollection<ModelObject>.Contains(ModelObject item)
+	{
+		throw new NotSupportedException();
+	}
+
+	void ICollection<ModelObject>.CopyTo(ModelObject[] array, int arrayIndex)
+	{
+		throw new NotSupportedException();
+	}
+
+	private partial class Enumerator : IEnumerator<ModelObject>
+	{
+		private unsafe CTfw32Doc* repDoc;
+
+		private ModelObject repObj;
+
+		private unsafe TFDocument.GetNextObjectRef* repRef;
+
+		private bool rep3D;
+
+		public unsafe Enumerator(CTfw32Doc* doc, [MarshalAs(UnmanagedType.U1)] bool _3d)
+		{
+			repDoc = doc;
+			repObj = null;
+			repRef = null;
+			rep3D = _3d;
+			Reset();
+		}
+
+		public virtual object Current => ((IEnumerator<ModelObject>)this).Current;
+
+		ModelObject IEnumerator<ModelObject>.Current => repObj;
+
+		/// <summary>
+		/// The native reference is released and then freed as a 72-byte block; clearing the field
+		/// afterwards means a second call does nothing.
+		/// </summary>
+		private unsafe void ReleaseReference()
+		{
+			if (repRef != null)
+			{
+				Module1.nhy(repRef);
+				Module1.delete(repRef, 72uL);
+			}
+			repRef = null;
+		}
+
+		[HandleProcessCorruptedStateExceptions]
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			ReleaseReference();
+		}
+
+		public void Dispose()
+		{
+			Dispose(disposing: true);
+			GC.SuppressFinalize(this);
+			GC.KeepAlive(this);
+		}
+	}
+}
