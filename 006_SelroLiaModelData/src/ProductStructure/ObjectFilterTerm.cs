@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using SelroLia.Model.Data.Interoperable.Xml;
 
 namespace SelroLia.Model.Data.ProductStructure {
     [Obsolete]

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using SelroLia.Model.Data.Interoperable.Xml;
 
 namespace SelroLia.Model.Data.ProductStructure
 {

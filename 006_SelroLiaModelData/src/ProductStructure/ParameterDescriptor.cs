@@ -4,7 +4,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Xml;
 using SelroLia.Model.Data;
-using SelroLia.Utils;
 
 namespace SelroLia.Model.Data.ProductStructure
 {

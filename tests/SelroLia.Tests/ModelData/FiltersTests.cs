@@ -1,0 +1,81 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using System.Xml;
+using SelroLia.Model.Data.Filters;
+using SelroLia.Model.Data.ProductStructure;
+using Xunit;
+
+namespace SelroLia.Tests.ModelData
+{
+    public class FiltersTests
+    {
+        [Fact]
+        public void ParsedFilterMatchesOneRowAndNotAnother()
+        {
+            const string text = "name = 'Bolt' And qty > '10' Or name IsOneOf ''Nut', 'Washer''";
+            Filter filter = Filter.Parse(text, new RowFilterTerm());
+
+            Assert.Equal(text, filter.ToString());
+            Assert.True(filter.Match(new Dictionary<string, object> { ["name"] = "Bolt", ["qty"] = 12 }));
+            Assert.False(filter.Match(new Dictionary<string, object> { ["name"] = "Bolt", ["qty"] = 9 }));
+            Assert.True(filter.Match(new Dictionary<string, object> { ["name"] = "Washer" }));
+        }
+
+        [Fact]
+        public void UnreadableTextThrowsOnParseAndGivesNullOnTryParse()
+        {
+            Assert.Throws<FormatException>(() => Filter.Parse("qty ~ '1'", new RowFilterTerm()));
+            Assert.False(Filter.TryParse("(qty = '1'", new RowFilterTerm(), out Filter filter));
+            Assert.Null(filter);
+        }
+
+        [Fact]
+        public void OperatorsBringOperandsToOneType()
+        {
+            Assert.True(ComparisonOperator.GreaterThan.Compare("10", 9));
+            Assert.True(ComparisonOperator.LessThan.Compare("10", "9"));
+            Assert.True(ComparisonOperator.Equal.Compare(1, "1"));
+            Assert.True(ComparisonOperator.IsOneOf.Compare(2, new[] { "1", "2" }));
+            Assert.Equal(18, ComparisonOperator.GetAllOperators().Count);
+        }
+
+        [Fact]
+        public void MaskWildcardsAreLiteralInsideBrackets()
+        {
+            Assert.True(ComparisonOperator.MatchMask.Compare("xabcx", "a_c"));
+            Assert.True(ComparisonOperator.MatchMask.Compare("a1234c", "a%c"));
+            Assert.False(ComparisonOperator.MatchMask.Compare("abc", "a[_]c"));
+            Assert.True(ComparisonOperator.MatchMask.Compare("a_c", "a[_]c"));
+            Assert.False(ComparisonOperator.NotMatchMask.Compare("abc", "a_c"));
+        }
+
+        [Fact]
+        public void SavedCodesOfOperatorsAndValuesLoadAndSaveUnchanged()
+        {
+            string xml = "<Filter><TermGroup LogicalOperator=\"0\">"
+                + "<RowFilterTerm LogicalOperator=\"0\" ComparisonOperation=\"4\" ParameterName=\"qty\"><VariantValue Type=\"1\" Value=\"5\" /></RowFilterTerm>"
+                + "<RowFilterTerm LogicalOperator=\"1\" ComparisonOperation=\"2\" ParameterName=\"name\"><VariantValue Type=\"4\"><Item ItemValue=\"a\" /></VariantValue></RowFilterTerm>"
+                + "<RowFilterTerm LogicalOperator=\"0\" ComparisonOperation=\"0\" ParameterName=\"flag\"><VariantValue Type=\"0\" Value=\"True\" /></RowFilterTerm>"
+                + "</TermGroup></Filter>";
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(xml);
+            SerializationContex context = new SerializationContex();
+            context.TermNameTypeMap.Add("RowFilterTerm", typeof(RowFilterTerm));
+
+            Filter filter = new Filter();
+            Assert.True(filter.XMLDeserialize(doc.DocumentElement, context));
+            Assert.Equal("qty > '5' Or name IsOneOf ''a'' And flag = 'True'", filter.ToString());
+            Assert.Equal<object>(5, ((Term)filter.Terms.Items[0]).Value);
+            Assert.Equal(new[] { "a" }, (IEnumerable<string>)((Term)filter.Terms.Items[1]).Value);
+            Assert.Equal<object>(true, ((Term)filter.Terms.Items[2]).Value);
+
+            StringBuilder sb = new StringBuilder();
+            using (XmlWriter writer = XmlWriter.Create(sb, new XmlWriterSettings { OmitXmlDeclaration = true }))
+            {
+                filter.XMLSerialize(writer);
+            }
+            Assert.Equal(xml, sb.ToString());
+        }
+    }
+}
