@@ -1,0 +1,88 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Xml.Serialization;
+using PdmApi;
+using SelroLia.PdmFramework.Login;
+using SelroLia.PdmFramework.Repository;
+using Xunit;
+
+namespace SelroLia.Tests.PdmApi
+{
+    public class PdmApiTests
+    {
+        [Fact]
+        public unsafe void FileReaderForDocumentReportsLinksAndDescription()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "PdmApiBracket.grb");
+            File.WriteAllText(file, "");
+            CTfw32Doc* document = Module1.OpenDocument(file, false);
+            Module1.AddDocumentFileLink(document, "/parts/Bolt.grb");
+            try
+            {
+                IFileReader reader = TFPDMFileReader.CreateFileReader((IntPtr)document);
+
+                Assert.Equal(new[] { "/parts/Bolt.grb" }, ((IFileLinkCollection)reader).Collection.Select(p => p.Path));
+                Assert.Equal("PdmApiBracket", ((IFileDescription)reader).Title);
+                Assert.Null(((IFileDescription)reader).FileName);
+            }
+            finally
+            {
+                Module1.CloseDocument(document);
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void FileReaderForMissingFileHasEmptyTitleAndNoLinks()
+        {
+            IFileReader reader = TFPDMFileReader.FileReaderFactory(new AbsolutePath("/no/such/Missing.grb"));
+
+            Assert.Equal(string.Empty, ((IFileDescription)reader).Title);
+            Assert.Equal("Missing.grb", ((IFileDescription)reader).FileName);
+            Assert.Empty(((IFileLinkCollection)reader).Collection);
+        }
+
+        [Fact]
+        public void ObjectIdentifierComparesEqualsAndRoundTripsThroughXml()
+        {
+            var identifier = new SelroLiaCADObjectIdentifier(new[] { 1, 2 });
+
+            Assert.Equal(1, identifier.CompareTo(new SelroLiaCADObjectIdentifier(new[] { 1, 2, 3 })));
+            Assert.Equal(3, identifier.CompareTo(new SelroLiaCADObjectIdentifier(new[] { 1, 5 })));
+            Assert.Equal(-1, identifier.CompareTo(null));
+            Assert.False(identifier.Equals(new SelroLiaCADObjectIdentifier(new[] { 1, 3 })));
+
+            var serializer = new XmlSerializer(typeof(SelroLiaCADObjectIdentifier));
+            var writer = new StringWriter();
+            serializer.Serialize(writer, identifier);
+            var read = (SelroLiaCADObjectIdentifier)serializer.Deserialize(new StringReader(writer.ToString()));
+            Assert.True(identifier.Equals(read));
+        }
+
+        [Fact]
+        public void LoginHandlerLatchesEventAndDetachesOnDispose()
+        {
+            var handler = new LoginGatewayEventHandler("LoggedOut");
+            var disposed = new LoginGatewayEventHandler("LoggedOut");
+            disposed.Dispose();
+
+            LoginGateway.Logout();
+            handler.Dispose();
+
+            Assert.True(handler.Triggered);
+            Assert.False(disposed.Triggered);
+        }
+
+        [Fact]
+        public void LoginHandlerLeavesEventOfOtherSignatureAlone()
+        {
+            using (var handler = new LoginGatewayEventHandler("LoggedIn"))
+            {
+                LoginGateway.Login("user");
+
+                Assert.False(handler.Triggered);
+            }
+        }
+    }
+}
