@@ -2,6 +2,7 @@ namespace SelroLia.Dialogs
 {
     using System;
     using System.Collections.Generic;
+    using System.Collections.ObjectModel;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     using SelroLia.Model;
@@ -153,6 +154,14 @@ namespace SelroLia.Dialogs
 
         public unsafe int SelectionStart
         {
+            get
+            {
+                int start, length;
+                InputControlBase_GetSelection(UiControl(), &start, &length);
+                KeepAlive();
+                GC.KeepAlive(this);
+                return start;
+            }
             set
             {
                 // Reads the current SelectionLength so only the start changes; the range is sent
@@ -165,6 +174,14 @@ namespace SelroLia.Dialogs
 
         public unsafe int SelectionLength
         {
+            get
+            {
+                int start, length;
+                InputControlBase_GetSelection(UiControl(), &start, &length);
+                KeepAlive();
+                GC.KeepAlive(this);
+                return length;
+            }
             set
             {
                 InputControlBase_SetSelection(UiControl(), SelectionStart, value);

@@ -18,8 +18,8 @@ namespace SelroLia
             {
                 // The native call returns a handle box that is read as a character buffer; length
                 // comes from the buffer, so embedded nulls are kept and no terminator is needed.
-                ATL.NativeHandleBox8* chRes = NativeMethods.GetAnnotationComment(GetNativeItem());
-                string result = new string(NativeMethods.GetCharBufferData((ATL.NativeCharBuffer*)chRes), 0, NativeMethods.GetCharBufferLength((ATL.NativeCharBuffer*)chRes));
+                NativeHandleBox8* chRes = NativeMethods.GetAnnotationComment(GetNativeItem());
+                string result = new string(Module1.mmo((NativeCharBuffer*)chRes), 0, Module1.mmn((NativeCharBuffer*)chRes));
                 // Keeps the annotation alive until the string is copied out of native memory;
                 // without it the finalizer could release m_item mid-read.
                 GC.KeepAlive(this);
@@ -31,7 +31,7 @@ namespace SelroLia
         {
             get
             {
-                string result = NativeMethods.ReadAtlString(NativeMethods.GetAnnotationUserName(GetNativeItem()));
+                string result = Module1.ReadAtlString(NativeMethods.GetAnnotationUserName(GetNativeItem()));
                 GC.KeepAlive(this);
                 return result;
             }
@@ -73,6 +73,11 @@ namespace SelroLia
             }
         }
         #endregion
+
+        public unsafe Annotation()
+        {
+            m_item = NativeMethods.NewAnnotationItem();
+        }
 
         #region Инфраструктура и реализация IDisposable...
         /// <summary>

@@ -534,6 +534,221 @@ namespace SelroLia
             return PickPoint(ActiveDocument, parameters);
         }
 
+        /// <summary>
+        /// Задает точку в документе
+        /// </summary>
+        /// <param name="document">Документ</param>
+        /// <param name="parameters">Параметры задания точки</param>
+        /// <returns>Результат задания</returns>
+        /// <exception cref="System.InvalidOperationException">Выбор точки, например отмена с помощью ESC или главного меню</exception>
+        public static unsafe PickPointResult PickPoint(SelroLia.Model.Document document, PickPointParameters parameters)
+        {
+            PickPointResult result = new PickPointResult();
+            if(!NativeMethods.PickPoint(document.GetDocument(), result))
+                throw new InvalidOperationException();
+            return result;
+        }
+
+        /// <summary>
+        /// Начинает сеанс работы с T-FLEX CAD из внешнего приложения. Вызовы считаются: сеанс
+        /// завершает последний парный вызов ExitSession.
+        /// </summary>
+        /// <param name="setup">Параметры сеанса</param>
+        /// <returns>'true', если сеанс начат</returns>
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static unsafe bool InitSession(ApplicationSessionSetup setup)
+        {
+            ++repInitSessionCallsCount;
+
+            // A nested call only counts; the session is already running.
+            if(repInitSessionCallsCount > 1 && NativeMethods.MainApplication != null)
+                return true;
+
+            repSessionSetup = setup;
+            repSystemPath = System.IO.Path.GetDirectoryName(typeof(Application).Assembly.Location);
+            NativeMethods.SetSystemPath(repSystemPath);
+
+            if(!NativeMethods.CreateMainApplication(setup.ReadOnly, setup.Enable3D, setup.EnableMacros, setup.PromptToSaveModifiedDocuments))
+            {
+                --repInitSessionCallsCount;
+                repSessionSetup = null;
+                return false;
+            }
+
+            IsSessionInitialized = true;
+
+            m_messageFilter = new MessageFilter();
+            System.Windows.Forms.Application.AddMessageFilter(m_messageFilter);
+            m_idleEventHandler = new EventHandler(IdleEventHandler);
+            System.Windows.Forms.Application.Idle += m_idleEventHandler;
+            m_exitEventHandler = new EventHandler(ExitEventHandler);
+            System.Windows.Forms.Application.ApplicationExit += m_exitEventHandler;
+
+            NativeMethods.SessionInitialized();
+            return true;
+        }
+
+        /// <summary>
+        /// Ends the session: the hooks are removed, the plugin manager is destroyed and the host's
+        /// main application closes its documents.
+        /// </summary>
+        static unsafe void ExitSessionInternal()
+        {
+            if(m_idleEventHandler != null)
+            {
+                System.Windows.Forms.Application.Idle -= m_idleEventHandler;
+                m_idleEventHandler = null;
+            }
+            if(m_exitEventHandler != null)
+            {
+                System.Windows.Forms.Application.ApplicationExit -= m_exitEventHandler;
+                m_exitEventHandler = null;
+            }
+            if(m_messageFilter != null)
+            {
+                System.Windows.Forms.Application.RemoveMessageFilter(m_messageFilter);
+                m_messageFilter = null;
+            }
+
+            Container.DestroyManager();
+            NativeMethods.DestroyMainApplication();
+
+            s_unitsManager = null;
+            repSessionSetup = null;
+            IsSessionInitialized = false;
+        }
+
+        /// <summary>
+        /// Lets the host do its idle work (deferred updates, idle events to plugins).
+        /// </summary>
+        public static unsafe void IdleSession()
+        {
+            if(NativeMethods.MainApplication != null)
+                NativeMethods.IdleSession();
+        }
+
+        /// <summary>
+        /// Главное окно T-FLEX CAD, в котором работает пользователь, или null.
+        /// </summary>
+        public static unsafe MainWindow ActiveMainWindow
+        {
+            get { return Container.Manager.GetMainWindow(NativeMethods.GetActiveFrame()); }
+        }
+
+        /// <summary>
+        /// Тип поставки T-FLEX CAD
+        /// </summary>
+        public static unsafe ProductType Product
+        {
+            get { return (ProductType)NativeMethods.GetProductType(); }
+        }
+
+        /// <summary>
+        /// Создает новый документ с указанными параметрами.
+        /// </summary>
+        /// <param name="options">Параметры создания документа</param>
+        /// <returns>Новый документ или null в случае невозможности создания (если не задано ThrowOnError)</returns>
+        public static unsafe Model.Document NewDocument(NewDocumentOptions options)
+        {
+            string prototype = options.PrototypeFileName;
+            if(!String.IsNullOrEmpty(prototype) && !System.IO.File.Exists(prototype))
+            {
+                if(options.ThrowOnError) throw new System.IO.FileNotFoundException(null, prototype);
+                return null;
+            }
+
+            CTfw32Doc* pDocument = NativeMethods.NewDocument(prototype, options.Use3DPrototype, options.Visible);
+            if(pDocument == null)
+            {
+                if(options.ThrowOnError) throw new InvalidOperationException(Module1.gcTFGetMessage(40701));
+                return null;
+            }
+            return Container.Manager.GetDocument(pDocument);
+        }
+
+        /// <summary>
+        /// Открывает указанный файл с указанными параметрами.
+        /// </summary>
+        /// <param name="fileName">Имя файла</param>
+        /// <param name="options">Параметры открытия</param>
+        /// <returns>Документ или null в случае неуспешного завершения (если не задано ThrowOnError)</returns>
+        public static unsafe Model.Document OpenDocument(String fileName, OpenDocumentOptions options)
+        {
+            if(String.IsNullOrEmpty(fileName))
+                throw new ArgumentNullException("fileName");
+
+            if(!System.IO.File.Exists(fileName))
+            {
+                if(options.ThrowOnError) throw new System.IO.FileNotFoundException(null, fileName);
+                return null;
+            }
+
+            // An open document of the same file is handed back unless a new object is asked for.
+            CTfw32Doc* pDocument = options.ForceNewObject ? null : NativeMethods.FindDocument(fileName);
+            if(pDocument == null)
+                pDocument = NativeMethods.OpenDocument(fileName, options.ReadOnly, options.Visible && !options.Import);
+            if(pDocument == null)
+            {
+                if(options.ThrowOnError) throw new InvalidOperationException(Module1.gcTFGetMessage(40702));
+                return null;
+            }
+            return Container.Manager.GetDocument(pDocument);
+        }
+
+        public static unsafe SelroLia.Model.Document OpenDocument(SelroLia.Model.FileLink link, bool visible, bool readOnly)
+        {
+            if(link == null)
+                throw new ArgumentNullException("link");
+
+            return Container.Manager.GetDocument(NativeMethods.OpenFileLinkDocument(link.Ref, readOnly, visible));
+        }
+
+        public static unsafe SelroLia.Model.Document OpenFragmentDocument(SelroLia.Model.FileLink link, bool visible, bool readOnly)
+        {
+            if(link == null)
+                throw new ArgumentNullException("link");
+
+            return Container.Manager.GetDocument(NativeMethods.OpenFileLinkDocument(link.Ref, readOnly, visible));
+        }
+
+        public static SelroLia.Model.Document OpenFragmentDocument(String fileName, bool visible, bool readOnly)
+        {
+            OpenDocumentOptions options = new OpenDocumentOptions();
+            options.ReadOnly = readOnly;
+            options.ThrowOnError = false;
+            options.Visible = visible;
+            return OpenDocument(fileName, options);
+        }
+
+        /// <summary>
+        /// Opens (or makes) the document of the given file and adds the annotation to it; null when
+        /// the document cannot be had.
+        /// </summary>
+        static unsafe CTfw32Doc* NewNativeAnnotation(String documentFileName, Annotation annotation)
+        {
+            if(String.IsNullOrEmpty(documentFileName))
+                throw new ArgumentNullException("documentFileName");
+
+            CTfw32Doc* pDocument = System.IO.File.Exists(documentFileName)
+                ? NativeMethods.OpenDocument(documentFileName, false, false)
+                : NativeMethods.NewDocument(null, false, false);
+            if(pDocument == null) return null;
+
+            NativeMethods.AddAnnotation(pDocument, annotation.GetNativeItem());
+            NativeMethods.SaveDocument(pDocument, documentFileName);
+            return pDocument;
+        }
+
+        public static Icon GetDocumentIcon(String fileName, int size)
+        {
+            if(String.IsNullOrEmpty(fileName))
+                throw new ArgumentNullException("fileName");
+
+            if(!System.IO.File.Exists(fileName)) return null;
+            Icon icon = Icon.ExtractAssociatedIcon(fileName);
+            return icon != null ? new Icon(icon, size, size) : null;
+        }
+
         public static bool IsSessionInitialized
         {
             [return: MarshalAs(UnmanagedType.U1)]
@@ -591,6 +806,17 @@ namespace SelroLia
             public MessageFilter()
             {
                 _doIdle = false;
+            }
+
+            /// <summary>
+            /// Every message that passes through the loop asks for idle work once the queue is
+            /// empty again; the message itself is never filtered out.
+            /// </summary>
+            [return: MarshalAs(UnmanagedType.U1)]
+            public bool PreFilterMessage(ref Message m)
+            {
+                _doIdle = true;
+                return false;
             }
 
             private bool _doIdle;
@@ -694,6 +920,7 @@ namespace SelroLia
         public static System.Globalization.CultureInfo Culture
         {
             get { return m_culture; }
+            internal set { m_culture = value; }
         }
 
         public static IDisposable ForceCulture()

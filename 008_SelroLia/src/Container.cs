@@ -77,7 +77,108 @@ namespace SelroLia
 			set { GlobalApi3d = value; }
 		}
 
+		/// <summary>
+		/// Every map and list starts empty; the plugins are loaded from the host's plugin list
+		/// afterwards.
+		/// </summary>
+		private unsafe Container()
+		{
+			BlockHandleEvent = false;
+			repPlugins = new List<Container.Entry>();
+			repMap = new Dictionary<Guid, ContainerAppIndex>();
+			repPluginInfos = null;
+			repObjectMap = new Dictionary<IntPtr, ModelObject>();
+			repDocumentMap = NativeCpp.DocumentMap.Create();
+			repViewMap = new Dictionary<IntPtr, View>();
+			repMainWindowMap = new Dictionary<IntPtr, MainWindow>();
+			repGraphicsMap = new Dictionary<IntPtr, Graphics>();
+			repParentGraphicsMap = new Dictionary<IntPtr, List<Graphics>>();
+			repCommands = new List<CommandItem>();
+			repWaitingSystemCommandItems = null;
+			repCurrentCommand = null;
+			repContinueCmd = null;
+			repContinueParam = null;
+			repCurrentParam = new CurrentParam();
+			repCurrentParam.Reset();
+			repCurrentView = null;
+			repCurrentAutomenu = null;
+			repConstructManager = null;
+			repSelectEventArgs = null;
+			repDomainUnloader = new DomainUnloader();
+			repEventHandlers = null;
+			repApplicationEventMethods = null;
+			repFloatingWindowHolder = new ArrayList();
+			repFileLinkDestroyCallbackLocked = 0;
+			repRegisteredIcons = new SortedDictionary<Guid, int>();
+			repShowPluginStartupErrorMessages = false;
+			AppDomain.CurrentDomain.DomainUnload += repDomainUnloader.GetHandler();
+		}
+
 		// Documents
+
+		/// <summary>
+		/// Gives the one Document wrapper of a native document, creating and recording it on first
+		/// request. A null pointer gives null.
+		/// </summary>
+		internal unsafe Document GetDocument(CTfw32Doc* pSource)
+		{
+			Document retval = null;
+
+			if (pSource != null)
+			{
+				retval = NativeCpp.DocumentMap.Find(repDocumentMap, pSource);
+
+				if (retval == null)
+				{
+					retval = new Document(pSource, null, false);
+					NativeCpp.DocumentMap.Add(repDocumentMap, pSource, retval);
+				}
+			}
+
+			GC.KeepAlive(this);
+			return retval;
+		}
+
+		/// <summary>
+		/// The native document is going away: its wrapper is detached and forgotten, and so are the
+		/// wrappers of its objects.
+		/// </summary>
+		internal unsafe void DestroyDocument(CTfw32Doc* pSource)
+		{
+			Document doc = NativeCpp.DocumentMap.Find(repDocumentMap, pSource);
+
+			if (doc != null)
+			{
+				List<IntPtr> gone = new List<IntPtr>();
+				foreach (KeyValuePair<IntPtr, ModelObject> kvp in repObjectMap)
+					if (Module1.lip((CTFObject*)kvp.Key) == pSource || !NativeApi.IsObjectValid((CTFObject*)kvp.Key))
+						gone.Add(kvp.Key);
+				foreach (IntPtr h in gone)
+					DestroyObject((CTFObject*)h);
+
+				NativeCpp.DocumentMap.Remove(repDocumentMap, pSource);
+				doc.Detach();
+			}
+
+			GC.KeepAlive(this);
+		}
+
+		/// <summary>
+		/// Wraps a native file link without taking it over; a null pointer gives null.
+		/// </summary>
+		internal FileLink GetFileLink(IntPtr fileLinkRef)
+		{
+			FileLink retRes = fileLinkRef != IntPtr.Zero ? new FileLink(fileLinkRef, false) : null;
+			GC.KeepAlive(this);
+			return retRes;
+		}
+
+		internal unsafe Document GetDocument(TFragmentContainer* container, FragmentData* data)
+		{
+			Document retRes = data != null ? GetDocument(NativeApi.GetFragmentDocument(container, data)) : null;
+			GC.KeepAlive(this);
+			return retRes;
+		}
 
 		internal unsafe Document GetDocument(FileLinkRef* link, FragmentDataType type)
 		{
@@ -155,14 +256,47 @@ namespace SelroLia
 			{
 				IntPtr hObject = new IntPtr(pSource);
 
-				// Objects not yet mapped get a new wrapper, but that wrapper is not added to the
-				// map here, so repeated calls may return different instances.
+				// Objects not yet mapped get a new wrapper, which is added to the map, so repeated
+				// calls return the same instance.
 				if (!repObjectMap.TryGetValue(hObject, out retval))
+				{
 					retval = ModelObject.Create(hObject);
+
+					if (retval != null)
+						repObjectMap[hObject] = retval;
+				}
 			}
 
 			GC.KeepAlive(this);
 			return retval;
+		}
+
+		/// <summary>
+		/// Records a wrapper made for a native object, so that the object keeps one wrapper.
+		/// </summary>
+		internal void AddObject(ModelObject obj)
+		{
+			if (obj.repHandle != IntPtr.Zero)
+				repObjectMap[obj.repHandle] = obj;
+
+			GC.KeepAlive(this);
+		}
+
+		/// <summary>
+		/// The native object is deleted: its wrapper is detached and forgotten.
+		/// </summary>
+		internal unsafe void DestroyObject(CTFObject* pSource)
+		{
+			ModelObject res = null;
+			IntPtr hObject = new IntPtr(pSource);
+
+			if (repObjectMap.TryGetValue(hObject, out res))
+			{
+				res.Detach();
+				repObjectMap.Remove(hObject);
+			}
+
+			GC.KeepAlive(this);
 		}
 
 		internal unsafe ModelObject ForceReinitObject(CTFObject* pSource)

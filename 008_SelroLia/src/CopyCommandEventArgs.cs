@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 using System.Collections.Generic;
 using SelroLia.Model;
 using SelroLia.Model.Model2D;
-using SelroLia.DatabaseEntries;
 using SelroLia.Drawing;
 
 namespace SelroLia

@@ -37,6 +37,17 @@ namespace SelroLia
             return enumerator;
         }
 
+		/// <summary>
+		/// Takes the documents open in the system at the moment of the call.
+		/// </summary>
+		internal unsafe Documents()
+		{
+			m_Array = new List<Model.Document>();
+			int count = NativeMethods.GetDocumentCount();
+			for (int i = 0; i < count; i++)
+				m_Array.Add(Container.Manager.GetDocument(NativeMethods.GetDocumentAt(i)));
+		}
+
 		//==================================================================================================
 		// Private fields
 		//==================================================================================================

@@ -24,6 +24,10 @@ namespace SelroLia
 			_isPageViewDrawing = isPageViewDrawing;
 		}
 
+		internal DrawingDocumentEventArgs()
+		{
+		}
+
 		internal DrawingDocumentEventArgs(Document document, View view, SelroLia.Drawing.Graphics graphics, Page page) : base(document, view)
 		{
 			repGraphics = graphics;

@@ -1,5 +1,4 @@
 using System;
-using SelroLia.Regeneration;
 
 namespace SelroLia
 {

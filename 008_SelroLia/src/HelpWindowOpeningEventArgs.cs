@@ -1,5 +1,4 @@
 using System;
-using T3d = SelroLia._Reflection.Model3D;
 using SelroLia.Model;
 
 namespace SelroLia

@@ -10,6 +10,7 @@ using SelroLia.Command;
 using SelroLia.Model;
 using SelroLia.Model.PropertyManagement;
 using SelroLia.Regeneration;
+using Container = SelroLia.Container;
 
 internal partial class Module1
 {
@@ -805,7 +806,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal static unsafe ATL.NativeHandleBox8* GetAtlEcPointer(ATL.NativeHandleBox8* _Arg)
+	internal static unsafe NativeHandleBox8* GetAtlEcPointer(NativeHandleBox8* _Arg)
 	{
 		return _Arg;
 	}
@@ -928,7 +929,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal static unsafe ATL.NativeHandleBox8* GetAtlEcPointerArg(ATL.NativeHandleBox8* _Arg)
+	internal static unsafe NativeHandleBox8* GetAtlEcPointerArg(NativeHandleBox8* _Arg)
 	{
 		return _Arg;
 	}

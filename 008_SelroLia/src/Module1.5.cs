@@ -7,7 +7,6 @@ using System.Security;
 using System.Text.RegularExpressions;
 using SelroLia;
 using SelroLia.Command;
-using SelroLia.Container;
 using SelroLia.Model.Model2D;
 using SelroLia.UI;
 
@@ -611,7 +610,7 @@ internal partial class Module1
 		rlw((NativeCpp.atl*)a2);
 	}
 
-	internal static unsafe ATL.NativeHandleBox8* PassThroughAtlEc(ATL.NativeHandleBox8* _Val)
+	internal static unsafe NativeHandleBox8* PassThroughAtlEc(NativeHandleBox8* _Val)
 	{
 		return _Val;
 	}
@@ -877,9 +876,9 @@ internal partial class Module1
 		*_Right = a;
 	}
 
-	internal static unsafe l.APIServerAppProxy* ExchangeApiServerAppProxy(l.APIServerAppProxy** _Val, l.APIServerAppProxy** _New_val)
+	internal static unsafe o.APIServerAppProxy* ExchangeApiServerAppProxy(o.APIServerAppProxy** _Val, o.APIServerAppProxy** _New_val)
 	{
-		l.APIServerAppProxy* a = *_Val;
+		o.APIServerAppProxy* a = *_Val;
 		*_Val = *_New_val;
 		return a;
 	}
@@ -1351,7 +1350,7 @@ internal partial class Module1
 	{
 		// A nonzero reply from the user command procedure counts as true. The parameter is passed
 		// as 0 because this query carries no value.
-		return Manager.UserCommandProc(UserCommand.ExpandedFormHeaderButtons, a, 0L) != 0L;
+		return Container.Manager.UserCommandProc(Container.UserCommand.ExpandedFormHeaderButtons, a, 0L) != 0L;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -1359,7 +1358,7 @@ internal partial class Module1
 	{
 		// The button's enum value is sent as the parameter. A nonzero reply counts as the press
 		// being handled.
-		return Manager.UserCommandProc(UserCommand.ExpandedFormButtonPressed, a, (int)button) != 0L;
+		return Container.Manager.UserCommandProc(Container.UserCommand.ExpandedFormButtonPressed, a, (int)button) != 0L;
 	}
 
 	[SecuritySafeCritical]

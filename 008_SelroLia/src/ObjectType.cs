@@ -114,5 +114,7 @@ namespace SelroLia
 		Bend,
 		Unbend,
 		Rebend,
+		ModelObjectGroup,
+		RowElement,
 	}
 }

@@ -8,7 +8,7 @@ namespace SelroLia
 	/// Kept only so old code builds; it holds no settings.
 	/// </summary>
 	[Obsolete("This class is obsolete, use 'SelroLia.Configuration.Settings' instead")]
-	public sealed class Options
+	public sealed partial class Options
 	{
 		public Options()
 		{ }

@@ -51,9 +51,15 @@ namespace SelroLia
 			private Unit _unit;
 
 			/// <summary>
-			/// Lets any object be assigned where a ValueInfo is expected; the unit then stays null.
+			/// Lets any value or string be assigned where a ValueInfo is expected; the unit then stays
+			/// null (C# allows no conversion from object itself).
 			/// </summary>
-			public static implicit operator ValueInfo(object val)
+			public static implicit operator ValueInfo(ValueType val)
+			{
+				return new ValueInfo(val);
+			}
+
+			public static implicit operator ValueInfo(string val)
 			{
 				return new ValueInfo(val);
 			}

@@ -383,7 +383,7 @@ namespace SelroLia
 				try
 				{
 					PopupToolBarButtonSet set = new PopupToolBarButtonSet(buttonSet);
-					View tView = SelroLia.Container.Manager.GetView(view);
+					SelroLia.Model.View tView = SelroLia.Container.Manager.GetView(view);
 					obj.AdjustPopupToolBarButtonSet(tView, set);
 				}
 				catch (Exception) { }

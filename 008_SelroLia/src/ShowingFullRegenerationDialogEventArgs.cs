@@ -1,9 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
-using T2d = SelroLia._Reflection.Model2D;
 using SelroLia;
 using SelroLia.Model;
-using SelroLia.Regeneration;
 
 namespace SelroLia
 {
@@ -81,6 +79,7 @@ namespace SelroLia
 	public unsafe class ShowingFullRegenerationDialogEventArgs : DocumentEventArgs
 	{
 		internal AppOnShowFullRegenWindowArgs* repInternalArgs;
+		internal Plugin repPlugin;
 
 		internal ShowingFullRegenerationDialogEventArgs(Plugin plugin, Document document, IntPtr args)
 			: base(document)

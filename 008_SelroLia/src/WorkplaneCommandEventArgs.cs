@@ -6,10 +6,6 @@ using SelroLia.Command;
 using SelroLia.Drawing;
 using SelroLia.Model;
 using SelroLia.Model.Model3D;
-using SelroLia.Reports;
-using SelroLia.Reports.Measures;
-using SelroLia.UI;
-using SelroLia.UI.Model3D;
 using Microsoft.Win32;
 using System.Windows.Forms;
 

@@ -85,6 +85,19 @@ internal sealed partial class ModelObjectCollection2 : ICollection<ModelObject>
 		throw new NotSupportedException();
 	}
 
+	/// <summary>
+	/// Counts by walking the objects, as the enumerator does.
+	/// </summary>
+	private int GetCountInternal()
+	{
+		int count = 0;
+		var enumerator = (IEnumerator<ModelObject>)this.GetEnumeratorT();
+		while (enumerator.MoveNext())
+			count++;
+		enumerator.Dispose();
+		return count;
+	}
+
 	private partial class Enumerator : IEnumerator<ModelObject>
 	{
 		private unsafe CTfw32Doc* repDoc;
@@ -116,7 +129,7 @@ internal sealed partial class ModelObjectCollection2 : ICollection<ModelObject>
 		{
 			if (repRef != null)
 			{
-				Module1.nhy(repRef);
+				Module1.DisposeNextObjectRef(repRef);
 				Module1.delete(repRef, 72uL);
 			}
 			repRef = null;
@@ -133,6 +146,33 @@ internal sealed partial class ModelObjectCollection2 : ICollection<ModelObject>
 			Dispose(disposing: true);
 			GC.SuppressFinalize(this);
 			GC.KeepAlive(this);
+		}
+
+		/// <summary>
+		/// Steps the native walk to the next object; the walk is made on the first step.
+		/// </summary>
+		[return: MarshalAs(UnmanagedType.U1)]
+		public unsafe bool MoveNext()
+		{
+			if (repRef == null)
+				repRef = Module1.NewNextObjectRef(repDoc, SelroLia.ObjectType.Undefined);
+
+			repObj = null;
+			for (CTFObject* pObject = Module1.NextObjectRef(repRef); pObject != null; pObject = Module1.NextObjectRef(repRef))
+			{
+				repObj = ModelObject.FromHandle(new IntPtr(pObject)) as ModelObject;
+				if (repObj != null)
+					break;
+			}
+
+			GC.KeepAlive(this);
+			return repObj != null;
+		}
+
+		public unsafe void Reset()
+		{
+			Module1.ResetNextObjectRef(repRef);
+			repObj = null;
 		}
 	}
 }

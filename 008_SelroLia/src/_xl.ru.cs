@@ -84,6 +84,19 @@ internal sealed partial class Object2DCollection : ICollection<Object2D>
 		throw new NotSupportedException();
 	}
 
+	/// <summary>
+	/// Counts by walking the objects, as the enumerator does.
+	/// </summary>
+	private int GetCountInternal()
+	{
+		int count = 0;
+		var enumerator = (IEnumerator<Object2D>)this.GetEnumeratorT();
+		while (enumerator.MoveNext())
+			count++;
+		enumerator.Dispose();
+		return count;
+	}
+
 	private partial class Enumerator : IEnumerator<Object2D>
 	{
 		private unsafe CTfw32Doc* repDoc;
@@ -115,7 +128,7 @@ internal sealed partial class Object2DCollection : ICollection<Object2D>
 		{
 			if (repRef != null)
 			{
-				Module1.nhy(repRef);
+				Module1.DisposeNextObjectRef(repRef);
 				Module1.delete(repRef, 72uL);
 			}
 			repRef = null;
@@ -132,6 +145,33 @@ internal sealed partial class Object2DCollection : ICollection<Object2D>
 			Dispose(disposing: true);
 			GC.SuppressFinalize(this);
 			GC.KeepAlive(this);
+		}
+
+		/// <summary>
+		/// Steps the native walk to the next object; the walk is made on the first step.
+		/// </summary>
+		[return: MarshalAs(UnmanagedType.U1)]
+		public unsafe bool MoveNext()
+		{
+			if (repRef == null)
+				repRef = Module1.NewNextObjectRef(repDoc, SelroLia.ObjectType.Undefined);
+
+			repObj = null;
+			for (CTFObject* pObject = Module1.NextObjectRef(repRef); pObject != null; pObject = Module1.NextObjectRef(repRef))
+			{
+				repObj = ModelObject.FromHandle(new IntPtr(pObject)) as Object2D;
+				if (repObj != null)
+					break;
+			}
+
+			GC.KeepAlive(this);
+			return repObj != null;
+		}
+
+		public unsafe void Reset()
+		{
+			Module1.ResetNextObjectRef(repRef);
+			repObj = null;
 		}
 	}
 }

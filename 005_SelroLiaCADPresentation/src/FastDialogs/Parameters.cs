@@ -1,4 +1,5 @@
 using SelroLia.CAD.Presentation.PropertiesDialog.UserControls;
+using SelroLia.ControlService;
 using SelroLia.Model;
 using SelroLia.Model.Model2D;
 

@@ -123,7 +123,7 @@ namespace SelroLia.CAD.Presentation.PropertiesDialog
                 // создание класса кастомного контрола
                 try
                 {
-                    var asm = Assembly.GetExecutingAssembly();
+                    var asm = System.Reflection.Assembly.GetExecutingAssembly();
                     // The name is tried first as a full type name, then as a short name matched
                     // against the first type with that name. Only this assembly is searched. If no
                     // type is found, null is returned and the lookup runs again on the next read.

@@ -237,7 +237,7 @@ namespace SelroLia.CAD.Presentation.StdCmd
 
 	public class CustomListViewItem : SimpleNotifyPropertyChanged, ICollectionIndexed, ITreeLikeItem
 	{
-		public ObservableCollectionEx<ICustomListViewSingleCell> Columns { get; }
+		public ObservableCollectionEx<ICustomListViewSingleCell> Columns { get; } = new ObservableCollectionEx<ICustomListViewSingleCell>();
 
 		int ICollectionIndexed.CollectionIndex { get; set; }
 

@@ -9,8 +9,6 @@ using System.Windows.Media;
 using System.Linq;
 using System.Windows.Media.Animation;
 using System.Windows.Threading;
-using SelroLia.CAD.Presentation.DataGridSortMemberBinding;
-using SelroLia.CAD.Utils;
 using System.ComponentModel.DataAnnotations;
 using System.Collections.Generic;
 

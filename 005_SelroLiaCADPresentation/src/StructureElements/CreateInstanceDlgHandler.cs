@@ -8,7 +8,7 @@ using SelroLia.Model.Structure;
 
 using TFTypesEditor;
 
-using Application = SelroLia.Model.Application;
+using Application = SelroLia.Application;
 
 namespace SelroLia.CAD.Presentation.StructureElements
 {

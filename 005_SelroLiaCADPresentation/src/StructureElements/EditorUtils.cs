@@ -10,7 +10,7 @@ using SelroLia.CAD.Presentation.Properties;
 using TFTypesEditor;
 using TFTypesEditor.ViewModel;
 
-using Application = SelroLia.Model.Application;
+using Application = SelroLia.Application;
 
 using Microsoft.Win32;
 

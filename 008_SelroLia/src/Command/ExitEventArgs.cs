@@ -6,7 +6,7 @@ namespace SelroLia.Command
     /// </summary>
     public sealed class ExitEventArgs : Command.CommandEventArgs
     {
-        private object repResult;
+        internal object repResult;
 
         public object Result
         {

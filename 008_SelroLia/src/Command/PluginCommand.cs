@@ -3,7 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using SelroLia.Model;
-using SolreTixData;
 
 namespace SelroLia.Command
 {

@@ -12,6 +12,14 @@ namespace SelroLia.Configuration
 	public partial class AltDimension : SettingsGroup
 	{
 		/// <summary>
+		/// The native options of this group; throws when they are disposed.
+		/// </summary>
+		internal unsafe NativeSettings.AltDimension* GetCastedOptionsWithException(bool writable = true)
+		{
+			return GetCastedOptionsWithException<NativeSettings.AltDimension>(writable);
+		}
+
+		/// <summary>
 		/// Backing fields for the parameter-typed properties below.
 		/// </summary>
 		private DoubleParameter _Precision;
@@ -218,7 +226,7 @@ namespace SelroLia.Configuration
 		public unsafe void Assign(AltDimension source)
 		{
 			var pSource = source.GetCastedOptionsWithException(false);
-			SafeNativeMethods.AltDimension_Assign(GetCastedOptionsWithException(true), pSource);
+			NativeSettings.Assign(GetCastedOptionsWithException(true), pSource);
 			ApplyToObjectParams();
 
 			// The context is kept across RefillCollections and set on the options again
@@ -244,6 +252,7 @@ namespace SelroLia.Configuration
 
 		public DoubleParameter Precision
 		{
+			get { return _Precision; }
 			set
 			{
 			}
@@ -251,6 +260,7 @@ namespace SelroLia.Configuration
 
 		public IntParameter MinimumDigits
 		{
+			get { return _MinimumDigits; }
 			set
 			{
 			}
@@ -258,6 +268,7 @@ namespace SelroLia.Configuration
 
 		public CompoundStringParameter TextBefore
 		{
+			get { return _TextBefore; }
 			set
 			{
 			}
@@ -265,6 +276,7 @@ namespace SelroLia.Configuration
 
 		public CompoundStringParameter TextAfter
 		{
+			get { return _TextAfter; }
 			set
 			{
 			}
@@ -272,6 +284,7 @@ namespace SelroLia.Configuration
 
 		public CompoundStringParameter SeparatorTextBefore
 		{
+			get { return _SeparatorTextBefore; }
 			set
 			{
 			}
@@ -279,6 +292,7 @@ namespace SelroLia.Configuration
 
 		public CompoundStringParameter SeparatorTextAfter
 		{
+			get { return _SeparatorTextAfter; }
 			set
 			{
 			}

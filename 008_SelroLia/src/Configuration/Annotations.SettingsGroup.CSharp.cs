@@ -12,6 +12,14 @@ namespace SelroLia.Configuration
 	public partial class Annotations : SettingsGroup
 	{
 		/// <summary>
+		/// The native options of this group; throws when they are disposed.
+		/// </summary>
+		internal unsafe NativeSettings.Annotations* GetCastedOptionsWithException(bool writable = true)
+		{
+			return GetCastedOptionsWithException<NativeSettings.Annotations>(writable);
+		}
+
+		/// <summary>
 		/// Filled with an empty set in the static constructor and not otherwise touched in this
 		/// file.
 		/// </summary>
@@ -152,7 +160,7 @@ namespace SelroLia.Configuration
 		public unsafe void Assign(Annotations source)
 		{
 			var pSource = source.GetCastedOptionsWithException(false);
-			SafeNativeMethods.Annotations_Assign(GetCastedOptionsWithException(true), pSource);
+			NativeSettings.Assign(GetCastedOptionsWithException(true), pSource);
 			// Managed parameter objects are refreshed from the native data that has just been
 			// copied.
 			ApplyToObjectParams();

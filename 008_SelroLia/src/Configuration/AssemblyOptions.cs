@@ -11,6 +11,14 @@ namespace SelroLia.Configuration
 {
 	public partial class Assembly : SettingsGroup
 	{
+		/// <summary>
+		/// The native options of this group; throws when they are disposed.
+		/// </summary>
+		internal unsafe NativeSettings.Assembly* GetCastedOptionsWithException(bool writable = true)
+		{
+			return GetCastedOptionsWithException<NativeSettings.Assembly>(writable);
+		}
+
 		#region
 		/// <summary>
 		/// Static set shared by every Assembly instance; SortedSet keeps its names ordered and
@@ -182,7 +190,7 @@ namespace SelroLia.Configuration
 			var thisOptions = GetCastedOptionsWithException(true);
 			NativeSettings.Assembly* sourceOptions = source.GetCastedOptionsWithException(false);
 			
-			ApiWrapper.Assembly_Assign(thisOptions, sourceOptions);
+			NativeSettings.Assign(thisOptions, sourceOptions);
 
 			// After the native copy, managed state is rebuilt from it: object params first, then
 			// collections. Context is saved before the refill and restored after so the refill

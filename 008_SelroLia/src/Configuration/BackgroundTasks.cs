@@ -14,6 +14,14 @@ namespace SelroLia.Configuration
 	public partial class BackgroundTasks :
 		global::SelroLia.Configuration.SettingsGroup
 	{
+		/// <summary>
+		/// The native options of this group; throws when they are disposed.
+		/// </summary>
+		internal unsafe NativeSettings.BackgroundTasks* GetCastedOptionsWithException(bool writable = true)
+		{
+			return GetCastedOptionsWithException<NativeSettings.BackgroundTasks>(writable);
+		}
+
 
 		internal static SortedSet<string> s_createMap;
         /// <summary>
@@ -60,7 +68,7 @@ namespace SelroLia.Configuration
         public unsafe void Assign(SelroLia.Configuration.BackgroundTasks source)
         {
             var sourceptr = source.GetCastedOptionsWithException(false);
-            Module1.msp(GetCastedOptionsWithException(true), sourceptr);
+            NativeSettings.Assign(GetCastedOptionsWithException(true), sourceptr);
             ApplyToObjectParams();
             var context = Context;
             RefillCollections();

@@ -10,6 +10,14 @@ namespace SelroLia.Configuration
   public class ChainsAndSignals : SettingsGroup
   {
     /// <summary>
+    /// The native options of this group; throws when they are disposed.
+    /// </summary>
+    internal unsafe NativeSettings.ChainsAndSignals* GetCastedOptionsWithException(bool writable = true)
+    {
+        return GetCastedOptionsWithException<NativeSettings.ChainsAndSignals>(writable);
+    }
+
+    /// <summary>
     /// Filled in the static constructor, but no entries are added here because this group has only
     /// scalar values.
     /// </summary>
@@ -122,7 +130,7 @@ namespace SelroLia.Configuration
       // Source and target are fetched with different flags. Module1.mqg performs the native copy,
       // and the managed refresh follows it.
       NativeSettings.ChainsAndSignals* ptr = (NativeSettings.ChainsAndSignals*)(source.GetCastedOptionsWithException(false));
-      Module1.mqg(this.GetCastedOptionsWithException(true), ptr);
+      NativeSettings.Assign(this.GetCastedOptionsWithException(true), ptr);
       this.ApplyToObjectParams();
       // The context is kept across RefillCollections and set back on the options afterwards.
       OptionsContext context = this.Context;

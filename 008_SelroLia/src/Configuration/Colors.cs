@@ -12,6 +12,14 @@ namespace SelroLia.Configuration
 	public partial class Colors : SettingsGroup
 	{		
 		/// <summary>
+		/// The native options of this group; throws when they are disposed.
+		/// </summary>
+		internal unsafe Colors.__Internal* GetCastedOptionsWithException(bool writable = true)
+		{
+			return GetCastedOptionsWithException<Colors.__Internal>(writable);
+		}
+
+		/// <summary>
 		/// Runs once per AppDomain, before the first Colors instance is made or any static member
 		/// is used, so every property's editor metadata is registered before any editor can read
 		/// it.
@@ -1351,9 +1359,7 @@ namespace SelroLia.Configuration
             // not change which context these options belong to.
             var context = Context;
 			Colors.__Internal *source_ = (Colors.__Internal *)source.GetCastedOptionsWithException();
-			// The copy is done on the native side on a new, non-owning wrapper around this
-			// object's options.
-			SelroLia.Api.Settings.Colors.__GetOrCreateInstance((IntPtr)GetCastedOptionsWithException(true), false).Assign((IntPtr)source_);
+			NativeSettings.Assign(GetCastedOptionsWithException(true), source_);
             // These two calls run after the native copy, so the managed parameters and collections
             // reflect the copied values instead of the old ones.
             ApplyToObjectParams();

@@ -4,6 +4,14 @@ namespace SelroLia.Configuration
 {
     public partial class Compatibility : SettingsGroup
 {
+	/// <summary>
+	/// The native options of this group; throws when they are disposed.
+	/// </summary>
+	internal unsafe NativeSettings.Compatibility* GetCastedOptionsWithException(bool writable = true)
+	{
+		return GetCastedOptionsWithException<NativeSettings.Compatibility>(writable);
+	}
+
 	internal static global::System.Collections.Generic.SortedSet<string> s_createMap;
 	/// <summary>
 	/// The two properties sit in different categories: database and documents. Each is numbered
@@ -66,7 +74,7 @@ namespace SelroLia.Configuration
 	public unsafe void Assign(global::SelroLia.Configuration.Compatibility source)
 	{
 		global::SelroLia.NativeSettings.Compatibility* ptr = source.GetCastedOptionsWithException(false);
-		global::SelroLia.Configuration.Module1.@moq(GetCastedOptionsWithException(true), ptr);
+		NativeSettings.Assign(GetCastedOptionsWithException(true), ptr);
 		ApplyToObjectParams();
 		var context = Context;
 		RefillCollections();

@@ -28,6 +28,11 @@ namespace SelroLia.Configuration
 
 				return result;
 			}
+			set
+			{
+				NativeSettings.SetCompStrParamValue((NativeSettings.CompoundStringParameter*)GetParameter(true), value);
+				GC.KeepAlive(this);
+			}
 		}
 
 		/// <summary>
@@ -37,6 +42,19 @@ namespace SelroLia.Configuration
 		public static Image GetExplodedImage(Document document, string str)
 		{
 			return GetExplodedImage(document, str, true, null);
+		}
+
+		/// <summary>
+		/// The image of the compound string str as the document draws it; null when no image is drawn.
+		/// </summary>
+		public static unsafe Image GetExplodedImage(Document document, string str, bool explode, Font font)
+		{
+			long bitmap = NativeSettings.CreateCompoundStringImage(document.GetDocument(), str, explode, font != null ? font.GetCastedOptionsWithException(false) : null);
+			if (bitmap == 0)
+				return null;
+			Image image = Image.FromHbitmap(new IntPtr(bitmap));
+			NativeSettings.DeleteObject(bitmap);
+			return image;
 		}
 	}
 }

@@ -9,8 +9,16 @@ namespace SelroLia.Configuration
 	/// <summary>
 	/// Параметры привязок
 	/// </summary>
-	public class Snaps : SettingsGroup
+	public partial class Snaps : SettingsGroup
 	{
+		/// <summary>
+		/// The native options of this group; throws when they are disposed.
+		/// </summary>
+		internal unsafe NativeSettings.Snaps* GetCastedOptionsWithException(bool writable = true)
+		{
+			return GetCastedOptionsWithException<NativeSettings.Snaps>(writable);
+		}
+
 		#region Параметры привязок
 		private SnapItems m_Items;
 		
@@ -210,7 +218,7 @@ namespace SelroLia.Configuration
 			NativeSettings.Snaps* sourcePtr = (NativeSettings.Snaps*)source.GetCastedOptionsWithException(false);
 			NativeSettings.Snaps* targetPtr = (NativeSettings.Snaps*)GetCastedOptionsWithException(true);
 			// Копируем опции
-			Module1.mqq(targetPtr, sourcePtr);
+			NativeSettings.Assign(targetPtr, sourcePtr);
 			// Сохраняем значения в управляемых объектах
 			ApplyToObjectParams();
 			// Запоминаем контекст

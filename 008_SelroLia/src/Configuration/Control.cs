@@ -17,8 +17,16 @@ namespace SelroLia.Configuration
     /// display metadata for the settings dialog, and Assign copies the native option values from
     /// another instance.
     /// </summary>
-    public class Control : SettingsGroup
+    public partial class Control : SettingsGroup
     {
+        /// <summary>
+        /// The native options of this group; throws when they are disposed.
+        /// </summary>
+        internal unsafe StdControl* GetCastedOptionsWithException(bool writable = true)
+        {
+            return GetCastedOptionsWithException<StdControl>(writable);
+        }
+
         internal static SortedSet<string> s_createMap;
         /// <summary>
         /// Runs once per AppDomain, before first use of the type. Every property is registered by
@@ -360,7 +368,7 @@ namespace SelroLia.Configuration
                 // Native data is copied first because the next steps read their values from it.
                 // Running ApplyToObjectParams or RefillCollections before this copy would rebuild
                 // state from the old values.
-                Module1.CopyNativeOptions(GetCastedOptionsWithException(true), pSource);
+                NativeSettings.Assign(GetCastedOptionsWithException(true), pSource);
                 ApplyToObjectParams();
                 // The context is captured after the copy and before the refill.
                 // SetContextToOptions then puts it back, so rebuilding the collections does not

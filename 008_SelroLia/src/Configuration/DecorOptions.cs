@@ -5,12 +5,20 @@ using System.ComponentModel.DataAnnotations;
 using System.Runtime.InteropServices;
 using SelroLia.Configuration.Attributes;
 using SelroLia.Model;
-using NativeSettings = SelroLia.API.Internal.SelroLiaAPIWrapper.Settings;
+using NativeSettings = SelroLia.NativeSettings;
 
 namespace SelroLia.Configuration
 {
-    public class DecorOptions : SettingsGroup
+    public partial class DecorOptions : SettingsGroup
     {
+        /// <summary>
+        /// The native options of this group; throws when they are disposed.
+        /// </summary>
+        internal unsafe NativeSettings.DecorOptions* GetCastedOptionsWithException(bool writable = true)
+        {
+            return GetCastedOptionsWithException<NativeSettings.DecorOptions>(writable);
+        }
+
         /// <summary>
         /// Registers property-dialog metadata once per type, before any instance exists.
         /// </summary>
@@ -71,7 +79,7 @@ namespace SelroLia.Configuration
             {
                 NativeSettings.DecorOptions* objectSource = source.GetCastedOptionsWithException( false );
                 NativeSettings.DecorOptions* objectDist = GetCastedOptionsWithException( true );
-                Module1.msc( objectDist, objectSource );
+                NativeSettings.Assign( objectDist, objectSource );
 
                 ApplyToObjectParams();
 

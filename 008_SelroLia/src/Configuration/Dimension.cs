@@ -10,6 +10,14 @@ namespace SelroLia.Configuration
 {
     public partial class Dimension : SettingsGroup
     {
+        /// <summary>
+        /// The native options of this group; throws when they are disposed.
+        /// </summary>
+        internal unsafe NativeSettings.Dimension* GetCastedOptionsWithException(bool writable = true)
+        {
+            return GetCastedOptionsWithException<NativeSettings.Dimension>(writable);
+        }
+
         internal static SortedSet<string> s_createMap = new SortedSet<string>();
 
         private DoubleParameter _ScaleFactor;
@@ -25,42 +33,48 @@ namespace SelroLia.Configuration
 
         public DoubleParameter AltScaleFactor
         {
-            set { /*read only*/ }
+        	get { return _AltScaleFactor; }
+        	set { /*read only*/ }
         }
 
         private DoubleParameter _LinearPrecision;
 
         public DoubleParameter LinearPrecision
         {
-            set { /*read only*/ }
+        	get { return _LinearPrecision; }
+        	set { /*read only*/ }
         }
 
         private IntParameter _LinearMinimumDigits;
 
         public IntParameter LinearMinimumDigits
         {
-            set { /*read only*/ }
+        	get { return _LinearMinimumDigits; }
+        	set { /*read only*/ }
         }
 
         private DoubleParameter _AnglePrecision;
 
         public DoubleParameter AnglePrecision
         {
-            set { /*read only*/ }
+        	get { return _AnglePrecision; }
+        	set { /*read only*/ }
         }
 
         private IntParameter _AngleMinimumDigits;
 
         public IntParameter AngleMinimumDigits
         {
-            set { /*read only*/ }
+        	get { return _AngleMinimumDigits; }
+        	set { /*read only*/ }
         }
 
         private IntParameter _Qual;
 
         public IntParameter Qual
         {
-            set { /*read only*/ }
+        	get { return _Qual; }
+        	set { /*read only*/ }
         }
 
         /// <summary>
@@ -471,7 +485,7 @@ namespace SelroLia.Configuration
         public unsafe void Assign(Dimension source)
         {
             NativeSettings.Dimension* data = source.GetCastedOptionsWithException(false);
-            PInvokeSelroLiaSettings.SolreTix18_Dimension_PerformAssign(GetCastedOptionsWithException(true), data);
+            NativeSettings.Assign(GetCastedOptionsWithException(true), data);
             // The native data has just changed, so the managed parameter objects are refreshed
             // from it before the collections are rebuilt.
             ApplyToObjectParams();

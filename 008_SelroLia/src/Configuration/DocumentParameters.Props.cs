@@ -11,6 +11,14 @@ namespace SelroLia.Configuration
     public partial class DocumentParameters : SettingsGroup
     {
         /// <summary>
+        /// The native options of this group; throws when they are disposed.
+        /// </summary>
+        internal unsafe NativeSettings.DocumentParameters* GetCastedOptionsWithException(bool writable = true)
+        {
+            return GetCastedOptionsWithException<NativeSettings.DocumentParameters>(writable);
+        }
+
+        /// <summary>
         /// Holds the names of every section registered in the static constructor. A SortedSet keeps
         /// them ordered and would silently ignore a repeated name.
         /// </summary>
@@ -165,7 +173,7 @@ namespace SelroLia.Configuration
             // This side is fetched with true and the source with false. The Get...WithException
             // name suggests either call can throw rather than return null. A null source throws
             // before any copy is made.
-            temp_this_DocumentParameters_Assign(this.GetCastedOptionsWithException(true), 
+            NativeSettings.Assign(this.GetCastedOptionsWithException(true), 
                                                 source.GetCastedOptionsWithException(false));
             ApplyToObjectParams();
             // Context is saved before RefillCollections and written back afterwards, so the

@@ -7,8 +7,16 @@ using SelroLia.CAD.Strings;
 
 namespace SelroLia.Configuration
 {
-    public class Electric : SettingsGroup
+    public partial class Electric : SettingsGroup
     {
+        /// <summary>
+        /// The native options of this group; throws when they are disposed.
+        /// </summary>
+        internal unsafe NativeSettings.Electric* GetCastedOptionsWithException(bool writable = true)
+        {
+            return GetCastedOptionsWithException<NativeSettings.Electric>(writable);
+        }
+
         /// <summary>
         /// Not touched by the static constructor beyond creation; it starts empty for each type.
         /// </summary>
@@ -161,7 +169,7 @@ namespace SelroLia.Configuration
         public unsafe void Assign(Electric source)
         {
             var pSource = source.GetCastedOptionsWithException(false);
-            Module1.mtf(GetCastedOptionsWithException(true), pSource);
+            NativeSettings.Assign(GetCastedOptionsWithException(true), pSource);
             ApplyToObjectParams(); //Apply to object'а parameters from flags
 
           

@@ -10,6 +10,14 @@ namespace SelroLia.Configuration
   /// </summary>
   public class ElectricProperties : SettingsGroup
   {
+    /// <summary>
+    /// The native options of this group; throws when they are disposed.
+    /// </summary>
+    internal unsafe NativeSettings.ElectricProperties* GetCastedOptionsWithException(bool writable = true)
+    {
+        return GetCastedOptionsWithException<NativeSettings.ElectricProperties>(writable);
+    }
+
     #region native - manage link
 
     /// <summary>
@@ -75,7 +83,7 @@ namespace SelroLia.Configuration
       // Copies native values from the source into this object through Module1.mqe, then rebuilds
       // managed state and keeps the current context.
       NativeSettings.ElectricProperties* ptr = (NativeSettings.ElectricProperties*)(source.GetCastedOptionsWithException(false));
-      Module1.mqe(this.GetCastedOptionsWithException(true), ptr);
+      NativeSettings.Assign(this.GetCastedOptionsWithException(true), ptr);
       this.ApplyToObjectParams();
       OptionsContext context = this.Context;
       this.RefillCollections();

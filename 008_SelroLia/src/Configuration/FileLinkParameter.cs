@@ -31,7 +31,7 @@ namespace SelroLia.Configuration
 					// The native getter is called again here instead of reusing the earlier
 					// result.
 					IntPtr refPtr = new IntPtr(NativeSettings.GetFileLinkParamValue(ptr, ModelObject.repGet));
-					FileLink res = new FileLink(refPtr);
+					FileLink res = new FileLink(refPtr, false);
 					GC.KeepAlive(this);
 					return res;
 				}
@@ -39,7 +39,7 @@ namespace SelroLia.Configuration
 				if(NativeSettings.GetFileLinkParamValue2(ptr) != null)
 				{
 					IntPtr refPtr = new IntPtr(NativeSettings.GetFileLinkParamValue2(ptr));
-					FileLink res = new FileLink(refPtr);
+					FileLink res = new FileLink(refPtr, false);
 					GC.KeepAlive(this);
 					return res;
 				}

@@ -1,12 +1,20 @@
 using System;
 using System.Collections.Generic;
 
-using NativeSettings = SelroLia.Model.Options.FilesSettings;
+using NativeSettings = SelroLia.NativeSettings;
 
 namespace SelroLia.Configuration
 {
     public partial class Files : SettingsGroup
     {
+        /// <summary>
+        /// The native options of this group; throws when they are disposed.
+        /// </summary>
+        internal unsafe NativeSettings.Files* GetCastedOptionsWithException(bool writable = true)
+        {
+            return GetCastedOptionsWithException<NativeSettings.Files>(writable);
+        }
+
         /// <summary>
         /// Files registers no grid attributes in a static constructor, so this set is never
         /// initialised here and stays null unless something else sets it.
@@ -52,7 +60,7 @@ namespace SelroLia.Configuration
             var src = source.GetCastedOptionsWithException();
             // Copies the native file settings. Afterwards the collections, DefaultParameterPaths
             // among them, are rebuilt with the saved Context put back.
-            NativeSettings.Files_Assign(GetCastedOptionsWithException(true), src);
+            NativeSettings.Assign(GetCastedOptionsWithException(true), src);
             ApplyToObjectParams();
             var ctx = Context;
             RefillCollections();

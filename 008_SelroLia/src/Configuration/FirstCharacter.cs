@@ -10,6 +10,14 @@ namespace SelroLia.Configuration
 
     public partial class FirstCharacter : SettingsGroup
     {
+        /// <summary>
+        /// The native options of this group; throws when they are disposed.
+        /// </summary>
+        internal unsafe NativeSettings.FirstCharacter* GetCastedOptionsWithException(bool writable = true)
+        {
+            return GetCastedOptionsWithException<NativeSettings.FirstCharacter>(writable);
+        }
+
         internal static SortedSet<string> s_createMap;
 
         #region Wrapping
@@ -126,7 +134,7 @@ namespace SelroLia.Configuration
         {
             // The source is read first; a null source throws here before this object changes.
             NativeSettings.FirstCharacter* sourceOptions = source.GetCastedOptionsWithException(false);
-            NativeMethods.AssignFirstCharacter(this.GetCastedOptionsWithException(true), sourceOptions);
+            NativeSettings.Assign(this.GetCastedOptionsWithException(true), sourceOptions);
             // Runs after the native copy so object parameters match the copied values.
             this.ApplyToObjectParams();
             

@@ -14,6 +14,14 @@ namespace SelroLia.Configuration
 	public partial class FixtureSets :
 		global::SelroLia.Configuration.SettingsGroup
 	{
+		/// <summary>
+		/// The native options of this group; throws when they are disposed.
+		/// </summary>
+		internal unsafe NativeSettings.FixtureSets* GetCastedOptionsWithException(bool writable = true)
+		{
+			return GetCastedOptionsWithException<NativeSettings.FixtureSets>(writable);
+		}
+
 
 		internal static SortedSet<string> s_createMap;
         /// <summary>
@@ -234,7 +242,7 @@ namespace SelroLia.Configuration
         {
             // Source is read through false and the target through true. A null source throws here.
             var sourceptr = source.GetCastedOptionsWithException(false);
-            Module1.msr(GetCastedOptionsWithException(true), sourceptr);
+            NativeSettings.Assign(GetCastedOptionsWithException(true), sourceptr);
             ApplyToObjectParams();
             var context = Context;
             RefillCollections();

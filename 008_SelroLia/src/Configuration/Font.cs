@@ -3,18 +3,21 @@ namespace SelroLia.Configuration;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using SelroLia.CAD.Presentation.Native;
-using NativeSettings = SelroLia.Converters.Runtime.Settings;
-using NativeKernel = SelroLia.Converters.Runtime.Kernel;
+using NativeSettings = SelroLia.NativeSettings;
 using SelroLia;
 
-using SharedKernel = SelroLia.Converters.Types.Kernel;
-using SelroLia.CAD.Presentation;
 using SelroLia.Configuration.Attributes;
-using SelroLia.Configuration.Tables;
 
-public class Font : SettingsGroup
+public partial class Font : SettingsGroup
 {
+   /// <summary>
+   /// The native options of this group; throws when they are disposed.
+   /// </summary>
+   internal unsafe NativeSettings.Font* GetCastedOptionsWithException(bool writable = true)
+   {
+      return GetCastedOptionsWithException<NativeSettings.Font>(writable);
+   }
+
    internal static SortedSet<string> s_createMap = new SortedSet<string>();
    private StringParameter _Name;
    private DoubleParameter _LineInterval;
@@ -513,7 +516,7 @@ public class Font : SettingsGroup
 
       // The native options are copied first. Every managed step below reads from the native block,
       // so doing them before this call would pick up the old values.
-      NativeKernel.ConvertersRuntime.Font.Assign( dest, src );
+      NativeSettings.Assign( dest, src );
       // The managed parameter objects are refreshed from the copied native data. Without this they
       // would keep showing the values from before the assign.
       ApplyToObjectParams();
@@ -547,12 +550,12 @@ public class Font : SettingsGroup
    /// These setters have empty bodies, so assigning them changes nothing. They exist as property
    /// names that the attribute registrations in the static constructor refer to by string.
    /// </summary>
-   public StringParameter Name { set { } }
-   public DoubleParameter LineInterval { set { } }
-   public DoubleParameter Angle { set { } }
-   public DoubleParameter CharacterInterval { set { } }
-   public DoubleParameter CharacterExtension { set { } }
-   public DoubleParameter LineThickness { set { } }
+   public StringParameter Name { get { return _Name; } set { } }
+   public DoubleParameter LineInterval { get { return _LineInterval; } set { } }
+   public DoubleParameter Angle { get { return _Angle; } set { } }
+   public DoubleParameter CharacterInterval { get { return _CharacterInterval; } set { } }
+   public DoubleParameter CharacterExtension { get { return _CharacterExtension; } set { } }
+   public DoubleParameter LineThickness { get { return _LineThickness; } set { } }
    public unsafe DoubleParameter Size
    {
       set
@@ -560,22 +563,22 @@ public class Font : SettingsGroup
          // The value passed to the setter is not read. Setting Size only asks the native side to
          // recompute from its own current state.
          var p = GetCastedOptionsWithException();
-         NativeKernel.ConvertersRuntime.Font.UpdateSize( p );
+         NativeSettings.UpdateFontSize( p );
          // This keeps the object reachable until the native call that uses its pointer has
          // returned.
          GC.KeepAlive( this );
       }
    }
-   public DoubleParameter RoughnessSize { set { } }
-   public DoubleParameter UnspecifiedRoughnessSize { set { } }
-   public DoubleParameter InscriptionSize { set { } }
-   public DoubleParameter PositionSize { set { } }
-   public DoubleParameter TextSize { set { } }
-   public DoubleParameter ToleranceSize { set { } }
-   public DoubleParameter ViewDesignationSize { set { } }
-   public DoubleParameter IndexScale { set { } }
-   public DoubleParameter FractionsScale { set { } }
-   public DoubleParameter RadicalsScale { set { } }
+   public DoubleParameter RoughnessSize { get { return _RoughnessSize; } set { } }
+   public DoubleParameter UnspecifiedRoughnessSize { get { return _UnspecifiedRoughnessSize; } set { } }
+   public DoubleParameter InscriptionSize { get { return _InscriptionSize; } set { } }
+   public DoubleParameter PositionSize { get { return _PositionSize; } set { } }
+   public DoubleParameter TextSize { get { return _TextSize; } set { } }
+   public DoubleParameter ToleranceSize { get { return _ToleranceSize; } set { } }
+   public DoubleParameter ViewDesignationSize { get { return _ViewDesignationSize; } set { } }
+   public DoubleParameter IndexScale { get { return _IndexScale; } set { } }
+   public DoubleParameter FractionsScale { get { return _FractionsScale; } set { } }
+   public DoubleParameter RadicalsScale { get { return _RadicalsScale; } set { } }
 
    internal unsafe System.Drawing.Image GetPreview()
    {
@@ -587,7 +590,7 @@ public class Font : SettingsGroup
 
       // The native call returns the bitmap handle as a 64-bit integer. A zero value means no
       // preview was produced, and the method then returns null.
-      Int64 hBmp = NativeKernel.ConvertersRuntime.CreateFontPreview( p );
+      Int64 hBmp = NativeSettings.CreateFontPreview( p );
       IntPtr bmp = new IntPtr( hBmp );
       if( bmp != IntPtr.Zero )
       {
@@ -597,7 +600,7 @@ public class Font : SettingsGroup
          var img = System.Drawing.Bitmap.FromHbitmap( bmp );
          // Deleting the GDI object releases the handle that the native call created. Skipping this
          // would leak one GDI handle per preview.
-         NativeKernel.ConvertersRuntime.Win32.DeleteObject( hBmp );
+         NativeSettings.DeleteObject( hBmp );
          // This keeps the group alive until the native pointer taken from it is no longer in use,
          // so a finalizer cannot release the options mid-call.
          GC.KeepAlive( this );

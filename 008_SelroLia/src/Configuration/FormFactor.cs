@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Linq;
 using SelroLia.Configuration;
 using SelroLia.Configuration.Attributes;
-using SelroLia.Configuration.ComponentModel;
 using System.Configuration;
 using SelroLia;
 
@@ -15,6 +14,14 @@ namespace SelroLia.Configuration
 	/// <summary> Формат документа </summary>
 	public partial class FormFactor : SettingsGroup
 	{
+		/// <summary>
+		/// The native options of this group; throws when they are disposed.
+		/// </summary>
+		internal unsafe NativeSettings.FormFactor* GetCastedOptionsWithException(bool writable = true)
+		{
+			return GetCastedOptionsWithException<NativeSettings.FormFactor>(writable);
+		}
+
 		internal static SortedSet<String> s_createMap = new SortedSet<String>();
 
 		#region Свойства
@@ -88,7 +95,7 @@ namespace SelroLia.Configuration
 		{
 			NativeSettings.FormFactor* o = source.GetCastedOptionsWithException(false);
 
-			Module1.msh(GetCastedOptionsWithException(true), o);
+			NativeSettings.Assign(GetCastedOptionsWithException(true), o);
 
 			ApplyToObjectParams();
 			// The context is kept across RefillCollections and restored afterwards.

@@ -15,6 +15,14 @@ namespace SelroLia.Configuration
     public partial class Fragment2D : SettingsGroup
     {
         /// <summary>
+        /// The native options of this group; throws when they are disposed.
+        /// </summary>
+        internal unsafe NativeSettings.Fragment2D* GetCastedOptionsWithException(bool writable = true)
+        {
+            return GetCastedOptionsWithException<NativeSettings.Fragment2D>(writable);
+        }
+
+        /// <summary>
         /// Filled in the static constructor but never read or written anywhere in this file, so it
         /// stays an empty set here.
         /// </summary>
@@ -331,7 +339,7 @@ namespace SelroLia.Configuration
 
                     // Copies the native option values from the source block into this object's
                     // block. Managed state is only brought in line by the calls that follow.
-                    Module1.moi(this.GetCastedOptionsWithException(true), sourcePtr);
+                    NativeSettings.Assign(this.GetCastedOptionsWithException(true), sourcePtr);
                     // Pushes the newly copied native values out to the dependent object parameters
                     // before the collections are rebuilt.
                     ApplyToObjectParams();

@@ -11,6 +11,14 @@ namespace SelroLia.Configuration
 {
 	public partial class Fragment3D : SettingsGroup
 	{
+		/// <summary>
+		/// The native options of this group; throws when they are disposed.
+		/// </summary>
+		internal unsafe NativeSettings.Fragment3D* GetCastedOptionsWithException(bool writable = true)
+		{
+			return GetCastedOptionsWithException<NativeSettings.Fragment3D>(writable);
+		}
+
 		internal static SortedSet<string> s_createMap;
 		private CompoundStringParameter _DisplayFragmentName;
 		#region class constructors
@@ -347,7 +355,7 @@ namespace SelroLia.Configuration
 		/// Parameterless form creates no native options and runs no Init; it serves callers that
 		/// need an instance without backing data.
 		/// </summary>
-		public Fragment3D() {}
+		public Fragment3D() : base(IntPtr.Zero, false) {}
 		#endregion
 
 		#region operators
@@ -365,7 +373,7 @@ namespace SelroLia.Configuration
 			// the target; both calls throw instead of returning null when no options are
 			// available.
 			NativeSettings.Fragment3D* optionsSource = source.GetCastedOptionsWithException(false);
-			Module1.mog(GetCastedOptionsWithException(true), optionsSource);
+			NativeSettings.Assign(GetCastedOptionsWithException(true), optionsSource);
 			ApplyToObjectParams();
 			context = this.Context;
 			RefillCollections();
@@ -394,6 +402,7 @@ namespace SelroLia.Configuration
 		/// </summary>
 		public CompoundStringParameter DisplayFragmentName
 		{
+			get { return _DisplayFragmentName; }
 			set {/*empty*/}
 		}
 

@@ -5,12 +5,20 @@ using System.Text;
 using System.ComponentModel;
 using SelroLia.Configuration.Attributes;
 
-using NativeSettings = SelroLia.Model.Options.FragmentsSettings;
+using NativeSettings = SelroLia.NativeSettings;
 
 namespace SelroLia.Configuration
 {
     public partial class Fragments : SettingsGroup
     {
+        /// <summary>
+        /// The native options of this group; throws when they are disposed.
+        /// </summary>
+        internal unsafe NativeSettings.Fragments* GetCastedOptionsWithException(bool writable = true)
+        {
+            return GetCastedOptionsWithException<NativeSettings.Fragments>(writable);
+        }
+
         internal static SortedSet<string> s_createMap;
         static Fragments()
         {
@@ -177,7 +185,7 @@ namespace SelroLia.Configuration
             var src = source.GetCastedOptionsWithException();
             // The target is fetched with true, while the source is fetched without it. The native
             // call copies all fragment settings in a single step.
-            NativeSettings.Fragments_Assign(GetCastedOptionsWithException(true), src);
+            NativeSettings.Assign(GetCastedOptionsWithException(true), src);
             ApplyToObjectParams();
             var ctx = Context;
             RefillCollections();

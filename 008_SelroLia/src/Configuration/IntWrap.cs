@@ -6,6 +6,14 @@ namespace SelroLia.Configuration
 {
 	public partial class IntWrap : SettingsGroup
 	{
+		/// <summary>
+		/// The native options of this group; throws when they are disposed.
+		/// </summary>
+		internal unsafe NativeSettings.IntWrap* GetCastedOptionsWithException(bool writable = true)
+		{
+			return GetCastedOptionsWithException<NativeSettings.IntWrap>(writable);
+		}
+
 		// Static fields
 		#pragma warning disable CA1810
 		internal static System.Collections.Generic.SortedSet<System.String> s_createMap;
@@ -74,7 +82,7 @@ namespace SelroLia.Configuration
 		{
 			var sourceOptions = source.GetCastedOptionsWithException(false);
 
-			Module1.moe(GetCastedOptionsWithException(true), sourceOptions);
+			NativeSettings.Assign(GetCastedOptionsWithException(true), sourceOptions);
 
 
 			ApplyToObjectParams();

@@ -7,8 +7,16 @@ using SelroLia.CAD.Strings;
 
 namespace SelroLia.Configuration
 {
-	public unsafe class Lines : SettingsGroup
+	public unsafe partial class Lines : SettingsGroup
 	{
+		/// <summary>
+		/// The native options of this group; throws when they are disposed.
+		/// </summary>
+		internal unsafe NativeSettings.Lines* GetCastedOptionsWithException(bool writable = true)
+		{
+			return GetCastedOptionsWithException<NativeSettings.Lines>(writable);
+		}
+
 		internal static SortedSet<String> s_createMap;
 
 		/// <summary>
@@ -331,7 +339,7 @@ namespace SelroLia.Configuration
 			// than return a null pointer.
 			NativeSettings.Lines* copyBasicSettings = source.GetCastedOptionsWithException(false);
 			NativeSettings.Lines* copySettings = GetCastedOptionsWithException(true);
-			Module1.mpu(copySettings, copyBasicSettings);
+			NativeSettings.Assign(copySettings, copyBasicSettings);
 			// Reloads the managed parameter wrappers from the native data just copied. Without
 			// this, they would keep the old values.
 			ApplyToObjectParams();
@@ -357,23 +365,23 @@ namespace SelroLia.Configuration
             }
         }
 	 
-		public DoubleParameter Thickness { set 
+		public DoubleParameter Thickness { get { return _Thickness; } set 
 		{
 			// Obtains the native block for this instance; throws if it is unavailable.
 			NativeSettings.Lines* nativeSettings = GetCastedOptionsWithException(true);
-			Module1.ncu(nativeSettings);
+			NativeSettings.UpdateLinesThickness(nativeSettings);
 			// Keeps this instance reachable until the native call above has finished, so it cannot
 			// be collected while the pointer taken from it is still in use.
 			GC.KeepAlive(this);
 		}
 		}
-		public DoubleParameter ThinThickness { set { } }
-		public DoubleParameter DotDashedWideThickness { set { } }
-		public DoubleParameter CuttingPlaneThickness { set { } }
-		public DoubleParameter ScaleFactorForDashed { set { } }
-		public DoubleParameter ArrowSize { set { } }
-		public DoubleParameter ShieldSize { set { } }
-		public DoubleParameter CoaxSize { set { } }
-		public DoubleParameter TwistedPairSize { set { } }
+		public DoubleParameter ThinThickness { get { return _ThinThickness; } set { } }
+		public DoubleParameter DotDashedWideThickness { get { return _DotDashedWideThickness; } set { } }
+		public DoubleParameter CuttingPlaneThickness { get { return _CuttingPlaneThickness; } set { } }
+		public DoubleParameter ScaleFactorForDashed { get { return _ScaleFactorForDashed; } set { } }
+		public DoubleParameter ArrowSize { get { return _ArrowSize; } set { } }
+		public DoubleParameter ShieldSize { get { return _ShieldSize; } set { } }
+		public DoubleParameter CoaxSize { get { return _CoaxSize; } set { } }
+		public DoubleParameter TwistedPairSize { get { return _TwistedPairSize; } set { } }
     }
 }

@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 using SelroLia.Model;
-using SelroLia.Dynamics;
 
 namespace SelroLia.Configuration
 {
-	using InternalTypes.Model;
 
 	unsafe partial class ManagedFuncImpl
 	{
@@ -99,22 +97,22 @@ namespace SelroLia.Configuration
 		/// </summary>
 		public static int GetMateRegenerationSolverType(CTfw32Doc* document)
 		{
-			return (int)Option.GetMateRegenerationSolverType(document);
+			return (int)NativeSettings.GetMateRegenerationSolverType(document);
 		}
 
 		public static void SetMateRegenerationSolverType(CTfw32Doc* document, int type)
 		{
-			Option.SetMateRegenerationSolverType(document, (SolverType)type);
+			NativeSettings.SetMateRegenerationSolverType(document, (SolverType)type);
 		}
 
 		public static int GetCollisionDetectionMethod(CTfw32Doc* document)
 		{
-			return (int)Option.GetCollisionDetectionMethod(document);
+			return (int)NativeSettings.GetCollisionDetectionMethod(document);
 		}
 
 		public static void SetCollisionDetectionMethod(CTfw32Doc* document, int type)
 		{
-			Option. SetCollisionDetectionMethod(document, (CollisionDetectionMethod)type);
+			NativeSettings.SetCollisionDetectionMethod(document, (CollisionDetectionMethod)type);
 		}
 
 		public static bool IsCircuitPage(object obj)
@@ -189,12 +187,12 @@ namespace SelroLia.Configuration
 		public static bool CanUseZonesOnPage(object obj)
 		{
 			SelroLia.Model.Page p = obj as SelroLia.Model.Page;
-			return p == null ? false : ApiNative.CanUseZonesOnPage(p.repGet);
+			return p == null ? false : NativeSettings.CanUseZonesOnPage(p.repGet);
 		}
 
 		public static bool IsDOCsOrRussian(object obj)
 		{
-		    return ApiNative.IsDOCsOrRussian();
+		    return NativeSettings.IsDOCsOrRussian();
 		}
 
 		public static bool IsFontSHX(object obj)
@@ -202,13 +200,89 @@ namespace SelroLia.Configuration
 			// Null or non-font input is false for both font checks, so such an object is neither
 			// SHX nor TrueType.
 			Font font = obj as Font;
-			return font == null ? false : HasShxExtension(font);
+			return font == null ? false : Module1.HasShxExtension(font);
 		}
 
 		public static bool IsFontTrueType(object obj)
 		{
 			Font font = obj as Font;
-			return font == null ? false : !HasShxExtension(font);
+			return font == null ? false : !Module1.HasShxExtension(font);
+		}
+
+		public static bool Is3DViewTreeSettings(object obj)
+		{
+			TreeSettings treeSettings = obj as TreeSettings;
+			return treeSettings == null ? false : treeSettings.IsFor3DView;
+		}
+
+		/// <summary>
+		/// Mass properties can be given by hand only together with a mass given by hand.
+		/// </summary>
+		public static bool IsMassPropSupportedDisabled(object obj)
+		{
+			return IsManualMassDisabled(obj);
+		}
+
+		/// <summary>
+		/// Only Settings3D input can return true, and only when the mass properties are not given by hand.
+		/// </summary>
+		public static bool IsManualMassPropDisabled(object obj)
+		{
+			Settings3D settings3D = obj as Settings3D;
+			return settings3D == null ? false : !settings3D.IsManualMassProp;
+		}
+
+		public static bool IsRGKModuleSupported(object obj)
+		{
+			return NativeSettings.IsRGKModuleSupported();
+		}
+
+		/// <summary>
+		/// Only PageGrid input can return true, and only for a grid drawn by points.
+		/// </summary>
+		public static bool IsPointWiseGrid(object obj)
+		{
+			PageGrid grid = obj as PageGrid;
+			return grid == null ? false : grid.Type == GridType.PointWise;
+		}
+
+		/// <summary>
+		/// The scale presets of the 2D options, by name.
+		/// </summary>
+		public static Dictionary<string, object> GetScaleList()
+		{
+			Dictionary<string, object> result = new Dictionary<string, object>();
+			foreach (ScalePreset preset in Application.Settings.Options2D.ScalePresets)
+				result[preset.Name] = preset.Value;
+			return result;
+		}
+
+		public static Dictionary<string, object> GetPaperFormats()
+		{
+			return NativeSettings.GetChoices("PaperFormats", null);
+		}
+
+		public static Dictionary<string, object> GetRenderOptionEnumValues()
+		{
+			return NativeSettings.GetChoices("MSAA", null);
+		}
+
+		public static Dictionary<string, object> GetDocsStartupPagesList()
+		{
+			return NativeSettings.GetChoices("DocsStartupPages", null);
+		}
+
+		public static Dictionary<string, object> GetDocsFixingPointCounterList()
+		{
+			return NativeSettings.GetChoices("DocsFixingPointCounters", null);
+		}
+
+		/// <summary>
+		/// The fixing vectors of the document, by name.
+		/// </summary>
+		public static Dictionary<string, object> GetFixingVectors(Document document)
+		{
+			return NativeSettings.GetChoices("FixingVectors", document.GetDocument());
 		}
 
 		private static I3DManagedFuncImpl Get3DFuncImpl()

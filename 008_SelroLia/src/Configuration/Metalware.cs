@@ -13,8 +13,16 @@ namespace SelroLia.Configuration
   /// <summary>
   /// Настройки металлоконструкций.
   /// </summary>
-  public class Metalware : SettingsGroup
+  public partial class Metalware : SettingsGroup
   {
+    /// <summary>
+    /// The native options of this group; throws when they are disposed.
+    /// </summary>
+    internal unsafe NativeSettings.Metalware* GetCastedOptionsWithException(bool writable = true)
+    {
+        return GetCastedOptionsWithException<NativeSettings.Metalware>(writable);
+    }
+
     /// <summary>
     /// The static constructor always assigns this before any instance exists. Nothing shown adds
     /// entries to it.
@@ -258,7 +266,7 @@ namespace SelroLia.Configuration
 				NativeSettings.Metalware* to = (NativeSettings.Metalware*)GetCastedOptionsWithException(true);
 				NativeSettings.Metalware* from = (NativeSettings.Metalware*)source.GetCastedOptionsWithException(false);
 
-				NativeSettingsMetalwareOverloadImplementation.Metalware_Assign((System.IntPtr)to, (System.IntPtr)from);
+				NativeSettings.Assign(to, from);
 				// The native copy comes first, and ApplyToObjectParams then works on the copied
 				// values.
 				ApplyToObjectParams();

@@ -11,6 +11,14 @@ namespace SelroLia.Configuration
 {
 	public partial class NonSectionCondition : SettingsGroup
 	{
+		/// <summary>
+		/// The native options of this group; throws when they are disposed.
+		/// </summary>
+		internal unsafe NativeSettings.NonSectionCondition* GetCastedOptionsWithException(bool writable = true)
+		{
+			return GetCastedOptionsWithException<NativeSettings.NonSectionCondition>(writable);
+		}
+
 		#region
 		/// <summary>
 		/// Static set shared by every NonSectionCondition; the SortedSet holds each name once, in
@@ -114,7 +122,7 @@ namespace SelroLia.Configuration
 			var thisOptions = GetCastedOptionsWithException(true);
 			NativeSettings.NonSectionCondition* sourceOptions = source.GetCastedOptionsWithException(false);
 			
-			ApiWrapper.NonSectionCondition_Assign(thisOptions, sourceOptions);
+			NativeSettings.Assign(thisOptions, sourceOptions);
 
 			ApplyToObjectParams();
 			var soCache = Context;

@@ -6,8 +6,16 @@ namespace SelroLia.Configuration
 	/// <summary>
 	/// Класс опций, связанных с параметрами открытия 3D-модели.
 	/// </summary>
-	public class Open3D : SettingsGroup
+	public partial class Open3D : SettingsGroup
 	{
+		/// <summary>
+		/// The native options of this group; throws when they are disposed.
+		/// </summary>
+		internal unsafe NativeSettings.Open3D* GetCastedOptionsWithException(bool writable = true)
+		{
+			return GetCastedOptionsWithException<NativeSettings.Open3D>(writable);
+		}
+
 		internal static SortedSet<string> s_createMap;
 
 		/// <summary>
@@ -76,7 +84,7 @@ namespace SelroLia.Configuration
 			// Source is read-only and the target writable; both calls throw when the native
 			// options are unavailable, and a null source throws before any copy.
 			var sourceNativePointer = source.GetCastedOptionsWithException( false );
-			View3DDataWrapper.Open3DAssign( GetCastedOptionsWithException( true ), sourceNativePointer );
+			NativeSettings.Assign(GetCastedOptionsWithException( true ), sourceNativePointer);
 
 			ApplyToObjectParams();
 

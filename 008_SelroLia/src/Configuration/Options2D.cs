@@ -13,6 +13,14 @@ namespace SelroLia.Configuration
     /// </summary>
     public class Options2D: SettingsGroup
     {
+        /// <summary>
+        /// The native options of this group; throws when they are disposed.
+        /// </summary>
+        internal unsafe NativeSettings.Options2D* GetCastedOptionsWithException(bool writable = true)
+        {
+            return GetCastedOptionsWithException<NativeSettings.Options2D>(writable);
+        }
+
         internal static SortedSet<String> s_createMap;
         private Collection m_SheetListArray;
         private Collection m_ScalePresets;
@@ -273,7 +281,7 @@ namespace SelroLia.Configuration
             // The false and true flags differ between source and target. The target's pointer is
             // fetched after the source's, so a failure on the source leaves this object untouched.
             NativeSettings.Options2D*  _source = source.GetCastedOptionsWithException(false);
-            Module1.mrg(this.GetCastedOptionsWithException(true), _source);
+            NativeSettings.Assign(this.GetCastedOptionsWithException(true), _source);
             
             ApplyToObjectParams();
             

@@ -9,6 +9,14 @@ namespace SelroLia.Configuration
 {
     public partial class Options3D : SettingsGroup
     {
+        /// <summary>
+        /// The native options of this group; throws when they are disposed.
+        /// </summary>
+        internal unsafe NativeSettings.Options3D* GetCastedOptionsWithException(bool writable = true)
+        {
+            return GetCastedOptionsWithException<NativeSettings.Options3D>(writable);
+        }
+
         internal static SortedSet<string>  s_createMap = new SortedSet<string>();
         private DecorOptions m_DecorOptions;
         private RenderOptions m_RenderOptions;
@@ -339,7 +347,7 @@ namespace SelroLia.Configuration
             // The source pointer is fetched with false and the target pointer with true. The
             // native assign then copies the whole block from source to this instance.
             NativeSettings.Options3D* nativeOptionsPointer = (NativeSettings.Options3D*)source.GetCastedOptionsWithException(false);
-            NativeSettings.Options3D_Assign(GetCastedOptionsWithException(true), nativeOptionsPointer);
+            NativeSettings.Assign(GetCastedOptionsWithException(true), nativeOptionsPointer);
             // After the native copy, the managed side is refreshed from the new native values.
             // Without this step it would keep showing the old settings.
             ApplyToObjectParams();

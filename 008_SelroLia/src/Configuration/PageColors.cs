@@ -2,17 +2,23 @@ using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using SelroLia.Configuration.Attributes;
-using SelroLia.CAD.PropertiesDialog;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Collections.Generic;
-using SelroLia.RemoteConfiguration;
 
 namespace SelroLia.Configuration
 {
 
 	public partial class PageColors : SettingsGroup
 	{
+		/// <summary>
+		/// The native options of this group; throws when they are disposed.
+		/// </summary>
+		internal unsafe NativeSettings.PageColors* GetCastedOptionsWithException(bool writable = true)
+		{
+			return GetCastedOptionsWithException<NativeSettings.PageColors>(writable);
+		}
+
 		/// <summary>
 		/// Wraps a native options block; isOwned is passed to the base, which decides whether
 		/// disposal releases that block.
@@ -46,7 +52,7 @@ namespace SelroLia.Configuration
 			// The source is read with false and the target fetched with true, so only the
 			// destination is obtained for writing.
 			NativeSettings.PageColors* pointer = source.GetCastedOptionsWithException(false);
-			*GetCastedOptionsWithException(true) = *pointer;
+			NativeSettings.Assign(GetCastedOptionsWithException(true), pointer);
 
 			// Must run after the struct copy so object parameters reflect the new native values
 			// rather than the old ones.

@@ -6,11 +6,17 @@ namespace SelroLia.Configuration
 	using System.ComponentModel;
 	using SelroLia.CAD.Strings;
 	using SelroLia.Configuration.Attributes;
-	using SelroLia.Configuration.PropertiesPageGenerator;
-	using SelroLia.Configuration.Macros;
 
-	public class PageFragments : SettingsGroup
+	public partial class PageFragments : SettingsGroup
 	{
+		/// <summary>
+		/// The native options of this group; throws when they are disposed.
+		/// </summary>
+		internal unsafe NativeSettings.PageFragments* GetCastedOptionsWithException(bool writable = true)
+		{
+			return GetCastedOptionsWithException<NativeSettings.PageFragments>(writable);
+		}
+
 		/// <summary>
 		/// Registers dialog metadata for the fragment settings by property name.
 		/// </summary>
@@ -80,7 +86,7 @@ namespace SelroLia.Configuration
 		public unsafe void Assign(PageFragments source)
 		{
 			var sourceCastedOptions = source.GetCastedOptionsWithException(false);
-			MpgModule.NativeModuleExports.PageFragments_Assign(GetCastedOptionsWithException(true), sourceCastedOptions);
+			NativeSettings.Assign(GetCastedOptionsWithException(true), sourceCastedOptions);
 			ApplyToObjectParams();
 			OptionsContext oldContext = Context;
 			RefillCollections();
@@ -104,6 +110,7 @@ namespace SelroLia.Configuration
 
 		public FileLinkParameter FragmentForNewPage
 		{
+			get { return _FragmentForNewPage; }
 			set
 			{
 			}

@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 
 using SelroLia.Configuration.Attributes;
-using SelroLia.Reflection;
 
 using Strings = SelroLia.CAD.Strings.Resources;
 
@@ -14,6 +13,14 @@ namespace SelroLia.Configuration
 {
 	public partial class PageGrid : SettingsGroup
 	{
+		/// <summary>
+		/// The native options of this group; throws when they are disposed.
+		/// </summary>
+		internal unsafe NativeSettings.PageGrid* GetCastedOptionsWithException(bool writable = true)
+		{
+			return GetCastedOptionsWithException<NativeSettings.PageGrid>(writable);
+		}
+
 		private const string EnumComboBoxEditor = "SelroLia.CAD.Presentation.PropertiesDialog.Editors.EnumComboBoxEditor, SelroLia.CAD.Presentation";
 		private const string ParameterControlForOptions = "SelroLia.CAD.Presentation.PropertiesDialog.UserControls.ParameterControlForOptions, SelroLia.CAD.Presentation";
 
@@ -274,7 +281,7 @@ namespace SelroLia.Configuration
 		{
 			NativeSettings.PageGrid* pSource = (NativeSettings.PageGrid*)source.GetCastedOptionsWithException(false);
 
-			OptionsAPI.SelroLia_Configuration_OptionsAPI_PageGrid_Assign(GetCastedOptionsWithException(true), pSource);
+			NativeSettings.Assign(GetCastedOptionsWithException(true), pSource);
 
 			// Native data changed underneath, so managed parameters are refreshed from it.
 			ApplyToObjectParams();

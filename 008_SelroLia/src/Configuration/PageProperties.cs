@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 
 using SelroLia.Configuration.Attributes;
-using SelroLia.Reflection;
 
 using Strings = SelroLia.CAD.Strings.Resources;
 
@@ -16,6 +15,14 @@ namespace SelroLia.Configuration
 
 	public partial class PageProperties : SettingsGroup
 	{
+		/// <summary>
+		/// The native options of this group; throws when they are disposed.
+		/// </summary>
+		internal unsafe NativeSettings.PageProperties* GetCastedOptionsWithException(bool writable = true)
+		{
+			return GetCastedOptionsWithException<NativeSettings.PageProperties>(writable);
+		}
+
 		internal static SortedSet<string> s_createMap;
 
 		/// <summary>
@@ -237,7 +244,7 @@ namespace SelroLia.Configuration
 		{
 			NativeSettings.PageProperties* pSource = (NativeSettings.PageProperties*)source.GetCastedOptionsWithException(false);
 
-			OptionsAPI.SelroLia_Configuration_OptionsAPI_PageProperties_Assign(
+			NativeSettings.Assign(
 				GetCastedOptionsWithException(true), pSource);
 
 			ApplyToObjectParams();

@@ -6,19 +6,22 @@ namespace SelroLia.Configuration
 	using System.ComponentModel;
 	using SelroLia.CAD.Strings;
 	using SelroLia.Configuration.Attributes;
-	using SelroLia.Configuration.PropertiesPageGenerator;
-	using SelroLia.DrawingObjects;
 	using SelroLia.Model;
-	using SelroLia.DatabaseObjects;
-	using SelroLia.PropertiesDialog.UserControls;
-	using SelroLia.Configuration.Macros;
 
 	/// <summary>
 	/// Display metadata for the options dialog is registered per property name string, so renaming
 	/// a property without its string here leaves it without caption, category or editor.
 	/// </summary>
-	public class Paper : SettingsGroup
+	public partial class Paper : SettingsGroup
 	{
+		/// <summary>
+		/// The native options of this group; throws when they are disposed.
+		/// </summary>
+		internal unsafe NativeSettings.Paper* GetCastedOptionsWithException(bool writable = true)
+		{
+			return GetCastedOptionsWithException<NativeSettings.Paper>(writable);
+		}
+
 		static Paper()
 		{
 			// Names of properties added here are collected for use elsewhere in the assembly; only
@@ -265,7 +268,7 @@ namespace SelroLia.Configuration
 		public unsafe void Assign(Paper source)
 		{
 			var sourceCastedOptions = source.GetCastedOptionsWithException(false);
-			MpgModule.NativeModuleExports.Paper_Assign(GetCastedOptionsWithException(true), sourceCastedOptions);
+			NativeSettings.Assign(GetCastedOptionsWithException(true), sourceCastedOptions);
 			// Managed parameter objects are refreshed from the copied native values before the
 			// collections are rebuilt.
 			ApplyToObjectParams();
@@ -325,6 +328,7 @@ namespace SelroLia.Configuration
 
 		public DoubleParameter Scale
 		{
+			get { return _Scale; }
 			set
 			{
 			}

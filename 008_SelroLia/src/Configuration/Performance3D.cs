@@ -4,6 +4,14 @@ namespace SelroLia.Configuration
 {
 	public partial class Performance3D : SettingsGroup
 {
+	/// <summary>
+	/// The native options of this group; throws when they are disposed.
+	/// </summary>
+	internal unsafe NativeSettings.Performance3D* GetCastedOptionsWithException(bool writable = true)
+	{
+		return GetCastedOptionsWithException<NativeSettings.Performance3D>(writable);
+	}
+
 	internal static global::System.Collections.Generic.SortedSet<string> s_createMap;
 	/// <summary>
 	/// All five properties share one category and are numbered 1 to 5 in the order they should
@@ -101,7 +109,7 @@ namespace SelroLia.Configuration
 	public unsafe void Assign(global::SelroLia.Configuration.Performance3D source)
 	{
 		global::SelroLia.NativeSettings.Performance3D* ptr = source.GetCastedOptionsWithException(false);
-		global::SelroLia.Configuration.Module1.@mos(GetCastedOptionsWithException(true), ptr);
+		NativeSettings.Assign(GetCastedOptionsWithException(true), ptr);
 		ApplyToObjectParams();
 		var context = Context;
 		RefillCollections();

@@ -4,12 +4,20 @@ using System.Linq;
 using System.Text;
 using System.ComponentModel;
 using SelroLia.Configuration.Attributes;
-using NativeSettings = SelroLia.Model.Options.QualityManagementSettings;
+using NativeSettings = SelroLia.NativeSettings;
 
 namespace SelroLia.Configuration
 {
     public partial class QualityManagement : SettingsGroup
     {
+        /// <summary>
+        /// The native options of this group; throws when they are disposed.
+        /// </summary>
+        internal unsafe NativeSettings.QualityManagement* GetCastedOptionsWithException(bool writable = true)
+        {
+            return GetCastedOptionsWithException<NativeSettings.QualityManagement>(writable);
+        }
+
         internal static SortedSet<string> s_createMap;
         static QualityManagement()
         {
@@ -109,7 +117,7 @@ namespace SelroLia.Configuration
             // Reading the source first means an unavailable source throws before the target's
             // native settings change.
             var src = source.GetCastedOptionsWithException();
-            NativeSettings.QualityManagement_Assign(GetCastedOptionsWithException(true), src);
+            NativeSettings.Assign(GetCastedOptionsWithException(true), src);
             ApplyToObjectParams();
             // The Context is saved across RefillCollections and then restored onto the options.
             var ctx = Context;

@@ -14,6 +14,14 @@ namespace SelroLia.Configuration
 	/// </summary>
 	public partial class RenderOptions : SettingsGroup
 	{
+		/// <summary>
+		/// The native options of this group; throws when they are disposed.
+		/// </summary>
+		internal unsafe NativeSettings.RenderOptions* GetCastedOptionsWithException(bool writable = true)
+		{
+			return GetCastedOptionsWithException<NativeSettings.RenderOptions>(writable);
+		}
+
 		#region Fields
 		internal static SortedSet<String> s_createMap = new SortedSet<string>();
 		#endregion
@@ -250,7 +258,7 @@ namespace SelroLia.Configuration
 			// Both sides must have a live native pointer; GetCastedOptionsWithException raises an
 			// exception instead of returning a pointer that cannot be used.
 			NativeSettings.RenderOptions* src = source.GetCastedOptionsWithException(false);
-			NativeMethods.mse(GetCastedOptionsWithException(true), src);
+			NativeSettings.Assign(GetCastedOptionsWithException(true), src);
 			// The native copy does not touch managed state, so object parameters are re-applied
 			// from the new values right after it.
 			ApplyToObjectParams();

@@ -11,6 +11,14 @@ namespace SelroLia.Configuration
 {
 	public partial class RenderOptions2D : SettingsGroup
 	{
+		/// <summary>
+		/// The native options of this group; throws when they are disposed.
+		/// </summary>
+		internal unsafe NativeSettings.RenderOptions2D* GetCastedOptionsWithException(bool writable = true)
+		{
+			return GetCastedOptionsWithException<NativeSettings.RenderOptions2D>(writable);
+		}
+
 		#region public method 'AssignBaseOptions'
 		/// <summary>
 		/// A copy happens only for a source of exactly this type; a null or other type does
@@ -32,7 +40,7 @@ namespace SelroLia.Configuration
 		public unsafe void Assign(RenderOptions2D source)
 		{
 			NativeSettings.RenderOptions2D* pSource = source.GetCastedOptionsWithException(false);
-			NativeSettings.RenderOptions2D_Assign(this.GetCastedOptionsWithException(true), pSource);
+			NativeSettings.Assign(this.GetCastedOptionsWithException(true), pSource);
 			this.ApplyToObjectParams();
 
 			// The context is saved across RefillCollections and set back on the options

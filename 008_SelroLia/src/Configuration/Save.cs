@@ -7,8 +7,16 @@ using SelroLia.CAD.Strings;
 
 namespace SelroLia.Configuration
 {
-    public class Save : SettingsGroup
+    public partial class Save : SettingsGroup
     {
+        /// <summary>
+        /// The native options of this group; throws when they are disposed.
+        /// </summary>
+        internal unsafe NativeSettings.Save* GetCastedOptionsWithException(bool writable = true)
+        {
+            return GetCastedOptionsWithException<NativeSettings.Save>(writable);
+        }
+
         internal static SortedSet<string> s_createMap;
 
         /// <summary>
@@ -107,7 +115,7 @@ namespace SelroLia.Configuration
         public unsafe void Assign(Save source)
         {
             var pSource = source.GetCastedOptionsWithException(false);
-            Module1.mtd(GetCastedOptionsWithException(true), pSource);
+            NativeSettings.Assign(GetCastedOptionsWithException(true), pSource);
             ApplyToObjectParams(); //Apply to object'а parameters from flags
 
           

@@ -5,6 +5,14 @@ namespace SelroLia.Configuration
 	public partial class Save3D : SettingsGroup
 {
 	/// <summary>
+	/// The native options of this group; throws when they are disposed.
+	/// </summary>
+	internal unsafe NativeSettings.Save3D* GetCastedOptionsWithException(bool writable = true)
+	{
+		return GetCastedOptionsWithException<NativeSettings.Save3D>(writable);
+	}
+
+	/// <summary>
 	/// Created empty here and never filled in this file; other code must add entries after the
 	/// static constructor runs.
 	/// </summary>
@@ -231,7 +239,7 @@ namespace SelroLia.Configuration
 		// The false argument requests the source options for reading, and the true argument on the
 		// next line requests this group's own options as the write target.
 		global::SelroLia.NativeSettings.Save3D* ptr = source.GetCastedOptionsWithException(false);
-		global::SelroLia.Configuration.Module1.@mou(GetCastedOptionsWithException(true), ptr);
+		NativeSettings.Assign(GetCastedOptionsWithException(true), ptr);
 		// The native values are copied first, then pushed to the object parameters, before the
 		// collections are rebuilt.
 		ApplyToObjectParams();

@@ -11,6 +11,14 @@ namespace SelroLia.Configuration
 {
 	public partial class ScalePreset : SettingsGroup
 	{
+		/// <summary>
+		/// The native options of this group; throws when they are disposed.
+		/// </summary>
+		internal unsafe NativeSettings.ScalePreset* GetCastedOptionsWithException(bool writable = true)
+		{
+			return GetCastedOptionsWithException<NativeSettings.ScalePreset>(writable);
+		}
+
 		#region public method 'AssignBaseOptions'
 		/// <summary>
 		/// Copies only when the runtime types are equal; a null or mismatched source is ignored
@@ -34,7 +42,7 @@ namespace SelroLia.Configuration
 			// The source options are read before the target options are requested for writing, so
 			// a failing source leaves the target as it was.
 			NativeSettings.ScalePreset* pSource = source.GetCastedOptionsWithException(false);
-			NativeSettings.ScalePreset_Assign(this.GetCastedOptionsWithException(true), pSource);
+			NativeSettings.Assign(this.GetCastedOptionsWithException(true), pSource);
 			this.ApplyToObjectParams();
 
 			// The context is saved before the refill and restored after it, so the collections are

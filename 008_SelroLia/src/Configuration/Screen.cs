@@ -6,12 +6,8 @@ using System.Runtime.CompilerServices;
 using System.Text;
 
 using SelroLia.Configuration.Attributes;
-using SelroLia.Model.Accounting.Topologies.Attributes;
-using SelroLia.Search.Attributes;
-using SelroLia.Utilities;
-using SelroLia.ViewAdapter;
 
-using NativeSettings;
+using NativeSettings = SelroLia.NativeSettings;
 
 
 namespace SelroLia.Configuration
@@ -21,6 +17,14 @@ namespace SelroLia.Configuration
 	/// </summary>
 	public partial class Screen : SettingsGroup
 	{
+		/// <summary>
+		/// The native options of this group; throws when they are disposed.
+		/// </summary>
+		internal unsafe NativeSettings.Screen* GetCastedOptionsWithException(bool writable = true)
+		{
+			return GetCastedOptionsWithException<NativeSettings.Screen>(writable);
+		}
+
 		/// <summary>
 		/// Static set shared by all instances and created in the static constructor, so it is empty
 		/// until other code fills it.
@@ -294,7 +298,7 @@ namespace SelroLia.Configuration
 				NativeSettings.Screen* src = source.GetCastedOptionsWithException( false );
 				// Copies the whole native Screen block in one step, so every option of the source
 				// replaces this one's, not just changed ones.
-				MS<NativeSettings.Screen>( GetCastedOptionsWithException( true ), src );
+				NativeSettings.Assign(GetCastedOptionsWithException( true ), src);
 
 			}
 			// Cached managed parameter objects are refreshed only after the native copy; calling

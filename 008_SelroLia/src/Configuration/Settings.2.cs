@@ -11,6 +11,14 @@ namespace SelroLia.Configuration
   public class Settings : SettingsGroup
   {
     /// <summary>
+    /// The native options of this group; throws when they are disposed.
+    /// </summary>
+    internal unsafe NativeSettings.Settings* GetCastedOptionsWithException(bool writable = true)
+    {
+        return GetCastedOptionsWithException<NativeSettings.Settings>(writable);
+    }
+
+    /// <summary>
     /// Declared here, but no static constructor in this class fills it, so it stays null unless
     /// code elsewhere sets it.
     /// </summary>
@@ -99,7 +107,7 @@ namespace SelroLia.Configuration
       // role, and Module1.mqi copies the source's native settings into this object's native
       // settings.
       NativeSettings.Settings* ptr = (NativeSettings.Settings*)(source.GetCastedOptionsWithException(false));
-      Module1.mqi(this.GetCastedOptionsWithException(true), ptr);
+      NativeSettings.Assign(this.GetCastedOptionsWithException(true), ptr);
       // Managed state is refreshed only after the native copy, so object parameters show the new
       // values.
       this.ApplyToObjectParams();

@@ -7,9 +7,7 @@ namespace SelroLia.Configuration
 	using System.ComponentModel;
 	using System.Runtime.CompilerServices;
 	using SelroLia.Configuration.Attributes;
-	using SelroLia.Configuration.Collections;
-	using SelroLia.Configuration.ComponentModel;
-	using NativeSettings = SelroLia.Model.Options.NativeSettings;
+	using NativeSettings = SelroLia.NativeSettings;
 	using SelroLia.CAD.Strings;
 
 	#endregion
@@ -19,6 +17,14 @@ namespace SelroLia.Configuration
 	/// </summary>
 	public partial class DynamicToolbar : SettingsGroup
 	{
+        /// <summary>
+        /// The native options of this group; throws when they are disposed.
+        /// </summary>
+        internal unsafe NativeSettings.DynamicToolbar* GetCastedOptionsWithException(bool writable = true)
+        {
+            return GetCastedOptionsWithException<NativeSettings.DynamicToolbar>(writable);
+        }
+
         /// <summary>
         /// Runs once per type, before first use. It registers dialog metadata by property name, so
         /// renaming a property without changing the matching string here leaves that property
@@ -134,7 +140,7 @@ namespace SelroLia.Configuration
             // The source pointer is fetched with false and the target with true. Keep these
             // arguments as they are when editing.
             NativeSettings.DynamicToolbar* sourceOptions = source.GetCastedOptionsWithException(false);
-            *GetCastedOptionsWithException(true) = *sourceOptions;
+            NativeSettings.Assign(GetCastedOptionsWithException(true), sourceOptions);
             // This runs after the raw copy, so managed parameters are read from the new native
             // values.
             ApplyToObjectParams();
@@ -161,6 +167,14 @@ namespace SelroLia.Configuration
 	/// </summary>
 	public partial class Start : SettingsGroup
 	{
+        /// <summary>
+        /// The native options of this group; throws when they are disposed.
+        /// </summary>
+        internal unsafe NativeSettings.Start* GetCastedOptionsWithException(bool writable = true)
+        {
+            return GetCastedOptionsWithException<NativeSettings.Start>(writable);
+        }
+
         static Start()
         {
 			var attributes = new List<Attribute>();
@@ -308,7 +322,7 @@ namespace SelroLia.Configuration
         public unsafe void Assign(Start source)
         {
             NativeSettings.Start* sourceOptions = source.GetCastedOptionsWithException(false);
-            *GetCastedOptionsWithException(true) = *sourceOptions;
+            NativeSettings.Assign(GetCastedOptionsWithException(true), sourceOptions);
             ApplyToObjectParams();
             var context = Context;
             RefillCollections();
@@ -331,6 +345,14 @@ namespace SelroLia.Configuration
 	/// </summary>
 	public partial class StringWrap : SettingsGroup
 	{
+        /// <summary>
+        /// The native options of this group; throws when they are disposed.
+        /// </summary>
+        internal unsafe NativeSettings.StringWrap* GetCastedOptionsWithException(bool writable = true)
+        {
+            return GetCastedOptionsWithException<NativeSettings.StringWrap>(writable);
+        }
+
         static StringWrap()
         {
 			var attributes = new List<Attribute>();
@@ -378,7 +400,7 @@ namespace SelroLia.Configuration
         public unsafe void Assign(StringWrap source)
         {
             NativeSettings.StringWrap* sourceOptions = source.GetCastedOptionsWithException(false);
-            *GetCastedOptionsWithException(true) = *sourceOptions;
+            NativeSettings.Assign(GetCastedOptionsWithException(true), sourceOptions);
             ApplyToObjectParams();
             var context = Context;
             RefillCollections();
@@ -397,6 +419,14 @@ namespace SelroLia.Configuration
 	/// </summary>
 	public partial class Folders : SettingsGroup
 	{
+        /// <summary>
+        /// The native options of this group; throws when they are disposed.
+        /// </summary>
+        internal unsafe NativeSettings.Folders* GetCastedOptionsWithException(bool writable = true)
+        {
+            return GetCastedOptionsWithException<NativeSettings.Folders>(writable);
+        }
+
         /// <summary>
         /// This group has no static constructor, so its properties get no localized captions, order
         /// or editors from this file.
@@ -436,7 +466,7 @@ namespace SelroLia.Configuration
         public unsafe void Assign(Folders source)
         {
             NativeSettings.Folders* sourceOptions = source.GetCastedOptionsWithException(false);
-            *GetCastedOptionsWithException(true) = *sourceOptions;
+            NativeSettings.Assign(GetCastedOptionsWithException(true), sourceOptions);
             ApplyToObjectParams();
             var context = Context;
             RefillCollections();
@@ -489,6 +519,14 @@ namespace SelroLia.Configuration
 	/// </summary>
 	public partial class SnapInfo : SettingsGroup
 	{
+        /// <summary>
+        /// The native options of this group; throws when they are disposed.
+        /// </summary>
+        internal unsafe NativeSettings.SnapInfo* GetCastedOptionsWithException(bool writable = true)
+        {
+            return GetCastedOptionsWithException<NativeSettings.SnapInfo>(writable);
+        }
+
         static SnapInfo()
         {
 			var attributes = new List<Attribute>();
@@ -546,7 +584,7 @@ namespace SelroLia.Configuration
         public unsafe void Assign(SnapInfo source)
         {
             NativeSettings.SnapInfo* sourceOptions = source.GetCastedOptionsWithException(false);
-            *GetCastedOptionsWithException(true) = *sourceOptions;
+            NativeSettings.Assign(GetCastedOptionsWithException(true), sourceOptions);
             ApplyToObjectParams();
             var context = Context;
             RefillCollections();

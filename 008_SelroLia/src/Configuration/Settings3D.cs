@@ -13,8 +13,16 @@ namespace SelroLia.Configuration
     /// <summary>
     /// Настройки опций, имеющие отношение к 3D модели.
     /// </summary>
-    public class Settings3D : SettingsGroup
+    public partial class Settings3D : SettingsGroup
     {
+        /// <summary>
+        /// The native options of this group; throws when they are disposed.
+        /// </summary>
+        internal unsafe NativeSettings.Settings3D* GetCastedOptionsWithException(bool writable = true)
+        {
+            return GetCastedOptionsWithException<NativeSettings.Settings3D>(writable);
+        }
+
         /// <summary>
         /// Holds the names of the nested group properties (CableProducts, View3D, UserCamera) that
         /// the static constructor registers. SortedSet ignores duplicates, so adding a name twice
@@ -917,7 +925,7 @@ namespace SelroLia.Configuration
             // throws instead of returning a null pointer, so the native Assign never gets an
             // invalid handle.
             var sourcePointer = source.GetCastedOptionsWithException(false);
-            NativeSettings3DMethods.Assign(GetCastedOptionsWithException(true), sourcePointer);
+            NativeSettings.Assign(GetCastedOptionsWithException(true), sourcePointer);
 
             // The native copy does not update the managed parameter wrappers, so they are
             // refreshed from the new native values here.
@@ -969,80 +977,93 @@ namespace SelroLia.Configuration
         ///<para>0 - Use computed mass</para>
         ///<para>1 - Use manual mass</para>
         /// </summary>
-        public IntParameter IsManualMass { set { } }
+        private IntParameter _IsManualMass;
+        public IntParameter IsManualMass { get { return _IsManualMass; } set { } }
 
 
         /// <summary>
         /// Масса
         /// </summary>
-        public DoubleParameter ManualMass { set { } }
+        private DoubleParameter _ManualMass;
+        public DoubleParameter ManualMass { get { return _ManualMass; } set { } }
 
 
         /// <summary>
         /// Координата центра тяжести по оси x
         /// </summary>
-        public DoubleParameter CenterGravityX { set { } }
+        private DoubleParameter _CenterGravityX;
+        public DoubleParameter CenterGravityX { get { return _CenterGravityX; } set { } }
 
 
         /// <summary>
         /// Координата центра тяжести по оси y
         /// </summary>
-        public DoubleParameter CenterGravityY { set { } }
+        private DoubleParameter _CenterGravityY;
+        public DoubleParameter CenterGravityY { get { return _CenterGravityY; } set { } }
 
 
         /// <summary>
         /// Координата центра тяжести по оси z
         /// </summary>
-        public DoubleParameter CenterGravityZ { set { } }
+        private DoubleParameter _CenterGravityZ;
+        public DoubleParameter CenterGravityZ { get { return _CenterGravityZ; } set { } }
 
 
         /// <summary>
         /// Осевой момент инерции
         /// </summary>
-        public DoubleParameter AxialMomentInertiaXX { set { } }
+        private DoubleParameter _AxialMomentInertiaXX;
+        public DoubleParameter AxialMomentInertiaXX { get { return _AxialMomentInertiaXX; } set { } }
 
 
         /// <summary>
         /// Осевой момент инерции
         /// </summary>
-        public DoubleParameter AxialMomentInertiaYY { set { } }
+        private DoubleParameter _AxialMomentInertiaYY;
+        public DoubleParameter AxialMomentInertiaYY { get { return _AxialMomentInertiaYY; } set { } }
 
 
         /// <summary>
         /// Осевой момент инерции
         /// </summary>
-        public DoubleParameter AxialMomentInertiaZZ { set { } }
+        private DoubleParameter _AxialMomentInertiaZZ;
+        public DoubleParameter AxialMomentInertiaZZ { get { return _AxialMomentInertiaZZ; } set { } }
 
 
         /// <summary>
         /// Центробежный момент инерции
         /// </summary>
-        public DoubleParameter CentrifugalMomentInertiaXY { set { } }
+        private DoubleParameter _CentrifugalMomentInertiaXY;
+        public DoubleParameter CentrifugalMomentInertiaXY { get { return _CentrifugalMomentInertiaXY; } set { } }
 
 
         /// <summary>
         /// Центробежный момент инерции
         /// </summary>
-        public DoubleParameter CentrifugalMomentInertiaXZ { set { } }
+        private DoubleParameter _CentrifugalMomentInertiaXZ;
+        public DoubleParameter CentrifugalMomentInertiaXZ { get { return _CentrifugalMomentInertiaXZ; } set { } }
 
 
         /// <summary>
         /// Центробежный момент инерции
         /// </summary>
-        public DoubleParameter CentrifugalMomentInertiaYZ { set { } }
+        private DoubleParameter _CentrifugalMomentInertiaYZ;
+        public DoubleParameter CentrifugalMomentInertiaYZ { get { return _CentrifugalMomentInertiaYZ; } set { } }
 
 
         /// <summary>
         /// Высота шрифта надписей на плоскостях
         /// </summary>
-        public DoubleParameter FontWPSize { set { } }
+        private DoubleParameter _FontWPSize;
+        public DoubleParameter FontWPSize { get { return _FontWPSize; } set { } }
 
 
         /// <summary>
         /// Граничное значение светового баланса для выбора грани по ребрам.
         ///<para>При выборе ребра или контура меняет прозрачность граней (см. "Происхождение" опции "Выбирать грани по ребрам") (при значении ниже граничного - заменяет на полностью непрозрачные, при значении равном или выше граничного - на прозрачные).</para>
         /// </summary>
-        public DoubleParameter FaceTransparencyThreshold { set { } }
+        private DoubleParameter _FaceTransparencyThreshold;
+        public DoubleParameter FaceTransparencyThreshold { get { return _FaceTransparencyThreshold; } set { } }
         //
         // Свойства
         //

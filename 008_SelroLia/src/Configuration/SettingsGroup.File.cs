@@ -13,6 +13,14 @@ namespace SelroLia.Configuration
 	public partial class DocumentSettings : SelroLia.Configuration.SettingsGroup
 	{
       /// <summary>
+      /// The native options of this group; throws when they are disposed.
+      /// </summary>
+      internal unsafe NativeSettings.DOCs* GetCastedOptionsWithException(bool writable = true)
+      {
+          return GetCastedOptionsWithException<NativeSettings.DOCs>(writable);
+      }
+
+      /// <summary>
       /// Declared and created empty in the static constructor; nothing in this file adds to it, so
       /// any entries come from other parts of the class.
       /// </summary>
@@ -312,7 +320,7 @@ bool isOwned ) : base ( nativeOptionsPointer, isOwned )
       public unsafe void Assign( DocumentSettings source )
       {
          NativeSettings.DOCs* s_Ptr = source.GetCastedOptionsWithException( false );
-         NativeContext.SetDOCsStruct( GetCastedOptionsWithException( true ), s_Ptr );
+         NativeSettings.Assign(GetCastedOptionsWithException( true ), s_Ptr);
          // The native struct has to be written first, since the managed parameters and collections
          // below are rebuilt from it.
          ApplyToObjectParams();

@@ -13,6 +13,14 @@ namespace SelroLia.Configuration
 	public partial class Performance : SelroLia.Configuration.SettingsGroup
 	{
       /// <summary>
+      /// The native options of this group; throws when they are disposed.
+      /// </summary>
+      internal unsafe NativeSettings.Performance* GetCastedOptionsWithException(bool writable = true)
+      {
+          return GetCastedOptionsWithException<NativeSettings.Performance>(writable);
+      }
+
+      /// <summary>
       /// Created empty here and not filled anywhere in this file.
       /// </summary>
       internal static SortedSet<String> s_createMap;
@@ -197,7 +205,7 @@ bool isOwned ) : base ( nativeOptionsPointer, isOwned )
       public unsafe void Assign( Performance source )
       {
          NativeSettings.Performance* s_Ptr = source.GetCastedOptionsWithException( false );
-         NativeContext.SetPerformanceStruct( GetCastedOptionsWithException( true ), s_Ptr );
+         NativeSettings.Assign(GetCastedOptionsWithException( true ), s_Ptr);
          ApplyToObjectParams();
          var context = Context;
          RefillCollections();
@@ -214,6 +222,48 @@ bool isOwned ) : base ( nativeOptionsPointer, isOwned )
 		 var type = GetType();
          if (source.GetType() != type) return;
          Assign( (Performance)source );
+      }
+
+      public Int32 UndoRedo
+      {
+         get { return GetValue<Int32>("UndoRedo"); }
+         set { SetValue("UndoRedo", false, value); }
+      }
+
+      public Boolean RegenMode
+      {
+         get { return GetValue<Boolean>("RegenMode"); }
+         set { SetValue("RegenMode", false, value); }
+      }
+
+      public Boolean ParasolidSMP
+      {
+         get { return GetValue<Boolean>("ParasolidSMP"); }
+         set { SetValue("ParasolidSMP", false, value); }
+      }
+
+      public Boolean UseSmall2DObjectSize
+      {
+         get { return GetValue<Boolean>("UseSmall2DObjectSize"); }
+         set { SetValue("UseSmall2DObjectSize", false, value); }
+      }
+
+      public Int32 Small2DObjectSize
+      {
+         get { return GetValue<Int32>("Small2DObjectSize"); }
+         set { SetValue("Small2DObjectSize", false, value); }
+      }
+
+      public Boolean ShowRegenerationTime
+      {
+         get { return GetValue<Boolean>("ShowRegenerationTime"); }
+         set { SetValue("ShowRegenerationTime", false, value); }
+      }
+
+      public Int32 ProjectionImageMaxSize
+      {
+         get { return GetValue<Int32>("ProjectionImageMaxSize"); }
+         set { SetValue("ProjectionImageMaxSize", false, value); }
       }
 	}
    

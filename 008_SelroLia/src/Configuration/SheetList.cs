@@ -11,6 +11,14 @@ namespace SelroLia.Configuration
 {
 	public partial class SheetList : SettingsGroup
 	{
+		/// <summary>
+		/// The native options of this group; throws when they are disposed.
+		/// </summary>
+		internal unsafe NativeSettings.SheetList* GetCastedOptionsWithException(bool writable = true)
+		{
+			return GetCastedOptionsWithException<NativeSettings.SheetList>(writable);
+		}
+
 		#region private fields
 		/// <summary>
 		/// Zones sub-group shown as the expandable fifth row of the sheet format.
@@ -49,7 +57,7 @@ namespace SelroLia.Configuration
 			// The source options are fetched before the target's, so a source without native
 			// options fails before the target is written.
 			NativeSettings.SheetList* pSource = source.GetCastedOptionsWithException(false);
-			NativeSettings.SheetList_Assign(this.GetCastedOptionsWithException(true), pSource);
+			NativeSettings.Assign(this.GetCastedOptionsWithException(true), pSource);
 			this.ApplyToObjectParams();
 
 			// The context is captured before RefillCollections and restored after it, so the

@@ -15,6 +15,14 @@ namespace SelroLia.Configuration
 	public class ShowPages:SettingsGroup
 	{
 		/// <summary>
+		/// The native options of this group; throws when they are disposed.
+		/// </summary>
+		internal unsafe NativeSettings.ShowPages* GetCastedOptionsWithException(bool writable = true)
+		{
+			return GetCastedOptionsWithException<NativeSettings.ShowPages>(writable);
+		}
+
+		/// <summary>
 		/// The static constructor always assigns this set before any instance exists. Nothing shown
 		/// adds entries to it.
 		/// </summary>
@@ -324,7 +332,7 @@ namespace SelroLia.Configuration
 
 				// The native structures are copied first. ApplyToObjectParams then runs on the
 				// already-copied data.
-				NativeSettingsPageMgmtOverloadImplementation.ShowPages_Assign((System.IntPtr)to, (System.IntPtr)from);
+				NativeSettings.Assign(to, from);
 				ApplyToObjectParams();
 				// The context is read before RefillCollections and put back after it, so the group
 				// keeps the same context whatever the refill does.
@@ -369,8 +377,8 @@ namespace SelroLia.Configuration
 				// The flags live in one unsigned word of the open document, not in the options
 				// object. Bit 0 is the workplane. With flags 0x45 (bits 0, 2 and 6), 0x45 & 1 = 1,
 				// so the getter returns true.
-				bool ret = unchecked((NativeSettingsPageMgmtOverloadImplementation.ShowPages_get_WorkplaneVisible
-					  ((IntPtr)Context.Document.GetDocument()) & 1u) != 0);
+				bool ret = unchecked((Module1.GetDocShownPageTypes
+					  (Context.Document.GetDocument()) & 1u) != 0);
 				// Keeps this reachable until the native call on the document pointer has returned.
 				System.GC.KeepAlive(this);
 				return ret;
@@ -386,13 +394,13 @@ namespace SelroLia.Configuration
 					// read and the write are separate calls, so a change made between them is
 					// overwritten.
 					if (value)
-						NativeSettingsPageMgmtOverloadImplementation.ShowPages_set_WorkplaneVisible
-							((IntPtr)pDocument, NativeSettingsPageMgmtOverloadImplementation.ShowPages_get_WorkplaneVisible
-								((IntPtr)pDocument) | 1u);
+						Module1.SetDocShownPageTypes
+							(pDocument, Module1.GetDocShownPageTypes
+								(pDocument) | 1u);
 					else
-						NativeSettingsPageMgmtOverloadImplementation.ShowPages_set_WorkplaneVisible
-							((IntPtr)pDocument, NativeSettingsPageMgmtOverloadImplementation.ShowPages_get_WorkplaneVisible
-								((IntPtr)pDocument) & ~1u);
+						Module1.SetDocShownPageTypes
+							(pDocument, Module1.GetDocShownPageTypes
+								(pDocument) & ~1u);
 					System.GC.KeepAlive(this);
 				}
 			}
@@ -408,8 +416,8 @@ namespace SelroLia.Configuration
 			{
 				// The shift binds tighter than &, so this is (flags >> 1) & 1, which is bit 1.
 				// With 0x45: 0x45 >> 1 = 0x22, & 1 = 0, giving false.
-				bool ret = unchecked((NativeSettingsPageMgmtOverloadImplementation.ShowPages_get_DialogVisible
-					  ((IntPtr)Context.Document.GetDocument()) >> 1 & 1) != 0);
+				bool ret = unchecked((Module1.GetDocShownPageTypes
+					  (Context.Document.GetDocument()) >> 1 & 1) != 0);
 				System.GC.KeepAlive(this);
 				return ret;
 			}
@@ -420,13 +428,13 @@ namespace SelroLia.Configuration
 					var pDocument = Context.Document.GetDocument();
 					// << binds tighter than | and &, so these set or clear 0x2 only.
 					if (value)
-						NativeSettingsPageMgmtOverloadImplementation.ShowPages_set_DialogVisible
-							((IntPtr)pDocument, NativeSettingsPageMgmtOverloadImplementation.ShowPages_get_DialogVisible
-								((IntPtr)pDocument) | 1u << 1);
+						Module1.SetDocShownPageTypes
+							(pDocument, Module1.GetDocShownPageTypes
+								(pDocument) | 1u << 1);
 					else
-						NativeSettingsPageMgmtOverloadImplementation.ShowPages_set_DialogVisible
-							((IntPtr)pDocument, NativeSettingsPageMgmtOverloadImplementation.ShowPages_get_DialogVisible
-								((IntPtr)pDocument) & ~(1u << 1));
+						Module1.SetDocShownPageTypes
+							(pDocument, Module1.GetDocShownPageTypes
+								(pDocument) & ~(1u << 1));
 					System.GC.KeepAlive(this);
 				}
 			}
@@ -441,8 +449,8 @@ namespace SelroLia.Configuration
 			get
 			{
 				// Bit 2. With 0x45: 0x45 >> 2 = 0x11, & 1 = 1, giving true.
-				bool ret = unchecked((NativeSettingsPageMgmtOverloadImplementation.ShowPages_get_AuxiliaryVisible
-					  ((IntPtr)Context.Document.GetDocument()) >> 2 & 1) != 0);
+				bool ret = unchecked((Module1.GetDocShownPageTypes
+					  (Context.Document.GetDocument()) >> 2 & 1) != 0);
 				System.GC.KeepAlive(this);
 				return ret;
 			}
@@ -452,13 +460,13 @@ namespace SelroLia.Configuration
 				{
 					var pDocument = Context.Document.GetDocument();
 					if (value)
-						NativeSettingsPageMgmtOverloadImplementation.ShowPages_set_AuxiliaryVisible
-							((IntPtr)pDocument, NativeSettingsPageMgmtOverloadImplementation.ShowPages_get_AuxiliaryVisible
-								((IntPtr)pDocument) | 1u << 2);
+						Module1.SetDocShownPageTypes
+							(pDocument, Module1.GetDocShownPageTypes
+								(pDocument) | 1u << 2);
 					else
-						NativeSettingsPageMgmtOverloadImplementation.ShowPages_set_AuxiliaryVisible
-							((IntPtr)pDocument, NativeSettingsPageMgmtOverloadImplementation.ShowPages_get_AuxiliaryVisible
-								((IntPtr)pDocument) & ~(1u << 2));
+						Module1.SetDocShownPageTypes
+							(pDocument, Module1.GetDocShownPageTypes
+								(pDocument) & ~(1u << 2));
 					System.GC.KeepAlive(this);
 				}
 			}
@@ -473,8 +481,8 @@ namespace SelroLia.Configuration
 			get
 			{
 				// Bit 3. With 0x45: 0x45 >> 3 = 0x8, & 1 = 0, giving false.
-				bool ret = unchecked((NativeSettingsPageMgmtOverloadImplementation.ShowPages_get_TextVisible
-					  ((IntPtr)Context.Document.GetDocument()) >> 3 & 1) != 0);
+				bool ret = unchecked((Module1.GetDocShownPageTypes
+					  (Context.Document.GetDocument()) >> 3 & 1) != 0);
 				System.GC.KeepAlive(this);
 				return ret;
 			}
@@ -484,13 +492,13 @@ namespace SelroLia.Configuration
 				{
 					var pDocument = Context.Document.GetDocument();
 					if (value)
-						NativeSettingsPageMgmtOverloadImplementation.ShowPages_set_TextVisible
-							((IntPtr)pDocument, NativeSettingsPageMgmtOverloadImplementation.ShowPages_get_TextVisible
-								((IntPtr)pDocument) | 1u << 3);
+						Module1.SetDocShownPageTypes
+							(pDocument, Module1.GetDocShownPageTypes
+								(pDocument) | 1u << 3);
 					else
-						NativeSettingsPageMgmtOverloadImplementation.ShowPages_set_TextVisible
-							((IntPtr)pDocument, NativeSettingsPageMgmtOverloadImplementation.ShowPages_get_TextVisible
-								((IntPtr)pDocument) & ~(1u << 3));
+						Module1.SetDocShownPageTypes
+							(pDocument, Module1.GetDocShownPageTypes
+								(pDocument) & ~(1u << 3));
 					System.GC.KeepAlive(this);
 				}
 			}
@@ -505,8 +513,8 @@ namespace SelroLia.Configuration
 			get
 			{
 				// Bit 4, mask 0x10.
-				bool ret = unchecked((NativeSettingsPageMgmtOverloadImplementation.ShowPages_get_BillOfMaterialsVisible
-					  ((IntPtr)Context.Document.GetDocument()) >> 4 & 1) != 0);
+				bool ret = unchecked((Module1.GetDocShownPageTypes
+					  (Context.Document.GetDocument()) >> 4 & 1) != 0);
 				System.GC.KeepAlive(this);
 				return ret;
 			}
@@ -516,13 +524,13 @@ namespace SelroLia.Configuration
 				{
 					var pDocument = Context.Document.GetDocument();
 					if (value)
-						NativeSettingsPageMgmtOverloadImplementation.ShowPages_set_BillOfMaterialsVisible
-							((IntPtr)pDocument, NativeSettingsPageMgmtOverloadImplementation.ShowPages_get_BillOfMaterialsVisible
-								((IntPtr)pDocument) | 1u << 4);
+						Module1.SetDocShownPageTypes
+							(pDocument, Module1.GetDocShownPageTypes
+								(pDocument) | 1u << 4);
 					else
-						NativeSettingsPageMgmtOverloadImplementation.ShowPages_set_BillOfMaterialsVisible
-							((IntPtr)pDocument, NativeSettingsPageMgmtOverloadImplementation.ShowPages_get_BillOfMaterialsVisible
-								((IntPtr)pDocument) & ~(1u << 4));
+						Module1.SetDocShownPageTypes
+							(pDocument, Module1.GetDocShownPageTypes
+								(pDocument) & ~(1u << 4));
 					System.GC.KeepAlive(this);
 				}
 			}
@@ -537,8 +545,8 @@ namespace SelroLia.Configuration
 			get
 			{
 				// Bit 5, mask 0x20.
-				bool ret = unchecked((NativeSettingsPageMgmtOverloadImplementation.ShowPages_get_CircuitVisible
-					  ((IntPtr)Context.Document.GetDocument()) >> 5 & 1) != 0);
+				bool ret = unchecked((Module1.GetDocShownPageTypes
+					  (Context.Document.GetDocument()) >> 5 & 1) != 0);
 				System.GC.KeepAlive(this);
 				return ret;
 			}
@@ -548,13 +556,13 @@ namespace SelroLia.Configuration
 				{
 					var pDocument = Context.Document.GetDocument();
 					if (value)
-						NativeSettingsPageMgmtOverloadImplementation.ShowPages_set_CircuitVisible
-							((IntPtr)pDocument, NativeSettingsPageMgmtOverloadImplementation.ShowPages_get_CircuitVisible
-								((IntPtr)pDocument) | 1u << 5);
+						Module1.SetDocShownPageTypes
+							(pDocument, Module1.GetDocShownPageTypes
+								(pDocument) | 1u << 5);
 					else
-						NativeSettingsPageMgmtOverloadImplementation.ShowPages_set_CircuitVisible
-							((IntPtr)pDocument, NativeSettingsPageMgmtOverloadImplementation.ShowPages_get_CircuitVisible
-								((IntPtr)pDocument) & ~(1u << 5));
+						Module1.SetDocShownPageTypes
+							(pDocument, Module1.GetDocShownPageTypes
+								(pDocument) & ~(1u << 5));
 					System.GC.KeepAlive(this);
 				}
 			}
@@ -569,8 +577,8 @@ namespace SelroLia.Configuration
 			get
 			{
 				// Bit 6, mask 0x40. With 0x45: 0x45 >> 6 = 1, giving true.
-				bool ret = unchecked((NativeSettingsPageMgmtOverloadImplementation.ShowPages_get_ProjectionVisible
-					  ((IntPtr)Context.Document.GetDocument()) >> 6 & 1) != 0);
+				bool ret = unchecked((Module1.GetDocShownPageTypes
+					  (Context.Document.GetDocument()) >> 6 & 1) != 0);
 				System.GC.KeepAlive(this);
 				return ret;
 			}
@@ -580,13 +588,13 @@ namespace SelroLia.Configuration
 				{
 					var pDocument = Context.Document.GetDocument();
 					if (value)
-						NativeSettingsPageMgmtOverloadImplementation.ShowPages_set_ProjectionVisible
-							((IntPtr)pDocument, NativeSettingsPageMgmtOverloadImplementation.ShowPages_get_ProjectionVisible
-								((IntPtr)pDocument) | 1u << 6);
+						Module1.SetDocShownPageTypes
+							(pDocument, Module1.GetDocShownPageTypes
+								(pDocument) | 1u << 6);
 					else
-						NativeSettingsPageMgmtOverloadImplementation.ShowPages_set_ProjectionVisible
-							((IntPtr)pDocument, NativeSettingsPageMgmtOverloadImplementation.ShowPages_get_ProjectionVisible
-								((IntPtr)pDocument) & ~(1u << 6));
+						Module1.SetDocShownPageTypes
+							(pDocument, Module1.GetDocShownPageTypes
+								(pDocument) & ~(1u << 6));
 					System.GC.KeepAlive(this);
 				}
 			}
@@ -601,8 +609,8 @@ namespace SelroLia.Configuration
 			{
 				// No mask is needed: shifting an unsigned value right by 31 leaves only the top
 				// bit. 0x80000045 >> 31 = 1 and 0x45 >> 31 = 0.
-				bool ret = unchecked((NativeSettingsPageMgmtOverloadImplementation.ShowPages_get_PageOrderUsed
-					  ((IntPtr)Context.Document.GetDocument()) >> 31) != 0);
+				bool ret = unchecked((Module1.GetDocShownPageTypes
+					  (Context.Document.GetDocument()) >> 31) != 0);
 				System.GC.KeepAlive(this);
 				return ret;
 			}
@@ -614,13 +622,13 @@ namespace SelroLia.Configuration
 					// Bit 31 is 0x80000000. Clearing it ANDs with ~(1u << 31) = 0x7FFFFFFF, which
 					// keeps bits 0 to 6 unchanged.
 					if (value)
-						NativeSettingsPageMgmtOverloadImplementation.ShowPages_set_PageOrderUsed
-							((IntPtr)pDocument, NativeSettingsPageMgmtOverloadImplementation.ShowPages_get_PageOrderUsed
-								((IntPtr)pDocument) | 1u << 31);
+						Module1.SetDocShownPageTypes
+							(pDocument, Module1.GetDocShownPageTypes
+								(pDocument) | 1u << 31);
 					else
-						NativeSettingsPageMgmtOverloadImplementation.ShowPages_set_PageOrderUsed
-							((IntPtr)pDocument, NativeSettingsPageMgmtOverloadImplementation.ShowPages_get_PageOrderUsed
-								((IntPtr)pDocument) & ~(1u << 31));
+						Module1.SetDocShownPageTypes
+							(pDocument, Module1.GetDocShownPageTypes
+								(pDocument) & ~(1u << 31));
 					System.GC.KeepAlive(this);
 				}
 			}

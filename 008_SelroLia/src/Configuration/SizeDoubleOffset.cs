@@ -10,6 +10,14 @@ namespace SelroLia.Configuration
 
     public partial class SizeDoubleOffset : SettingsGroup
     {
+        /// <summary>
+        /// The native options of this group; throws when they are disposed.
+        /// </summary>
+        internal unsafe NativeSettings.SizeDoubleOffset* GetCastedOptionsWithException(bool writable = true)
+        {
+            return GetCastedOptionsWithException<NativeSettings.SizeDoubleOffset>(writable);
+        }
+
         internal static SortedSet<string> s_createMap;
 
         #region Wrapping
@@ -123,7 +131,7 @@ namespace SelroLia.Configuration
         {
             // The source is read first; a null source throws here before this object is changed.
             NativeSettings.SizeDoubleOffset* sourceOptions = source.GetCastedOptionsWithException(false);
-            NativeMethods.AssignSizeDoubleOffset(this.GetCastedOptionsWithException(true), sourceOptions);
+            NativeSettings.Assign(this.GetCastedOptionsWithException(true), sourceOptions);
             // Runs after the native copy so object parameters reflect the copied values.
             this.ApplyToObjectParams();
             

@@ -10,6 +10,14 @@ namespace SelroLia.Configuration
 
     public partial class SizeDoubleStep : SettingsGroup
     {
+        /// <summary>
+        /// The native options of this group; throws when they are disposed.
+        /// </summary>
+        internal unsafe NativeSettings.SizeDoubleStep* GetCastedOptionsWithException(bool writable = true)
+        {
+            return GetCastedOptionsWithException<NativeSettings.SizeDoubleStep>(writable);
+        }
+
         internal static SortedSet<string> s_createMap;
 
         #region Wrapping
@@ -120,7 +128,7 @@ namespace SelroLia.Configuration
             // The source is read before any change; a null source throws here and leaves this
             // object intact.
             NativeSettings.SizeDoubleStep* sourceOptions = source.GetCastedOptionsWithException(false);
-            NativeMethods.AssignSizeDoubleStep(this.GetCastedOptionsWithException(true), sourceOptions);
+            NativeSettings.Assign(this.GetCastedOptionsWithException(true), sourceOptions);
             // Applied after the native copy so object parameters show the copied values.
             this.ApplyToObjectParams();
             

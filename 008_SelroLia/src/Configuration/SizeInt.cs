@@ -10,6 +10,14 @@ namespace SelroLia.Configuration
 
     public partial class SizeInt : SettingsGroup
     {
+        /// <summary>
+        /// The native options of this group; throws when they are disposed.
+        /// </summary>
+        internal unsafe NativeSettings.SizeInt* GetCastedOptionsWithException(bool writable = true)
+        {
+            return GetCastedOptionsWithException<NativeSettings.SizeInt>(writable);
+        }
+
         internal static SortedSet<string> s_createMap;
 
         #region Wrapping
@@ -139,7 +147,7 @@ namespace SelroLia.Configuration
             // The source is read before the target is touched; a null source throws here with this
             // object unchanged.
             NativeSettings.SizeInt* sourceOptions = source.GetCastedOptionsWithException(false);
-            NativeMethods.AssignSizeInt(this.GetCastedOptionsWithException(true), sourceOptions);
+            NativeSettings.Assign(this.GetCastedOptionsWithException(true), sourceOptions);
             // Object-level parameters are refreshed only after the native copy, so they reflect
             // the new values.
             this.ApplyToObjectParams();

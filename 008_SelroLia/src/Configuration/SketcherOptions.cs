@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 
-using NativeOptions = NativeSettings.SketcherOptions;
 
 using SelroLia.Configuration.Attributes;
-using SelroLia.Configuration.Design;
 
 namespace SelroLia.Configuration
 {
@@ -15,6 +13,14 @@ namespace SelroLia.Configuration
 	/// </summary>
 	public partial class SketcherOptions : SettingsGroup
 	{
+		/// <summary>
+		/// The native options of this group; throws when they are disposed.
+		/// </summary>
+		internal unsafe NativeSettings.SketcherOptions* GetCastedOptionsWithException(bool checkIsAssigned = true)
+		{
+			return GetCastedOptionsWithException<NativeSettings.SketcherOptions>(checkIsAssigned);
+		}
+
 		internal static SortedSet<string> s_createMap;
 
 		/// <summary>
@@ -463,7 +469,7 @@ namespace SelroLia.Configuration
 
 				// The native copy must come before the two refresh calls, because they read from
 				// the native values just written.
-				NativeOptions.Assign(GetCastedOptionsWithException(), nativeSource);
+				NativeSettings.Assign(GetCastedOptionsWithException(), nativeSource);
 
 				// Managed parameters are rebuilt from the new native values first. The collections
 				// are refilled after that.

@@ -11,6 +11,14 @@ namespace SelroLia.Configuration
 	/// </summary>
 	public partial class SnapItems : SettingsGroup
 	{
+		/// <summary>
+		/// The native options of this group; throws when they are disposed.
+		/// </summary>
+		internal unsafe NativeSettings.SnapItems* GetCastedOptionsWithException(bool writable = true)
+		{
+			return GetCastedOptionsWithException<NativeSettings.SnapItems>(writable);
+		}
+
 		internal static SortedSet<string> s_createMap;
 
 		private SnapInfo m_FragmentNodes;
@@ -119,7 +127,7 @@ namespace SelroLia.Configuration
 			// The source is read before the native copy, so a null source throws here and the
 			// target's options stay untouched.
 			NativeSettings.SnapItems* sourceOptions = source.GetCastedOptionsWithException(false);
-			NativeMethods.AssignSnapItems(GetCastedOptionsWithException(true), sourceOptions);
+			NativeSettings.Assign(GetCastedOptionsWithException(true), sourceOptions);
 			// The wrappers are refreshed only after the native copy, so they pick up the copied
 			// values.
 			ApplyToObjectParams();

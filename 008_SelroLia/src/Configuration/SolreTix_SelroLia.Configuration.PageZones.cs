@@ -9,8 +9,16 @@ using SelroLia.Configuration.Attributes;
 
 namespace SelroLia.Configuration
 {
-    public unsafe class PageZones : SettingsGroup
+    public unsafe partial class PageZones : SettingsGroup
     {
+        /// <summary>
+        /// The native options of this group; throws when they are disposed.
+        /// </summary>
+        internal unsafe NativeSettings.PageZones* GetCastedOptionsWithException(bool writable = true)
+        {
+            return GetCastedOptionsWithException<NativeSettings.PageZones>(writable);
+        }
+
         internal static System.Collections.Generic.SortedSet<String> s_createMap;
         private DoubleParameter _StepX;
         private DoubleParameter _StepY;
@@ -631,11 +639,11 @@ namespace SelroLia.Configuration
         unsafe public void Assign(SelroLia.Configuration.PageZones source)
         {
             SelroLia.Configuration.OptionsContext l_optionsContext;
-            SelroLia.Configuration.NativeSettings.PageZones* l_outPointer;
+            SelroLia.NativeSettings.PageZones* l_outPointer;
             l_outPointer = source.GetCastedOptionsWithException(false);
             // The native copy happens first. The managed parameter objects below are refreshed
             // from the native data, so they must come after it.
-            SelroLia.Configuration.Module1.mpo(GetCastedOptionsWithException(true), l_outPointer);
+            NativeSettings.Assign(GetCastedOptionsWithException(true), l_outPointer);
             // Pushes the newly copied native values into the managed parameter objects. Without
             // this step they would still hold the old values.
             this.ApplyToObjectParams();

@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Linq;
 using SelroLia.Configuration;
 using SelroLia.Configuration.Attributes;
-using SelroLia.Configuration.ComponentModel;
 using System.Configuration;
 using SelroLia;
 
@@ -15,6 +14,14 @@ namespace SelroLia.Configuration
 	/// <summary> Параметры, относящиеся к алгоритмам преобразования спецификации </summary>
 	public partial class Specification : SettingsGroup
 	{
+		/// <summary>
+		/// The native options of this group; throws when they are disposed.
+		/// </summary>
+		internal unsafe NativeSettings.Specification* GetCastedOptionsWithException(bool writable = true)
+		{
+			return GetCastedOptionsWithException<NativeSettings.Specification>(writable);
+		}
+
 		internal static SortedSet<String> s_createMap = new SortedSet<String>();
 
 		#region Свойства
@@ -201,7 +208,7 @@ namespace SelroLia.Configuration
 			// exception from either stops the copy before any managed state is refreshed.
 			NativeSettings.Specification* o = source.GetCastedOptionsWithException(false);
 
-			Module1.msl(GetCastedOptionsWithException(true), o);
+			NativeSettings.Assign(GetCastedOptionsWithException(true), o);
 
 			ApplyToObjectParams();
 			// The context read before RefillCollections is set back afterwards, so the refill does

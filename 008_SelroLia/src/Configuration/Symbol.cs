@@ -6,13 +6,20 @@ using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.Drawing;
 using System.Linq;
-using NativeSettings;
-using NativeMeasure;
+using NativeSettings = SelroLia.NativeSettings;
 using SelroLia.Configuration.Attributes;
 using SelroLia.CAD.Strings;
 
 public partial class Symbol : SettingsGroup
 {
+    /// <summary>
+    /// The native options of this group; throws when they are disposed.
+    /// </summary>
+    internal unsafe NativeSettings.Symbol* GetCastedOptionsWithException(bool writable = true)
+    {
+        return GetCastedOptionsWithException<NativeSettings.Symbol>(writable);
+    }
+
     internal static SortedSet<String> s_createMap;
 
     #region special font name parameter
@@ -21,7 +28,8 @@ public partial class Symbol : SettingsGroup
 
     public StringParameter SpecialFontName
     {
-        set
+    	get { return _SpecialFontName; }
+    	set
         {
         }
     }
@@ -157,7 +165,7 @@ public partial class Symbol : SettingsGroup
         var that = GetCastedOptionsWithException(writable: true);
         var other = source.GetCastedOptionsWithException();
 
-        SelroLiaAPINative.Symbol_AssignSymbol(that, other);
+        NativeSettings.Assign(that, other);
 
         // After the native copy, the managed parameter objects and collections are refreshed from
         // the new values. The context is saved first and restored afterwards because refilling
@@ -194,14 +202,14 @@ public partial class Symbol : SettingsGroup
         // zero handle; callers must handle a missing preview.
         if (castedFontOptions != null && castedDetailObject != null)
         {
-            pointer = SelroLiaAPINativeMeasureFuncs.CreateSpecSymbolPreview(castedDetailObject, castedFontOptions);
+            pointer = NativeSettings.CreateSpecSymbolPreview(castedDetailObject, castedFontOptions);
             ptr = new IntPtr(pointer);
             if (ptr != IntPtr.Zero)
             {
                 // Image.FromHbitmap copies the native bitmap into a managed Bitmap, so the handle
                 // can be deleted right after and ret stays usable.
                 Bitmap ret = System.Drawing.Image.FromHbitmap(ptr);
-                SelroLiaAPINativeMeasureFuncs.DeleteObject(pointer);
+                NativeSettings.DeleteObject(pointer);
                 // Keeps this group reachable until the native calls that used its options pointer
                 // have returned, so a finalizer cannot release the native options mid-call.
                 GC.KeepAlive(this);

@@ -6,13 +6,20 @@ using System.Text;
 
 using SelroLia.Configuration.Attributes;
 using SelroLia.CAD.Strings;
-using SelroLia.Drawing3D;
 using System.Runtime.InteropServices;
 
 namespace SelroLia.Configuration
 {
     public partial class TreeSettings : SettingsGroup
     {
+        /// <summary>
+        /// The native options of this group; throws when they are disposed.
+        /// </summary>
+        internal unsafe NativeSettings.TreeSettings* GetCastedOptionsWithException(bool writable = true)
+        {
+            return GetCastedOptionsWithException<NativeSettings.TreeSettings>(writable);
+        }
+
         /// <summary>
         /// Editors are named by assembly-qualified type strings and are resolved at run time.
         /// Renaming or moving an editor class must be mirrored in these strings, because the
@@ -302,6 +309,16 @@ namespace SelroLia.Configuration
 
         internal static SortedSet<string> s_createMap;
 
+        /// <summary>
+        /// Adds the category named by the resource key, unless its localized text is empty.
+        /// </summary>
+        private static void AddCategoryAttribute(List<Attribute> attributes, string resourceKey, System.Resources.ResourceManager resourceManager, System.Globalization.CultureInfo culture)
+        {
+            string category = resourceManager.GetString(resourceKey, culture);
+            if (!String.IsNullOrEmpty(category))
+                attributes.Add(new CategoryAttribute(category));
+        }
+
         private Collection m_HiddenSystemFolders;
         public Collection HiddenSystemFolders
         {
@@ -323,7 +340,7 @@ namespace SelroLia.Configuration
             // of returning an unusable pointer, so a disposed instance on either side stops the
             // copy before any native write.
             var nativeSource = source.GetCastedOptionsWithException(false);
-            NativeSettings.TreeSettings_Assign(GetCastedOptionsWithException(true), nativeSource);
+            NativeSettings.Assign(GetCastedOptionsWithException(true), nativeSource);
 
             // This must run after the native assign, because it reads the freshly copied native
             // values into the object parameters.

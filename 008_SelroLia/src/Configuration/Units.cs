@@ -33,6 +33,11 @@ namespace SelroLia.Configuration
         /// value outside the declared members.
         /// </summary>
         [Display(Name = nameof(Resources.PD_Units_Undefined), ResourceType = typeof(Resources))]
-        Undefined = 9
+        Undefined = 9,
+
+        /// <summary>
+        /// The length unit of the page being edited (the options dialog stores its increments under it).
+        /// </summary>
+        Length
     }
 }

@@ -5,12 +5,20 @@ using System.Text;
 using System.ComponentModel;
 using SelroLia.Configuration.Attributes;
 
-using NativeSettings = SelroLia.Model.Options.UserSettings;
+using NativeSettings = SelroLia.NativeSettings;
 
 namespace SelroLia.Configuration
 {
     public partial class User : SettingsGroup
     {
+        /// <summary>
+        /// The native options of this group; throws when they are disposed.
+        /// </summary>
+        internal unsafe NativeSettings.User* GetCastedOptionsWithException(bool writable = true)
+        {
+            return GetCastedOptionsWithException<NativeSettings.User>(writable);
+        }
+
         /// <summary>
         /// Kept per class and created empty in the static constructor; nothing shown adds to it.
         /// </summary>
@@ -135,7 +143,7 @@ namespace SelroLia.Configuration
             // The source is read first. If its native object is unavailable this throws before the
             // target is touched.
             var src = source.GetCastedOptionsWithException();
-            NativeSettings.User_Assign(GetCastedOptionsWithException(true), src);
+            NativeSettings.Assign(GetCastedOptionsWithException(true), src);
             // After the native copy, managed property values are refreshed from it. The Context is
             // captured before RefillCollections and put back after it, because rebuilding the
             // collections would otherwise lose the context the options are bound to.

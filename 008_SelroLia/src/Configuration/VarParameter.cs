@@ -6,7 +6,7 @@ namespace SelroLia.Configuration
 	/// Typed wrapper over a native variable parameter. The casts below assume the native object
 	/// really is of the matching kind.
 	/// </summary>
-	public class VarParameter : BaseParameter
+	public partial class VarParameter : BaseParameter
 	{
 		internal VarParameter(SettingsGroup options, IntPtr pParameter)
 			: base(options, pParameter)
@@ -20,6 +20,10 @@ namespace SelroLia.Configuration
 
 	public partial class IntParameter : VarParameter
 	{
+		internal IntParameter(SettingsGroup options, IntPtr pParameter)
+			: base(options, pParameter)
+		{}
+
 		internal unsafe NativeSettings.IntParameter *GetIntParameter(bool forSet)
 		{
 			return (NativeSettings.IntParameter*)GetParameter(forSet);
@@ -49,6 +53,10 @@ namespace SelroLia.Configuration
 
 	public partial class DoubleParameter : VarParameter
 	{
+		internal DoubleParameter(SettingsGroup options, IntPtr pParameter)
+			: base(options, pParameter)
+		{}
+
 		internal unsafe NativeSettings.DoubleParameter *GetDoubleParameter(bool forSet)
 		{
 			return (NativeSettings.DoubleParameter*)GetParameter(forSet);
@@ -77,9 +85,29 @@ namespace SelroLia.Configuration
 
 	public partial class StringParameter : VarParameter
 	{
+		internal StringParameter(SettingsGroup options, IntPtr pParameter)
+			: base(options, pParameter)
+		{}
+
 		internal unsafe NativeSettings.StringParameter * GetStringParameter(bool forSet)
 		{
 			return (NativeSettings.StringParameter*)GetParameter(forSet);
+		}
+
+		public unsafe string Value
+		{
+			get
+			{
+				string result = NativeSettings.GetStringParamValue((NativeSettings.StringParameter*)GetParameter(false));
+				GC.KeepAlive(this);
+
+				return result;
+			}
+			set
+			{
+				NativeSettings.SetStringParamValue((NativeSettings.StringParameter*)GetParameter(true), value);
+				GC.KeepAlive(this);
+			}
 		}
 	}
 }

@@ -7,8 +7,16 @@ namespace SelroLia.Configuration
 	/// <summary>
 	/// Класс опций, связанных с параметрами отображения 3D-модели.
 	/// </summary>
-	public class View3D : SettingsGroup
+	public partial class View3D : SettingsGroup
 	{
+		/// <summary>
+		/// The native options of this group; throws when they are disposed.
+		/// </summary>
+		internal unsafe NativeSettings.View3D* GetCastedOptionsWithException(bool writable = true)
+		{
+			return GetCastedOptionsWithException<NativeSettings.View3D>(writable);
+		}
+
 		/// <summary>
 		/// Filled with an empty set by the static constructor and never written to in this class.
 		/// </summary>
@@ -355,7 +363,7 @@ namespace SelroLia.Configuration
 			// from or into a missing native object. A null source raises NullReferenceException
 			// here.
 			var sourceNativePointer = source.GetCastedOptionsWithException( false );
-			View3DDataWrapper.View3DAssign( GetCastedOptionsWithException( true ), sourceNativePointer );
+			NativeSettings.Assign(GetCastedOptionsWithException( true ), sourceNativePointer);
 
 			// After the native copy, managed parameter objects are refreshed from native data.
 			ApplyToObjectParams();
@@ -387,6 +395,7 @@ namespace SelroLia.Configuration
 		#region View3D Members
 		public FileLinkParameter EnvironmentImage
 		{
+			get { return _EnvironmentImage; }
 			set
 			{
 			}
@@ -394,6 +403,7 @@ namespace SelroLia.Configuration
 
 		public FileLinkParameter BackgroundImage
 		{
+			get { return _BackgroundImage; }
 			set
 			{
 			}
@@ -401,6 +411,7 @@ namespace SelroLia.Configuration
 
 		public DoubleParameter LCSSize
 		{
+			get { return _LCSSize; }
 			set
 			{
 			}
@@ -408,6 +419,7 @@ namespace SelroLia.Configuration
 
 		public DoubleParameter ArrowSize
 		{
+			get { return _ArrowSize; }
 			set
 			{
 			}

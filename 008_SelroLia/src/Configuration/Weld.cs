@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Linq;
 using SelroLia.Configuration;
 using SelroLia.Configuration.Attributes;
-using SelroLia.Configuration.ComponentModel;
 using System.Configuration;
 using SelroLia;
 
@@ -15,6 +14,14 @@ namespace SelroLia.Configuration
 	/// <summary> Параметры, относящиеся к созданию сварных соединений </summary>
 	public partial class Weld : SettingsGroup
 	{
+		/// <summary>
+		/// The native options of this group; throws when they are disposed.
+		/// </summary>
+		internal unsafe NativeSettings.Weld* GetCastedOptionsWithException(bool writable = true)
+		{
+			return GetCastedOptionsWithException<NativeSettings.Weld>(writable);
+		}
+
 		internal static SortedSet<String> s_createMap = new SortedSet<String>();
 
 		#region Свойства
@@ -89,7 +96,7 @@ namespace SelroLia.Configuration
 		{
 			NativeSettings.Weld* o = source.GetCastedOptionsWithException(false);
 
-			Module1.msj(GetCastedOptionsWithException(true), o);
+			NativeSettings.Assign(GetCastedOptionsWithException(true), o);
 
 			ApplyToObjectParams();
 			// Context is saved before RefillCollections and restored after it.

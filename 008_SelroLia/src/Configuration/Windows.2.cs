@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
-using SelroLia.Configuration.NativeSettings;
+using OptWindows = SelroLia.NativeSettings.Windows;
 
 namespace SelroLia.Configuration
 {
@@ -37,7 +37,7 @@ namespace SelroLia.Configuration
         {
             // Throws if either side's native options are not OptWindows.
             var sourceOptions = source.GetCastedOptionsWithException<OptWindows>();
-            Methods.MultitonAssign(GetCastedOptionsWithException<OptWindows>(), sourceOptions);
+            NativeSettings.Assign(GetCastedOptionsWithException<OptWindows>(), sourceOptions);
             Init();
             var context = Context;
             RefillCollections();

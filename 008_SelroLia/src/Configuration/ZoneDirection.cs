@@ -10,6 +10,14 @@ namespace SelroLia.Configuration
 
     public partial class ZoneDirection : SettingsGroup
     {
+        /// <summary>
+        /// The native options of this group; throws when they are disposed.
+        /// </summary>
+        internal unsafe NativeSettings.ZoneDirection* GetCastedOptionsWithException(bool writable = true)
+        {
+            return GetCastedOptionsWithException<NativeSettings.ZoneDirection>(writable);
+        }
+
         internal static SortedSet<string> s_createMap;
 
         #region Wrapping
@@ -136,7 +144,7 @@ namespace SelroLia.Configuration
             // The source is read before any change; a null source throws here with this object
             // intact.
             NativeSettings.ZoneDirection* sourceOptions = source.GetCastedOptionsWithException(false);
-            NativeMethods.AssignZoneDirection(this.GetCastedOptionsWithException(true), sourceOptions);
+            NativeSettings.Assign(this.GetCastedOptionsWithException(true), sourceOptions);
             // Follows the native copy so object parameters pick up the new values.
             this.ApplyToObjectParams();
             

@@ -11,6 +11,14 @@ namespace SelroLia.Configuration
 {
 	public partial class Zones : SettingsGroup
 	{
+		/// <summary>
+		/// The native options of this group; throws when they are disposed.
+		/// </summary>
+		internal unsafe NativeSettings.Zones* GetCastedOptionsWithException(bool writable = true)
+		{
+			return GetCastedOptionsWithException<NativeSettings.Zones>(writable);
+		}
+
 		#region private fields
 		/// <summary>
 		/// Typed sub-groups for the expandable Zones properties; their names are also recorded in
@@ -87,7 +95,7 @@ namespace SelroLia.Configuration
 			// The source pointer is fetched first with false and the target with true, so a source
 			// with no native options throws before the target is touched.
 			NativeSettings.Zones* pSource = source.GetCastedOptionsWithException(false);
-			NativeSettings.Zones_Assign(this.GetCastedOptionsWithException(true), pSource);
+			NativeSettings.Assign(this.GetCastedOptionsWithException(true), pSource);
 			// Once the native copy is done, the managed object params are refreshed from it so
 			// both sides agree.
 			this.ApplyToObjectParams();

@@ -8,13 +8,20 @@ using NativeSettings = SelroLia.NativeSettings;
 using SelroLia.Configuration.Attributes;
 using SelroLia.Configuration;
 using SelroLia.Model.Model2D;
-using SelroLia.Globalization;
 using SelroLia.Model;
 using SelroLia;
 namespace SelroLia.Configuration
 {
 	public partial class CableProducts : SettingsGroup
 	{
+		/// <summary>
+		/// The native options of this group; throws when they are disposed.
+		/// </summary>
+		internal unsafe NativeSettings.CableProducts* GetCastedOptionsWithException(bool writable = true)
+		{
+			return GetCastedOptionsWithException<NativeSettings.CableProducts>(writable);
+		}
+
 		/// <summary>
 		/// Static; it is created empty by the static constructor.
 		/// </summary>
@@ -100,7 +107,7 @@ namespace SelroLia.Configuration
 			var srcOptions = source.GetCastedOptionsWithException(false);
 			// Copies the native option block from source into this instance. The target is fetched
 			// with true, the source with false, so only this instance is treated as written.
-			Module1.mpc(GetCastedOptionsWithException(true), srcOptions);
+			NativeSettings.Assign(GetCastedOptionsWithException(true), srcOptions);
 			ApplyToObjectParams();
 			// Collections are rebuilt after the copy, which would lose the current context; it is
 			// saved before the rebuild and put back after it.

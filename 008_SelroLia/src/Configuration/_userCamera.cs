@@ -8,7 +8,6 @@ using NativeSettings = SelroLia.NativeSettings;
 using SelroLia.Configuration.Attributes;
 using SelroLia.Configuration;
 using SelroLia.Model.Model2D;
-using SelroLia.Globalization;
 using SelroLia.Model;
 using SelroLia;
 namespace SelroLia.Configuration
@@ -18,6 +17,14 @@ namespace SelroLia.Configuration
 	/// </summary>
 	public partial class UserCamera : SettingsGroup
 	{
+		/// <summary>
+		/// The native options of this group; throws when they are disposed.
+		/// </summary>
+		internal unsafe NativeSettings.UserCamera* GetCastedOptionsWithException(bool writable = true)
+		{
+			return GetCastedOptionsWithException<NativeSettings.UserCamera>(writable);
+		}
+
 		internal static SortedSet<string> s_createMap;
 
 		private const String DoubleRangeEditorTypeName = "SelroLia.CAD.Presentation.PropertiesDialog.Editors.DoubleUpDownRangeEditor, SelroLia.CAD.Presentation";
@@ -88,7 +95,7 @@ namespace SelroLia.Configuration
 			var srcOptions = source.GetCastedOptionsWithException(false);
 			// Copies the native camera options from source; only the target is fetched for
 			// writing.
-			Module1.mpa(GetCastedOptionsWithException(true), srcOptions);
+			NativeSettings.Assign(GetCastedOptionsWithException(true), srcOptions);
 			ApplyToObjectParams();
 			// Saved before the collections are rebuilt and restored afterwards, so the rebuild
 			// does not lose the current context.

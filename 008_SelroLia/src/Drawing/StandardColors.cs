@@ -9,96 +9,96 @@ namespace SelroLia.Drawing
 	public static class StandardColors
 	{
 		/// Xor color is used to drawing in transparent mode. Index is 1.
-		public static Color XorMark { get { return get_SystemColor(1); } }
+		public static System.Drawing.Color XorMark { get { return get_SystemColor(1); } }
 		/// Background. Index is 2.
-		public static Color Background { get { return get_SystemColor(2); } }
+		public static System.Drawing.Color Background { get { return get_SystemColor(2); } }
 		/// Same as background. Index is 3.
-		public static Color SameAsBackground { get { return get_SystemColor(3); } }
+		public static System.Drawing.Color SameAsBackground { get { return get_SystemColor(3); } }
 		/// Node of a sketch (ElementsEditor). Index is 4.
-		public static Color Node { get { return get_SystemColor(4); } }
+		public static System.Drawing.Color Node { get { return get_SystemColor(4); } }
 		/// Construction line. Index is 5.
-		public static Color Construction { get { return get_SystemColor(5); } }
+		public static System.Drawing.Color Construction { get { return get_SystemColor(5); } }
 		/// Grid. Index is 6.
-		public static Color Grid { get { return get_SystemColor(6); } }
+		public static System.Drawing.Color Grid { get { return get_SystemColor(6); } }
 		/// Border of a document page. Index is 7.
-		public static Color PageBorder { get { return get_SystemColor(7); } }
+		public static System.Drawing.Color PageBorder { get { return get_SystemColor(7); } }
 		/// Active view. Index is 8.
-		public static Color ActiveView { get { return get_SystemColor(8); } }
+		public static System.Drawing.Color ActiveView { get { return get_SystemColor(8); } }
 		/// Clip plane. Index is 9.
-		public static Color ClipPlane { get { return get_SystemColor(9); } }
+		public static System.Drawing.Color ClipPlane { get { return get_SystemColor(9); } }
 		/// Dynamic mark. Index is 10.
-		public static Color DynamicMark { get { return get_SystemColor(10); } }
+		public static System.Drawing.Color DynamicMark { get { return get_SystemColor(10); } }
 		/// If no state mask is set, then an object is drawn by this color. Index is 11.
-		public static Color SolidMark1 { get { return get_SystemColor(11); } }
+		public static System.Drawing.Color SolidMark1 { get { return get_SystemColor(11); } }
 		/// The second type of solid mark. Index is 12.
-		public static Color SolidMark2 { get { return get_SystemColor(12); } }
+		public static System.Drawing.Color SolidMark2 { get { return get_SystemColor(12); } }
 		/// The third type of solid mark. Index is 13.
-		public static Color SolidMark3 { get { return get_SystemColor(13); } }
+		public static System.Drawing.Color SolidMark3 { get { return get_SystemColor(13); } }
 		/// Face in a view. Index is 14.
-		public static Color FaceMark1 { get { return get_SystemColor(14); } }
+		public static System.Drawing.Color FaceMark1 { get { return get_SystemColor(14); } }
 		/// The second type of face mark. Index is 15.
-		public static Color FaceMark2 { get { return get_SystemColor(15); } }
+		public static System.Drawing.Color FaceMark2 { get { return get_SystemColor(15); } }
 		/// The third type of face mark. Index is 16.
-		public static Color FaceMark3 { get { return get_SystemColor(16); } }
+		public static System.Drawing.Color FaceMark3 { get { return get_SystemColor(16); } }
 		/// Active face in a view. Index is 17.
-		public static Color ActiveFaceMark { get { return get_SystemColor(17); } }
+		public static System.Drawing.Color ActiveFaceMark { get { return get_SystemColor(17); } }
 		/// Face edge in a view. Index is 18.
-		public static Color FaceEdgeMark1 { get { return get_SystemColor(18); } }
+		public static System.Drawing.Color FaceEdgeMark1 { get { return get_SystemColor(18); } }
 		/// The second type of face edge mark. Index is 19.
-		public static Color FaceEdgeMark2 { get { return get_SystemColor(19); } }
+		public static System.Drawing.Color FaceEdgeMark2 { get { return get_SystemColor(19); } }
 		/// The third type of face edge mark. Index is 20.
-		public static Color FaceEdgeMark3 { get { return get_SystemColor(20); } }
+		public static System.Drawing.Color FaceEdgeMark3 { get { return get_SystemColor(20); } }
 		/// Active face edge in a view. Index is 21.
-		public static Color ActiveFaceEdge { get { return get_SystemColor(21); } }
+		public static System.Drawing.Color ActiveFaceEdge { get { return get_SystemColor(21); } }
 		/// Edge of a sketch in a view (Elements.Editor). Index is 22.
-		public static Color PathMark1 { get { return get_SystemColor(22); } }
+		public static System.Drawing.Color PathMark1 { get { return get_SystemColor(22); } }
 		/// The second type of path mark. Index is 23.
-		public static Color PathMark2 { get { return get_SystemColor(23); } }
+		public static System.Drawing.Color PathMark2 { get { return get_SystemColor(23); } }
 		/// The third type of path mark. Index is 24.
-		public static Color PathMark3 { get { return get_SystemColor(24); } }
+		public static System.Drawing.Color PathMark3 { get { return get_SystemColor(24); } }
 		/// Active edge of a sketch in a view. Index is 25.
-		public static Color ActivePathMark { get { return get_SystemColor(25); } }
+		public static System.Drawing.Color ActivePathMark { get { return get_SystemColor(25); } }
 		/// Geometrical edge of a solid in view. Index is 26.
-		public static Color EdgeMark { get { return get_SystemColor(26); } }
+		public static System.Drawing.Color EdgeMark { get { return get_SystemColor(26); } }
 		/// Active geometrical edge of a solid. Index is 27.
-		public static Color ActiveEdgeMark { get { return get_SystemColor(27); } }
+		public static System.Drawing.Color ActiveEdgeMark { get { return get_SystemColor(27); } }
 		/// Node of solid edges. Node here is a point at which two or more segments meet at an angle not equal to 180 degrees.
 		/// Index is 28.
-		public static Color NodeMark1 { get { return get_SystemColor(28); } }
+		public static System.Drawing.Color NodeMark1 { get { return get_SystemColor(28); } }
 		/// The second type of node mark. Index is 29.
-		public static Color NodeMark2 { get { return get_SystemColor(29); } }
+		public static System.Drawing.Color NodeMark2 { get { return get_SystemColor(29); } }
 		/// The third type of node mark. Index is 30.
-		public static Color NodeMark3 { get { return get_SystemColor(30); } }
+		public static System.Drawing.Color NodeMark3 { get { return get_SystemColor(30); } }
 		/// Active node of solid edges. Index is 31.
-		public static Color ActiveNodeMark { get { return get_SystemColor(31); } }
+		public static System.Drawing.Color ActiveNodeMark { get { return get_SystemColor(31); } }
 		/// Workplane. Index is 32.
-		public static Color WorkplaneMark { get { return get_SystemColor(32); } }
+		public static System.Drawing.Color WorkplaneMark { get { return get_SystemColor(32); } }
 		/// Section plane. Index is 33.
-		public static Color SectionMark { get { return get_SystemColor(33); } }
+		public static System.Drawing.Color SectionMark { get { return get_SystemColor(33); } }
 		/// Local coordinate system (LCS). Index is 34.
-		public static Color LCSMark { get { return get_SystemColor(34); } }
+		public static System.Drawing.Color LCSMark { get { return get_SystemColor(34); } }
 		/// Interactive service color type 1. Index is 35.
-		public static Color Service1 { get { return get_SystemColor(35); } }
+		public static System.Drawing.Color Service1 { get { return get_SystemColor(35); } }
 		/// Interactive service color type 2. Index is 36.
-		public static Color Service2 { get { return get_SystemColor(36); } }
+		public static System.Drawing.Color Service2 { get { return get_SystemColor(36); } }
 		/// Interactive service color type 3. Index is 37.
-		public static Color Service3 { get { return get_SystemColor(37); } }
+		public static System.Drawing.Color Service3 { get { return get_SystemColor(37); } }
 		/// Interactive service color type 4. Index is 38.
-		public static Color Service4 { get { return get_SystemColor(38); } }
+		public static System.Drawing.Color Service4 { get { return get_SystemColor(38); } }
 		/// Active interactive service color. Index is 39.
-		public static Color ActiveService { get { return get_SystemColor(39); } }
+		public static System.Drawing.Color ActiveService { get { return get_SystemColor(39); } }
 		/// Common dragger color.
-		public static Color Dragger { get { return get_SystemColor(40); } }
+		public static System.Drawing.Color Dragger { get { return get_SystemColor(40); } }
 		/// Active common dragger color.
-		public static Color ActiveDragger { get { return get_SystemColor(41); } }
+		public static System.Drawing.Color ActiveDragger { get { return get_SystemColor(41); } }
 		/// Color to clear an element drawing.Index is 42.
-		public static Color Decoration1 { get { return get_SystemColor(42); } }
+		public static System.Drawing.Color Decoration1 { get { return get_SystemColor(42); } }
 		/// Color to decorate a solid model.Index is 43.
-		public static Color Decoration2 { get { return get_SystemColor(43); } }
+		public static System.Drawing.Color Decoration2 { get { return get_SystemColor(43); } }
 		/// The third type of color to decorate a solid model.Index is 44.
-		public static Color Decoration3 { get { return get_SystemColor(44); } }
+		public static System.Drawing.Color Decoration3 { get { return get_SystemColor(44); } }
 		/// Color to draw solid edges in shaded view. Index is 45.
-		public static Color EdgesInShading { get { return get_SystemColor(45); } }
+		public static System.Drawing.Color EdgesInShading { get { return get_SystemColor(45); } }
 		
 		/// Xor color is used to drawing in transparent mode. Index is 1.
 		public static int XorMarkIndex { get { return get_ColorIndex(1); } }
@@ -193,7 +193,7 @@ namespace SelroLia.Drawing
 		public static int EdgesInShadingIndex { get { return get_ColorIndex(45); } }
 		
 		/// Returns a color by its index. The index can be from 0 to 255 inclusive.
-		public static unsafe Color ColorFromIndex(int index)
+		public static unsafe System.Drawing.Color ColorFromIndex(int index)
 		{
 			// The table is indexed by the raw value; no range check is done here, so keeping the
 			// index within 0..255 is the caller's job.
@@ -201,11 +201,11 @@ namespace SelroLia.Drawing
 			// The entry is a COLORREF-style value with red in the low byte, green in the second
 			// and blue in the third. For example 0x00336699 gives R=0x99, G=0x66, B=0x33. The
 			// alpha comes out as 255.
-			return Color.FromArgb((byte) clrVal, (byte) (clrVal >> 8), (byte) (clrVal >> 16));			
+			return System.Drawing.Color.FromArgb((byte) clrVal, (byte) (clrVal >> 8), (byte) (clrVal >> 16));			
 		}
 
 		/// Returns an index value that encodes the given RGB color.
-		public static int IndexFromColor(Color color)
+		public static int IndexFromColor(System.Drawing.Color color)
 		{
 			// The byte order matches the color table entries, and the whole value is then shifted
 			// left by 8. For example, R=1, G=2, B=3 packs to 0x030201 and returns 0x03020100. A
@@ -265,7 +265,7 @@ namespace SelroLia.Drawing
 		}
 		
 		/// Returns the index of the color which is the closest to the given color in the color table.
-		public static int FindClosestIndex(Color color)
+		public static int FindClosestIndex(System.Drawing.Color color)
 		{
 			return FindClosestIndex(color.R, color.G, color.B);
 		}
@@ -274,10 +274,10 @@ namespace SelroLia.Drawing
 		/// This reads the live value of one of the standard interface colors, numbered 1..45. Each
 		/// property getter asks again, so a change to the settings shows up on the next read.
 		/// </summary>
-		private static Color get_SystemColor(int index)
+		private static System.Drawing.Color get_SystemColor(int index)
 		{
 			uint clrVal = Module1.TFGetColorRGB(index);
-			return Color.FromArgb((byte) clrVal, (byte) (clrVal >> 8), (byte) (clrVal >> 16));
+			return System.Drawing.Color.FromArgb((byte) clrVal, (byte) (clrVal >> 8), (byte) (clrVal >> 16));
 		}
 
 		/// <summary>

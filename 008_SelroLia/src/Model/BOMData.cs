@@ -119,5 +119,15 @@ namespace SelroLia.Model
 
         #endregion
 
+        /// <summary>
+        /// The document's first product structure, or null when it has none.
+        /// </summary>
+        private ProductStructure GetPS()
+        {
+            foreach (ProductStructure ps in m_Doc.GetProductStructures())
+                return ps;
+            return null;
+        }
+
     }
 }

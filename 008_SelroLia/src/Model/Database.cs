@@ -31,7 +31,7 @@ namespace SelroLia.Model
       {
         return new DOCsReferenceDatabase(Handle);
       }
-      if (Module1.IsReferenceDatabase(hDb))
+      if (Module1.orp(hDb))
       {
         return new ReferenceDatabase(Handle);
       }
@@ -52,7 +52,7 @@ namespace SelroLia.Model
       get { return DatabaseType.Undefined; }
     }
 
-    public override unsafe string Name
+    public unsafe string Name
     {
       get
       {

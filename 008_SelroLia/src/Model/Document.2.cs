@@ -606,9 +606,9 @@ namespace SelroLia.Model {
 		/// </summary>
 		/// <returns>Returns collection of dimensions.</returns>
 		[SuppressMessage("Gendarme.Rules.Design", "AvoidPropertiesWithoutGetAccessorRule")]
-		public ICollection<Dimension> GetDimensions() {
+		public ICollection<Model2D.Dimension> GetDimensions() {
 
-			return new ModelObjectCollection<Dimension>(this, ObjectType.Dimension, true);
+			return new ModelObjectCollection<Model2D.Dimension>(this, ObjectType.Dimension, true);
 		}
 
 		/// <summary>
@@ -674,9 +674,9 @@ namespace SelroLia.Model {
 		/// </summary>
 		/// <returns>Returns collection of controls.</returns>
 		[SuppressMessage("Gendarme.Rules.Design", "AvoidPropertiesWithoutGetAccessorRule")]
-		public ICollection<Control> GetControls() {
+		public ICollection<Model2D.Control> GetControls() {
 
-			return new ModelObjectCollection<Control>(this, ObjectType.Control, true);
+			return new ModelObjectCollection<Model2D.Control>(this, ObjectType.Control, true);
 		}
 
 		/// <summary>

@@ -16,9 +16,44 @@ namespace SelroLia.Model
 
         private unsafe void* repPosition;
 
+        internal unsafe ObjectEnumerator(Document document)
+        {
+            this.repDoc = document.GetDocument();
+            this.repPosition = Module1.NewNextObjectRef(this.repDoc, ObjectType.Undefined);
+            this.repCurrent = null;
+        }
+
+        /// <summary>
+        /// With false only the 2D drawing objects are walked.
+        /// </summary>
+        internal unsafe ObjectEnumerator(Document document, [MarshalAs(UnmanagedType.U1)] bool all)
+            : this(document)
+        {
+            this.repOnly2D = !all;
+        }
+
+        private bool repOnly2D;
+
         public IEnumerator GetEnumerator()
         {
             return this;
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public unsafe bool MoveNext()
+        {
+            this.repCurrent = null;
+            TFDocument.GetNextObjectRef* walk = (TFDocument.GetNextObjectRef*)this.repPosition;
+            for (CTFObject* pObject = Module1.NextObjectRef(walk); pObject != null; pObject = Module1.NextObjectRef(walk))
+            {
+                ModelObject obj = ModelObject.FromHandle(new IntPtr(pObject));
+                if (obj != null && (!this.repOnly2D || obj is SelroLia.Model.Model2D.Object2D))
+                {
+                    this.repCurrent = obj;
+                    break;
+                }
+            }
+            return this.repCurrent != null;
         }
 
         /// <summary>
@@ -121,6 +156,37 @@ namespace SelroLia.Model
 
             Object IEnumerator.Current => repCurrent;
 
+            public unsafe Enumerator(Document document, [MarshalAs(UnmanagedType.U1)] bool enum2D, [MarshalAs(UnmanagedType.U1)] bool enum3D)
+            {
+                repDoc = document;
+                rep2D = enum2D;
+                rep3D = enum3D;
+                repPosition = NativeMethods.GetFirstViewPosition(document.GetDocument());
+            }
+
+            [return: MarshalAs(UnmanagedType.U1)]
+            public unsafe bool MoveNext()
+            {
+                repCurrent = null;
+                CTfw32Doc* doc = repDoc.GetDocument();
+                while (repPosition != null)
+                {
+                    CTFView* view = NativeMethods.GetNextView(doc, ref repPosition);
+                    if (NativeMethods.IsView3D(view) ? rep3D : rep2D)
+                    {
+                        repCurrent = Container.Manager.GetView(view);
+                        break;
+                    }
+                }
+                return repCurrent != null;
+            }
+
+            public unsafe void Reset()
+            {
+                repPosition = NativeMethods.GetFirstViewPosition(repDoc.GetDocument());
+                repCurrent = null;
+            }
+
             private void Cleanup()
             {
                 ((IDisposable)this).Dispose();
@@ -179,6 +245,32 @@ namespace SelroLia.Model
             // at once share one cursor.
             Reset();
             return this;
+        }
+
+        public unsafe Object Current
+        {
+            get
+            {
+                if (!this.repValid)
+                    return null;
+                return ModelObject.FromHandle(new IntPtr(NativeMethods.GetObjectAt(this.repDoc, (ObjectType)this.repType, this.f2D, this.repIndex)));
+            }
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool MoveNext()
+        {
+            if (this.repIndex < this.repCount)
+                this.repIndex++;
+            this.repValid = this.repIndex < this.repCount;
+            return this.repValid;
+        }
+
+        public unsafe void Reset()
+        {
+            this.repCount = NativeMethods.GetObjectCount(this.repDoc, (ObjectType)this.repType, this.f2D);
+            this.repIndex = -1;
+            this.repValid = false;
         }
     }
 }

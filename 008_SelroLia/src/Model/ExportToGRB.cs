@@ -5,6 +5,9 @@ namespace SelroLia.Model
 {
 	public class ExportToGRB : ExportTo
     {
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+        public override bool Export(string fileName) { return ExportFile(fileName); }
+
         /// <summary>
         /// Each value is tied to the native geometry store enum, so casting between the two keeps
         /// the same meaning.

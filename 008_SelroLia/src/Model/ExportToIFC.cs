@@ -1,6 +1,5 @@
 using SelroLia.CAD;
 using SelroLia.Command;
-using SelroLia.Exchange.IFC;
 using SelroLia.Model.Settings;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -9,6 +8,9 @@ namespace SelroLia.Model
 {
     public sealed class ExportToIFC : ExportTo
     {
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+        public override bool Export(string fileName) { return ExportFile(fileName); }
+
         /// <summary>
         /// Defaults: diffuse colours, polygonal faceting, welds and pictures exported, and no model
         /// simplification.

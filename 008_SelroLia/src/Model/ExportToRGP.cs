@@ -19,6 +19,9 @@ namespace SelroLia.Model
     /// </summary>
     public sealed class ExportToRGP : ExportWithApplication
     {
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+        public override bool Export(string fileName) { return ExportFile(fileName); }
+
         public ExportToRGP(Document document) : base(document) { }
 
         public bool ExportParametricLinks { get; set; }

@@ -1,12 +1,14 @@
 using System.IO.Compression;
 using SelroLia.CAD;
 using SelroLia.Command;
-using SelroLia.Exchange.Export.Rhino;
 
 namespace SelroLia.Model
 {
     public sealed class ExportToRhino : ExportTo
     {
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+        public override bool Export(string fileName) { return ExportFile(fileName); }
+
         public ExportToRhino(Document document) : base(document)
         {
         }

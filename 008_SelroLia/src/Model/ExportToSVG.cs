@@ -7,6 +7,9 @@ namespace SelroLia.Model
 	/// </summary>
 	public class ExportToSVG : ExportTo
 	{
+		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+		public override bool Export(string fileName) { return ExportFile(fileName); }
+
 	    /// <summary>
 	    /// Chooses whether text stays as text or is written as vector fill.
 	    /// </summary>

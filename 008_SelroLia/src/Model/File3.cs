@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Runtime.InteropServices;
 using System.Web;
 using System.Windows;
 using System.Windows.Controls;
@@ -8,19 +9,7 @@ using System.Windows.Media.Converters;
 using System.Windows.Threading;
 using System.Xml.Serialization;
 using SelroLia;
-using SelroLia.Design;
-using SelroLia.Design.CommandManager;
-using SelroLia.Design.Documents;
-using SelroLia.Design.Library;
-using SelroLia.Design.Localization;
-using SelroLia.Design.Model;
-using SelroLia.Design.Notifications;
-using SelroLia.Design.PluginManager;
-using SelroLia.Design.Reporting;
-using SelroLia.Design.Views;
 using SelroLia.Model;
-using SelroLia.Model.Geometry;
-using SelroLia.Model.History;
 using SelroLia.Model.Model2D;
 using SelroLia.Model.Model3D;
 using SelroLia.Model.PropertyManagement;
@@ -65,6 +54,26 @@ namespace SelroLia.Model
     {
         System.Collections.Generic.List<ParentObject> _array;
 
+        /// <summary>
+        /// Takes the parents of the object from the native side, each with its reference type.
+        /// </summary>
+        internal ParentObjects(ModelObject @object)
+        {
+            this._array = new System.Collections.Generic.List<ParentObject>();
+            unsafe
+            {
+                CTFObject* pObject = (CTFObject*)(void*)@object.HandleForGet;
+                int count = NativeMethods.GetParentCount(pObject);
+                for (int i = 0; i < count; i++)
+                {
+                    int type;
+                    CTFObject* pParent = NativeMethods.GetParent(pObject, i, out type);
+                    this._array.Add(new ParentObject(ModelObject.FromHandle(new IntPtr(pParent)), type));
+                }
+            }
+            GC.KeepAlive(@object);
+        }
+
         public System.Collections.Generic.IEnumerator<ParentObject> GetEnumerator()
         {
             var enumerator = (System.Collections.Generic.IEnumerator<ParentObject>)this._array.GetEnumerator();
@@ -94,6 +103,257 @@ namespace SelroLia.Model
         /// read through the handle depend on that state.
         /// </summary>
         internal IntPtr repHandle;
+
+        /// <summary>
+        /// Wraps an existing native object. With fAddToContainer the wrapper registers itself in the
+        /// manager's object map, so FromHandle gives back this instance for the handle.
+        /// </summary>
+        internal ModelObject(IntPtr Handle, [MarshalAs(UnmanagedType.U1)] bool fAddToContainer)
+        {
+            this.repHandle = Handle;
+            if (fAddToContainer)
+                Container.Manager.AddObject(this);
+        }
+
+        /// <summary>
+        /// Creates a new native object of this wrapper's group type in the document and registers
+        /// the wrapper for it.
+        /// </summary>
+        internal ModelObject(Document document)
+        {
+            unsafe
+            {
+                CTFObject* pObject = NativeMethods.NewObject(document.GetDocument(), this.GroupType);
+                this.repHandle = new IntPtr(pObject);
+                Container.Manager.AddObject(this);
+            }
+            GC.KeepAlive(document);
+        }
+
+        /// <summary>
+        /// The handle for reading. A detached wrapper throws ObjectDisposedException.
+        /// </summary>
+        internal IntPtr HandleForGet
+        {
+            get
+            {
+                IntPtr handle = this.repHandle;
+                if (handle == IntPtr.Zero)
+                    throw new ObjectDisposedException(this.GetType().FullName);
+                return handle;
+            }
+        }
+
+        /// <summary>
+        /// The handle for writing: the same pointer, after the native side has been told the object
+        /// is about to change.
+        /// </summary>
+        internal IntPtr HandleForSet
+        {
+            get
+            {
+                IntPtr handle = this.HandleForGet;
+                unsafe
+                {
+                    NativeMethods.ObjectChanging((CTFObject*)handle);
+                }
+                return handle;
+            }
+        }
+
+        /// <summary>
+        /// Chooses the wrapper class by the native object's type; a null handle or an unknown type
+        /// gives null.
+        /// </summary>
+        internal static ModelObject Create(IntPtr Handle)
+        {
+            unsafe
+            {
+                CTFObject* pObject = (CTFObject*)Handle;
+                if (pObject == null)
+                    return null;
+
+                switch (NativeMethods.GetObjectType(pObject))
+                {
+                    case ObjectType.Variable: return new Variable(Handle);
+                    case ObjectType.Page: return new Page(Handle);
+                    case ObjectType.Layer: return new Layer(Handle);
+                    case ObjectType.Node: return Node.Create(Handle);
+                    case ObjectType.Construction: return Construction.Create(Handle);
+                    case ObjectType.Outline: return Outline.Create(Handle);
+                    case ObjectType.DrawingView: return new DrawingView(Handle);
+                    case ObjectType.Text: return Text.Create(Handle);
+                    case ObjectType.Dimension: return Dimension.Create(Handle);
+                    case ObjectType.Database: return Database.Create(Handle);
+                    case ObjectType.LeaderNote: return LeaderNote.Create(Handle);
+                    case ObjectType.RoughnessSymbol: return RoughnessSymbol.Create(Handle);
+                    case ObjectType.Formlimits: return Formlimits.Create(Handle);
+                    case ObjectType.FormlimitsSymbol: return Formlimits.Create(Handle);
+                    case ObjectType.Picture: return new Picture(Handle);
+                    case ObjectType.FixingVector: return new SelroLia.Model.Model2D.FixingVector(Handle);
+                    case ObjectType.Copy: return SelroLia.Model.Model2D.CopyOperation.Create(Handle);
+                    case ObjectType.SketchConstraint: return new SelroLia.Model.Model2D.Constraint(Handle);
+                    case ObjectType.GraphLaw: return new SelroLia.Model.Model2D.GraphLaw(Handle);
+                    case ObjectType.Harness2D: return new SelroLia.Model.Model2D.Harness2D(Handle);
+                    case ObjectType.External: return new SelroLia.Model.Model2D.ExternalObject(Handle);
+                    case ObjectType.Control: return SelroLia.Model.Model2D.Control.Create(Handle);
+                    case ObjectType.ViewSymbol: return ViewSymbol.Create(Handle);
+                    case ObjectType.Fragment: return new Fragment(Handle);
+                    case ObjectType.Weld: return new Weld(Handle);
+                    case ObjectType.WeldType: return new WeldType(Handle);
+                    case ObjectType.ModelRepresentation: return new ModelRepresentation(Handle);
+                    case ObjectType.ModelObjectGroup: return new ModelObjectGroup(Handle);
+                    case ObjectType.ProductStruct: return new ProductStructure(Handle);
+                    case ObjectType.RowElement: return new RowElement(Handle);
+                    case ObjectType.StructureElement: return new Element(Handle);
+                    case ObjectType.StructureElementType: return new ElementType(Handle);
+                    case ObjectType.StructureElementLink: return new ElementLink(Handle);
+                    case ObjectType.StructureElementLinkDescriptor: return new LinkDescriptor(Handle);
+                    case ObjectType.CircuitLink: return new Circuits.Link(Handle);
+                    case ObjectType.CircuitLinksGroup: return new Circuits.LinksGroup(Handle);
+                    case ObjectType.CircuitBus: return new Circuits.Bus(Handle);
+                    case ObjectType.CircuitMultiLink: return new Circuits.MultiLink(Handle);
+                    case ObjectType.CircuitMultiLinksGroup: return new Circuits.MultiLinksGroup(Handle);
+                    case ObjectType.CircuitLinkSymbol: return new Circuits.LinkSymbol(Handle);
+                }
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// The native object's identifier inside its document.
+        /// </summary>
+        public ObjectId ObjectId
+        {
+            get
+            {
+                unsafe
+                {
+                    ObjectId result = new ObjectId(NativeMethods.GetObjectId((CTFObject*)this.HandleForGet));
+                    GC.KeepAlive(this);
+                    return result;
+                }
+            }
+        }
+
+        public virtual string Name
+        {
+            get
+            {
+                unsafe
+                {
+                    string result = NativeMethods.GetObjectName((CTFObject*)this.HandleForGet);
+                    GC.KeepAlive(this);
+                    return result;
+                }
+            }
+            set
+            {
+                unsafe
+                {
+                    NativeMethods.SetObjectName((CTFObject*)this.HandleForSet, value);
+                    GC.KeepAlive(this);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The page the object lies on, or null for an object that lies on none.
+        /// </summary>
+        public virtual Page Page
+        {
+            get
+            {
+                unsafe
+                {
+                    Page result = (Page)FromHandle(new IntPtr(NativeMethods.GetObjectPage((CTFObject*)this.HandleForGet)));
+                    GC.KeepAlive(this);
+                    return result;
+                }
+            }
+            set
+            {
+                unsafe
+                {
+                    CTFObject* pPage = value != null ? (CTFObject*)value.HandleForGet : null;
+                    NativeMethods.SetObjectPage((CTFObject*)this.HandleForSet, pPage);
+                    GC.KeepAlive(this);
+                }
+            }
+        }
+
+        public virtual bool Visible
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get
+            {
+                unsafe
+                {
+                    bool result = NativeMethods.GetObjectFlag((CTFObject*)this.HandleForGet, "Hidden") == false;
+                    GC.KeepAlive(this);
+                    return result;
+                }
+            }
+            [param: MarshalAs(UnmanagedType.U1)]
+            set
+            {
+                unsafe
+                {
+                    NativeMethods.SetObjectFlag((CTFObject*)this.HandleForSet, "Hidden", !value);
+                    GC.KeepAlive(this);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The object's position among the document's objects.
+        /// </summary>
+        public int Index
+        {
+            get
+            {
+                unsafe
+                {
+                    int result = NativeMethods.GetObjectIndex((CTFObject*)this.HandleForGet);
+                    GC.KeepAlive(this);
+                    return result;
+                }
+            }
+        }
+
+        public virtual int Color
+        {
+            get
+            {
+                unsafe
+                {
+                    int result = NativeMethods.GetObjectColor((CTFObject*)this.HandleForGet);
+                    GC.KeepAlive(this);
+                    return result;
+                }
+            }
+            set
+            {
+                unsafe
+                {
+                    NativeMethods.SetObjectColor((CTFObject*)this.HandleForSet, value);
+                    GC.KeepAlive(this);
+                }
+            }
+        }
+
+        /// <summary>
+        /// A new native object copying this one in the same document, wrapped by its own class.
+        /// </summary>
+        public virtual object Clone()
+        {
+            unsafe
+            {
+                ModelObject result = FromHandle(new IntPtr(NativeMethods.CloneObject((CTFObject*)this.HandleForGet)));
+                GC.KeepAlive(this);
+                return result;
+            }
+        }
 
         /// <summary>
         /// A null pointer gives null. Otherwise the manager returns the managed wrapper for the
@@ -558,7 +818,7 @@ namespace SelroLia.Model
                 if (pStruRealProperty != null)
                 {
                     exist = true;
-                    CTfw32Doc* pDocument = Module1.llj((CTFObject*)(void*)(IntPtr)this.HandleForGet);
+                    CTfw32Doc* pDocument = Module1.lip((CTFObject*)(void*)(IntPtr)this.HandleForGet);
                     CTFObject* pObject = (CTFObject*)(void*)(IntPtr)this.HandleForGet;
                     tftypes.Unit* pU = pStruRealProperty.GetUnit();
                     double dValueReal = pStruRealProperty.Value;
@@ -617,7 +877,7 @@ namespace SelroLia.Model
                 RealProperty pStruRealProperty = this.GetRealPropertyWithUnit(propertyName);
                 if (pStruRealProperty != null)
                 {
-                    CTfw32Doc* pDocument = Module1.llj((CTFObject*)(void*)(IntPtr)this.HandleForGet);
+                    CTfw32Doc* pDocument = Module1.lip((CTFObject*)(void*)(IntPtr)this.HandleForGet);
                     CTFObject* pObject = (CTFObject*)(void*)(IntPtr)this.HandleForGet;
                     tftypes.Unit* pU = pStruRealProperty.GetUnit();
                     double dValueReal = pStruRealProperty.Value;

@@ -189,6 +189,19 @@ namespace SelroLia.Model
             GC.SuppressFinalize(this);
             GC.KeepAlive(this);
         }
+
+        /// <summary>
+        /// Releases the native link when this wrapper owns it, and detaches the wrapper.
+        /// </summary>
+        private unsafe void smn()
+        {
+            FileLinkRef* ptr = rep;
+            if (ptr != null && repAutoDelete)
+            {
+                NativeMethods.DeleteFileLink(ptr);
+            }
+            Detach();
+        }
     }
 
     public sealed partial class FileLinks : IEnumerable<FileLink>
@@ -238,6 +251,19 @@ namespace SelroLia.Model
             FileLink IEnumerator<FileLink>.Current => repLink;
 
             public Object Current => repLink;
+
+            [return: MarshalAs(UnmanagedType.U1)]
+            public unsafe bool MoveNext()
+            {
+                if (rep == null)
+                {
+                    rep = Module1.NewFileLinkTableEnumerator(repDoc.GetDocument());
+                }
+                FileLinkRef* link = Module1.FileLinkTableEnumeratorNext((FileLinkTable.Enumerator*)rep);
+                repLink = link != null ? new FileLink(new IntPtr(link), false) : null;
+                GC.KeepAlive(this);
+                return repLink != null;
+            }
 
             public virtual unsafe void Reset()
             {

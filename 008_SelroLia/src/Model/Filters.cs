@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 using SelroLia;
 using SelroLia.Configuration;
 using SelroLia.ExportImport;
-using SelroLia.Model.Drawing;
+using CTfw32DocExportFormat = SelroLia.CAD.CTfw32DocExportFormat;
 
 namespace SelroLia.Model
 {
@@ -330,6 +330,18 @@ namespace SelroLia.Model
             GC.KeepAlive(this);
         }
 
+        /// <summary>
+        /// Fills the native export options and has the document written to fileName with them.
+        /// </summary>
+        internal unsafe bool ExportFile(string fileName)
+        {
+            ExportOptions options = default(ExportOptions);
+            GetExportOptions(&options);
+            bool result = Module1.ExportDocument(this.m_document.GetDocument(), fileName, &options);
+            GC.KeepAlive(this);
+            return result;
+        }
+
         internal virtual CTfw32DocExportFormat GetExportFormat()
         {
             // Minus one is the base value for a type with no export format of its own. Subclasses
@@ -587,6 +599,9 @@ namespace SelroLia.Model
     [Obsolete("This class is obsolete and will be removed. Please use 'ExportToStep' class.")]
     public sealed class ExportToSTEP : ExportTo
     {
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+        public override bool Export(string fileName) { return ExportFile(fileName); }
+
         string m_systemName;
         string m_userName;
         string m_companyName;
@@ -963,6 +978,9 @@ namespace SelroLia.Model
     /// </summary>
     public sealed class ExportToIGES : ExportTo
     {
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+        public override bool Export(string fileName) { return ExportFile(fileName); }
+
         bool m_convertToSplines;
         bool m_useCubicSplines;
         int m_units;
@@ -1015,6 +1033,9 @@ namespace SelroLia.Model
     /// </summary>
     public sealed class ExportToMetafile : ExportTo
     {
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+        public override bool Export(string fileName) { return ExportFile(fileName); }
+
         Page m_page;
         SelroLia.Drawing.Color m_color;
         bool m_useColor;
@@ -1075,6 +1096,9 @@ namespace SelroLia.Model
     /// </summary>
     public sealed class ExportToMetafileWMF : ExportTo
     {
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+        public override bool Export(string fileName) { return ExportFile(fileName); }
+
         Page m_page;
 
         public ExportToMetafileWMF(Document document) : base(document) { }
@@ -1104,6 +1128,9 @@ namespace SelroLia.Model
     /// </summary>
     public sealed class ExportToBMF : ExportTo
     {
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+        public override bool Export(string fileName) { return ExportFile(fileName); }
+
         Page m_page;
 
         public ExportToBMF(Document document) : base(document) { }

@@ -16,6 +16,16 @@ namespace SelroLia.Model
 		private Fragment m_Fragment;
 
 		/// <summary>
+		/// Takes the fragment's external variables; the enumeration starts before the first.
+		/// </summary>
+		internal FragmentVariableValues(Fragment fragment)
+		{
+			m_Fragment = fragment;
+			m_Array = new ArrayList((ICollection)fragment.GetVariables(false));
+			m_Current = -1;
+		}
+
+		/// <summary>
 		/// The collection returns itself as its enumerator, so only one enumeration can be active
 		/// at a time, and Reset must be called before iterating again.
 		/// </summary>

@@ -2,9 +2,7 @@ using System;
 using System.Windows.Forms;
 using SelroLia.CAD;
 using SelroLia.Command;
-using SelroLia.Tessellation;
 using SelroLia.Model.Settings;
-using SelroLia.Properties;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using SelroLia.CAD;
 using SelroLia.Command;
 using SelroLia.Model.Settings;
-using SelroLia.Properties;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 

@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 using SelroLia.CAD;
 using SelroLia.Command;
 using SelroLia.Model.Settings;
-using SelroLia.Properties;
 
 namespace SelroLia.Model
 {

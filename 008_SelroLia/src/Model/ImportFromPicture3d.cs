@@ -1,7 +1,6 @@
 using SelroLia.CAD;
 using SelroLia.Command;
-using SelroLia.Exchange.Import.Picture3d;
-using SelroLia.Model.Tools;
+using SelroLia.Model.Settings;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 

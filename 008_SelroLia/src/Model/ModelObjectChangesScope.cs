@@ -15,6 +15,31 @@ namespace SelroLia.Model
         bool _prev;
         private bool _regenerate;
 
+        /// <summary>
+        /// Begins changes to the object's document; disposing the scope ends them, regenerating the
+        /// model when regenerate is set.
+        /// </summary>
+        internal ModelObjectChangesScope(ModelObject modelObject, [MarshalAs(UnmanagedType.U1)] bool regenerate)
+        {
+            _modelObject = modelObject;
+            _regenerate = regenerate;
+            _modelObject.Document.BeginChanges();
+        }
+
+        /// <summary>
+        /// Ends the changes once.
+        /// </summary>
+        void EndChanges()
+        {
+            if (_disposed)
+                return;
+            _disposed = true;
+            EndChangesOptions options = new EndChangesOptions();
+            options.Regenerate = _regenerate;
+            _modelObject.Document.EndChanges(options);
+            Clear();
+        }
+
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {

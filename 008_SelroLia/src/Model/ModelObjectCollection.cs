@@ -80,5 +80,53 @@ namespace SelroLia.Model
         {
             throw new NotSupportedException();
         }
+
+        private unsafe int GetCountInternal()
+        {
+            int result = NativeMethods.GetObjectCount(repDocument.GetDocument(), repType, rep2D);
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        /// <summary>
+        /// Walks the document's objects of one type by index; the count is taken on Reset.
+        /// </summary>
+        private partial class Enumerator
+        {
+            private unsafe CTfw32Doc* repDoc;
+            private int repType;
+            private int repIndex;
+            private int repCount;
+            private bool f2D;
+            private bool repValid;
+
+            public unsafe T CurrentT
+            {
+                get
+                {
+                    if (!repValid)
+                        return null;
+                    return (T)ModelObject.FromHandle(new IntPtr(NativeMethods.GetObjectAt(repDoc, (ObjectType)repType, f2D, repIndex)));
+                }
+            }
+
+            public T Current => CurrentT;
+
+            [return: MarshalAs(UnmanagedType.U1)]
+            public bool MoveNext()
+            {
+                if (repIndex < repCount)
+                    repIndex++;
+                repValid = repIndex < repCount;
+                return repValid;
+            }
+
+            public unsafe void Reset()
+            {
+                repCount = NativeMethods.GetObjectCount(repDoc, (ObjectType)repType, f2D);
+                repIndex = -1;
+                repValid = false;
+            }
+        }
     }
 }

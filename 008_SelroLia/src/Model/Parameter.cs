@@ -11,7 +11,7 @@ namespace SelroLia.Model
     /// Holds either a constant number or a bound Variable. When both a variable unit and a target
     /// Unit are known, the cached value is converted into the target unit.
     /// </summary>
-    public class Parameter
+    public partial class Parameter
     {
         private Variable _variable;
         private Double _value;
@@ -59,7 +59,7 @@ namespace SelroLia.Model
                     if (formula != null)
                     {
                         IntPtr rep = new IntPtr((void*)formula);
-                        Variable = ModelObject.FromHandle(rep);
+                        Variable = (Variable)ModelObject.FromHandle(rep);
                         return;
                     }
                 }
@@ -132,7 +132,7 @@ namespace SelroLia.Model
                                 tftypes.Unit* nativeObj2 = unit.GetNativeObj();
                                 double value2 = _value;
                                 _value = 
-                                  Module1.mne(nativeObj, nativeObj2, value2);
+                                  NativeMethods.ConvertUnitValue(nativeObj, nativeObj2, value2);
                             }
                         }
                     }
@@ -170,7 +170,7 @@ namespace SelroLia.Model
                         tftypes.Unit* nativeObj = _variable.Unit.GetNativeObj();
                         tftypes.Unit* nativeObj2 = unit.GetNativeObj();
                         double value2 = _value;
-                        _value = Module1.mne(nativeObj, nativeObj2, value2);
+                        _value = NativeMethods.ConvertUnitValue(nativeObj, nativeObj2, value2);
                     }
                 }
                 GC.KeepAlive(this);

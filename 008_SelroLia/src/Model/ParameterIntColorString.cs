@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Runtime.InteropServices;
-using tfapp;
 using tftypes;
 using tfmdl;
 
@@ -48,6 +47,8 @@ namespace SelroLia.Model
     /// </summary>
     public class ColorParameter : IntParameter
     {
+        public ColorParameter(Int32 value) : base(value) { }
+        public ColorParameter(Variable Var) : base(Var) { }
         public unsafe Color Color
         {
             get
@@ -55,7 +56,7 @@ namespace SelroLia.Model
                 unsafe
                 {
                     UInt32 color = (UInt32)Value;
-                    UInt32 rgb = Module1.oqh(Module1.GetColorTable(), color);
+                    UInt32 rgb = Module1.ColorTableEntry(Module1.GetColorTable(), color);
                     // Native RGB packs red in bits 0-7, green in 8-15 and blue in 16-23; for
                     // example 0x00FF8040 gives R=0x40, G=0x80, B=0xFF. Alpha is always 255.
                     Color result = Color.FromArgb((Int32)(Byte)rgb, (Int32)(Byte)(((UInt16)rgb) >>
@@ -71,7 +72,7 @@ namespace SelroLia.Model
                     // Packs in the same order; the table returns the index matching the RGB, and
                     // the alpha channel is dropped.
                     Int32 redGreen;
-                    CColorTable* colorTable = Module1.GetColorTable();
+                    COLORTABLE* colorTable = Module1.GetColorTable();
                     Int32 red = value.R;
                     redGreen = (value.G << 8) | red;
                     UInt32 rgb = (UInt32)((value.B << 16) | redGreen);

@@ -2,9 +2,8 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using SelroLia.DOCFLOW.DataStructure;
 using SelroLia.Model.Data;
-using SelroLia.Model.Model2D.Fragment.FileUserData;
+using static SelroLia.Model.Model2D.Fragment.FileUserData;
 
 namespace SelroLia.Model
 {
@@ -26,7 +25,7 @@ namespace SelroLia.Model
 		{
 			if (repGet != null)
 			{
-				var _result = new SelroLia.Model.Data.ProductStructure.Scheme(hash_info_table_scheme((ps.ProductStructure*)repGet));
+				var _result = SchemeFromNative(hash_info_table_scheme((ps.ProductStructure*)repGet));
 				GC.KeepAlive(this);
 				return _result;
 			}

@@ -2,9 +2,8 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Runtime.ExceptionServices;
-using SelroLia.DOCFLOW.DataStructure;
 using SelroLia.Model.Data;
-using SelroLia.Model.Model2D.Fragment.FileUserData;
+using static SelroLia.Model.Model2D.Fragment.FileUserData;
 
 namespace SelroLia.Model
 {

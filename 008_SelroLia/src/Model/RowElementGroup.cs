@@ -13,6 +13,13 @@ namespace SelroLia.Model
 		private List<Item> m_items;
 		private List<RowElement> m_rowElems;
 
+		internal RowElementGroup(string name, List<Item> items, List<RowElement> rowElems)
+		{
+			m_name = name;
+			m_items = items;
+			m_rowElems = rowElems;
+		}
+
 		public string Name
 		{
 			get
@@ -92,6 +99,13 @@ namespace SelroLia.Model
 			private List<RowElementGroup> m_childGroups;
 			private List<RowElement> m_mergedElements;
 			private Dictionary<Guid, MergedCellValue> m_mergedCells;
+
+			internal Item(List<RowElement> mergedElements, Dictionary<Guid, MergedCellValue> mergedCells, List<RowElementGroup> childGroups)
+			{
+				m_mergedElements = mergedElements;
+				m_mergedCells = mergedCells;
+				m_childGroups = childGroups;
+			}
 
 			public List<RowElement> MergedElements
 			{

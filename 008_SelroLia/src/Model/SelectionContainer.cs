@@ -7,7 +7,7 @@ namespace SelroLia.Model
 	/// The object of this class is passed as an argument for the constructor of the
 	/// CommandPropertyControl class. It contains the objects (elements or solid model) to be
 	/// modified by the command.
-	public sealed class SelectionContainer
+	public sealed partial class SelectionContainer
 	{
 		/// Flags of mark type.
 		public enum MarkType : int

@@ -33,6 +33,48 @@ namespace SelroLia.Model
 
 		public override ObjectType GroupType => ObjectType.Page;
 
+		/// <summary>
+		/// Page type
+		/// </summary>
+		public unsafe PageType PageType
+		{
+			get
+			{
+				void* num = (void*)HandleForGet;
+				PageType result = NativeMethods.GetPageType((STATUS*)num);
+				GC.KeepAlive(this);
+				return result;
+			}
+		}
+
+		/// <summary>
+		/// Place of the page in the document's page order
+		/// </summary>
+		public unsafe int Rank
+		{
+			get
+			{
+				void* num = (void*)HandleForGet;
+				int result = NativeMethods.GetPageRank((STATUS*)num);
+				GC.KeepAlive(this);
+				return result;
+			}
+		}
+
+		/// <summary>
+		/// Page scale
+		/// </summary>
+		public unsafe Parameter Scale
+		{
+			get
+			{
+				void* num = (void*)HandleForGet;
+				Parameter result = new Parameter((TFDocument*)Module1.lip((CTFObject*)num), NativeMethods.GetPageScale((STATUS*)num), NativeMethods.GetPageScaleVarIndex((STATUS*)num));
+				GC.KeepAlive(this);
+				return result;
+			}
+		}
+
 		public Model2D.FontStyle FontStyle
 		{
 			get
@@ -245,23 +287,23 @@ namespace SelroLia.Model.Model2D
 			GC.KeepAlive(this);
 		}
 	}
-	public class LineGeometry : ObjectGeometry
+	public partial class LineGeometry : ObjectGeometry
 	{
 		public override ObjectGeometryType Type => ObjectGeometryType.Line;
 	}
-	public class CircleGeometry : ObjectGeometry
+	public partial class CircleGeometry : ObjectGeometry
 	{
 		public override ObjectGeometryType Type => ObjectGeometryType.Circle;
 	}
-	public class CircleArcGeometry : ObjectGeometry
+	public partial class CircleArcGeometry : ObjectGeometry
 	{
 		public override ObjectGeometryType Type => ObjectGeometryType.CircleArc;
 	}
-	public class EllipseGeometry : ObjectGeometry
+	public partial class EllipseGeometry : ObjectGeometry
 	{
 		public override ObjectGeometryType Type => ObjectGeometryType.Ellipse;
 	}
-	public class EllipseArcGeometry : ObjectGeometry
+	public partial class EllipseArcGeometry : ObjectGeometry
 	{
 		public override ObjectGeometryType Type => ObjectGeometryType.EllipseArc;
 	}
@@ -305,7 +347,7 @@ namespace SelroLia.Model.Model2D
 			return array;
 		}
 	}
-	public class Construction : Object2D, IModelObjectWithLayer
+	public partial class Construction : Object2D, IModelObjectWithLayer
 	{
 		public override ObjectType GroupType => ObjectType.Construction;
 
@@ -780,7 +822,7 @@ namespace SelroLia.Model.Model2D
 		{
 		}
 	}
-	public class FunctionConstruction : Construction
+	public partial class FunctionConstruction : Construction
 	{
 		public enum FunctionType
 		{

@@ -298,7 +298,7 @@ namespace SelroLia.Model
                     unsafe
                     {
                         FORMULA* formula = (FORMULA*)HandleForGet.ToPointer();
-                        value = SelroLia.Model.Application.Units.FindUnit(Module1.ptj(formula));
+                        value = SelroLia.Application.Units.FindUnit(Module1.ptj(formula));
                     }
                     GC.KeepAlive(this);
                     return value;

@@ -36,6 +36,10 @@ namespace SelroLia.Model.Measure
 {
 	internal class Data2DLabel: Data
 	{
+		internal Data2DLabel(UInt64 id, string name, Page page) : base(id, name, page)
+		{
+		}
+
 		string m_Text;
 		SelroLia.Drawing.Point m_Origin;
 		SelroLia.Drawing.Point m_Delta;
@@ -70,6 +74,10 @@ namespace SelroLia.Model.Measure
 {
 	internal class Data2DRectangle : Data
 	{
+		internal Data2DRectangle(UInt64 id, string name, Page page) : base(id, name, page)
+		{
+		}
+
 		SelroLia.Drawing.Rectangle m_Rect;
 
 		internal override Type GetType ()
@@ -89,6 +97,10 @@ namespace SelroLia.Model.Measure
 {
 	internal class Data2DCircle : Data
 	{
+		internal Data2DCircle(UInt64 id, string name, Page page) : base(id, name, page)
+		{
+		}
+
 		SelroLia.Drawing.Point m_Origin;
 		double m_dRadius;
 
@@ -114,8 +126,13 @@ namespace SelroLia.Model.Measure
 {
 	internal class Data2DMarker : Data
 	{
+		internal Data2DMarker(UInt64 id, string name, Page page) : base(id, name, page)
+		{
+			m_IDs = new System.Collections.Generic.List<ObjectId>();
+		}
+
 		/// <summary>
-		/// May be null until a list is assigned; the property returns the list itself, not a copy.
+		/// Starts empty; the property returns the list itself, not a copy.
 		/// </summary>
 		System.Collections.Generic.List<ObjectId> m_IDs;
 

@@ -43,7 +43,7 @@ namespace SelroLia.QualityManagement
             // A throwaway TLogic is built only to read its Uid, so its constructor runs here at
             // registration time.
             Guid uid = new TLogic().Uid;
-            ISimpleFactory factory = new SimpleFactory<TLogic>();
+            ILogicFactory factory = new SimpleFactory<TLogic>();
             RegisterFactory(uid, factory);
         }
 

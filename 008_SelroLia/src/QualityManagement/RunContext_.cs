@@ -44,7 +44,7 @@ namespace SelroLia.QualityManagement
 
                 CheckDisposed();
 
-                tfw32.CTfw32Doc *doc = qm.__QM__EXPORT.RunContext__document( this._context );
+                CTfw32Doc *doc = qm.__QM__EXPORT.RunContext__document( this._context );
 
                 Document result = _contanier.GetDocument( doc );
 

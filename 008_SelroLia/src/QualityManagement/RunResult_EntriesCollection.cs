@@ -63,7 +63,7 @@ namespace SelroLia.QualityManagement
 
                 GC.KeepAlive( this );
 
-                return new RunResultEntry( _owner, entry );
+                return new RunResultEntry( _owner, entry, true );
             }
 
             /// <summary>

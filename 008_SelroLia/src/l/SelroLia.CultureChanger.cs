@@ -51,6 +51,13 @@ namespace SelroLia.l
 		bool m_IsDisposed;
 		SelroLia.Model.Document m_Doc;
 		CultureInfo m_Culture;
+
+		internal UpdateUILocker (SelroLia.Model.Document document)
+		{
+			m_Doc = document;
+			m_Culture = Application.Culture;
+			m_IsDisposed = false;
+		}
 	    /// <summary>
 	    /// Calls Update on the document when the instance is disposed, so edits made inside a using
 	    /// block are applied together.

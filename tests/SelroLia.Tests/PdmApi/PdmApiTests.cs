@@ -1,10 +1,13 @@
+extern alias PdmAsm;
 using System;
 using System.IO;
 using System.Linq;
 using System.Xml.Serialization;
-using PdmApi;
-using SelroLia.PdmFramework.Login;
-using SelroLia.PdmFramework.Repository;
+using PdmAsm::PdmApi;
+using PdmAsm::SelroLia.PdmFramework.Login;
+using PdmAsm::SelroLia.PdmFramework.Repository;
+using TFPDMFileReader = PdmAsm::TFPDMFileReader;
+using SelroLiaCADObjectIdentifier = PdmAsm::SelroLiaCADObjectIdentifier;
 using Xunit;
 
 namespace SelroLia.Tests.PdmApi
@@ -16,8 +19,8 @@ namespace SelroLia.Tests.PdmApi
         {
             string file = Path.Combine(Path.GetTempPath(), "PdmApiBracket.grb");
             File.WriteAllText(file, "");
-            CTfw32Doc* document = Module1.OpenDocument(file, false);
-            Module1.AddDocumentFileLink(document, "/parts/Bolt.grb");
+            PdmAsm::CTfw32Doc* document = PdmAsm::Module1.OpenDocument(file, false);
+            PdmAsm::Module1.AddDocumentFileLink(document, "/parts/Bolt.grb");
             try
             {
                 IFileReader reader = TFPDMFileReader.CreateFileReader((IntPtr)document);
@@ -28,7 +31,7 @@ namespace SelroLia.Tests.PdmApi
             }
             finally
             {
-                Module1.CloseDocument(document);
+                PdmAsm::Module1.CloseDocument(document);
                 File.Delete(file);
             }
         }

@@ -1,15 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using Stub_Common;
-using Stub_Model3D;
 
 namespace SelroLia.Model.Model3D
 {
 	/// <summary>
 	/// Базовый класс для труб
 	/// </summary>
-	public unsafe abstract class BasePipe : Operation
+	public unsafe abstract partial class BasePipe : Operation
 	{
 		/// <summary>
 		/// Pipe wrappers never auto-delete the native object; the constructor passes false to the
@@ -238,6 +236,7 @@ namespace SelroLia.Model.Model3D
 
 		public Path3D Path
 		{
+			get { return ModelObject.FromHandle(Pipe_GetPath(PipeOperGet).Object) as Path3D; }
 			set
 			{
 				// A path must provide a wire with an owner; otherwise ArgumentNullException is
@@ -585,12 +584,12 @@ namespace SelroLia.Model.Model3D
 		{
 			protected readonly BasePipe m_bPipe;
 
-			protected PipeOper* PipeOperGet
+			private protected PipeOper* PipeOperGet
 			{
 				get { return m_bPipe.PipeOperGet; }
 			}
 
-			protected PipeOper* PipeOperSet
+			private protected PipeOper* PipeOperSet
 			{
 				get { return m_bPipe.PipeOperSet; }
 			}

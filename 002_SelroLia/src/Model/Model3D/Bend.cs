@@ -6,7 +6,7 @@ namespace SelroLia.Model.Model3D
 {
 	public partial class Bend : Operation
 	{
-		public override ObjectType GroupType => ObjectType.OBJ_OPER_SPECIAL_SHEET_METAL_BEND;
+		public override ObjectType GroupType => ObjectType.Bend;
 
 		/// <summary>
 		/// Throws NullReferenceException instead of returning a null pointer.

@@ -373,7 +373,7 @@ namespace SelroLia.Model.Model3D
 			/// <summary>
 			/// Задает расположение профиля относительно проволоки.
 			/// </summary>
-			public Thickness ThicknessType
+			public Model3D.Thickness ThicknessType
 			{
 				set
 				{
@@ -391,19 +391,19 @@ namespace SelroLia.Model.Model3D
 						// Inward 2, Symmetrical 4 and DoubleSided 8.
 						switch (value)
 						{
-							case Thickness.Outward:
+							case Model3D.Thickness.Outward:
 								Profile2Dto3D.set_Flag(Profile2Dto3D.get_Flags(m_pProfile.ProfileSet), 1);
 								
 								break;
-							case Thickness.Inward:
+							case Model3D.Thickness.Inward:
 								Profile2Dto3D.set_Flag(Profile2Dto3D.get_Flags(m_pProfile.ProfileSet), 2);
 								
 								break;
-							case Thickness.Symmetrical:
+							case Model3D.Thickness.Symmetrical:
 								Profile2Dto3D.set_Flag(Profile2Dto3D.get_Flags(m_pProfile.ProfileSet), 4);
 								
 								break;
-							case Thickness.DoubleSided:
+							case Model3D.Thickness.DoubleSided:
 								Profile2Dto3D.set_Flag(Profile2Dto3D.get_Flags(m_pProfile.ProfileSet), 8);
 								
 								break;
@@ -717,11 +717,11 @@ namespace SelroLia.Model.Model3D
 	
 					if (profile != null)
 					{
-						RealParameter* transparency = (RealParameter*)Profile2Dto3D.get_Transparency(profile);
+						tfaux.RealParameter* transparency = (tfaux.RealParameter*)Profile2Dto3D.get_Transparency(profile);
 						// Both the numeric value and the variable index are written, so a
 						// transparency bound to a variable keeps that binding. The remarks give
 						// the range as 0 (transparent) to 1 (opaque).
-						RealParameter.set_Value(transparency, value.Value, value.VarIndex);
+						tfaux.RealParameter.set_Value(transparency, value.Value, value.VarIndex);
 					}
 				}
 			}
@@ -748,7 +748,7 @@ namespace SelroLia.Model.Model3D
 		{
 			get
 			{
-				return ObjectType._3D_PROFILE;
+				return ObjectType.Profile;
 			}
 		}
 

@@ -1,7 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using Stub_Model3D;
-using Stub_CWrapper;
 
 namespace SelroLia.Model.Model3D
 {
@@ -131,7 +129,7 @@ namespace SelroLia.Model.Model3D
 			}
 		}
 
-		public override ObjectType GroupType => ObjectType.Cut;
+		public override ObjectType GroupType => ObjectType.CutOperation;
 
 		private protected CutOper* CutOperGet
 		{
@@ -261,7 +259,7 @@ namespace SelroLia.Model.Model3D
 			}
 		}
 
-		public override ObjectType GroupType => ObjectType.Symmetry;
+		public override ObjectType GroupType => ObjectType.SymmetryOperation;
 
 		ReflectOperation* ReflectOperationGet
 		{
@@ -336,7 +334,7 @@ namespace SelroLia.Model.Model3D
 		{
 		}
 
-		public override ObjectType GroupType => ObjectType.Copy2;
+		public override ObjectType GroupType => ObjectType.CopyOperation2;
 	}
 
 	public class SymmetryOperation2 : CopyBaseOperation2
@@ -346,6 +344,6 @@ namespace SelroLia.Model.Model3D
 		{
 		}
 
-		public override ObjectType GroupType => ObjectType.Symmetry2;
+		public override ObjectType GroupType => ObjectType.SymmetryOperation2;
 	}
 }

@@ -1,7 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using Stub_Common;
-using Stub_Model3D;
 
 namespace SelroLia.Model.Model3D
 {

@@ -33,7 +33,7 @@ namespace SelroLia.Model.Model3D
 		{
 			get
 			{
-				return ObjectType.Point;
+				return ObjectType.Node3D;
 			}
 		}
 

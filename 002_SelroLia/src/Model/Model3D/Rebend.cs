@@ -9,7 +9,7 @@ namespace SelroLia.Model.Model3D
 	/// </summary>
 	public class Rebend : Operation
 	{
-		public override ObjectType GroupType => ObjectType.OBJ_OPER_SPECIAL_SHEET_METAL_REBEND;
+		public override ObjectType GroupType => ObjectType.Rebend;
 
 		public FacesArray CylindricalFaces => new FacesArray(this, (IntPtr)7534);
 

@@ -8,7 +8,7 @@ namespace SelroLia.Model.Model3D
 	/// </summary>
 	public class Separation : Operation
 	{
-		public override ObjectType GroupType => ObjectType.OBJ_OPER_SPECIAL_SEPARATION;
+		public override ObjectType GroupType => ObjectType.Separation;
 
 		/// <summary>
 		/// Throws NullReferenceException when the native handle is null, so callers need no null

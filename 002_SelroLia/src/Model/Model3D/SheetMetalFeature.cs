@@ -26,7 +26,7 @@ namespace SelroLia.Model.Model3D
 			}
 		}
 
-		public override ObjectType GroupType => ObjectType.OBJ_OPER_SPECIAL_SHEET_METAL_FEATURE;
+		public override ObjectType GroupType => ObjectType.SheetMetalFeature;
 
 		private unsafe SheetFeature* SheetFeatureGet
 		{

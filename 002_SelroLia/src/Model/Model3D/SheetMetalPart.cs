@@ -9,7 +9,7 @@ namespace SelroLia.Model.Model3D
 	/// </summary>
 	public class SheetMetalPart : Operation
 	{
-		public override ObjectType GroupType => ObjectType.OBJ_OPER_SPECIAL_SHEET_METAL_PART;
+		public override ObjectType GroupType => ObjectType.SheetMetalPart;
 
 		public ContoursArray Profiles => new ContoursArray(this, (IntPtr)8017);
 

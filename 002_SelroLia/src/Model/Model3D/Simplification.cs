@@ -86,42 +86,42 @@ namespace SelroLia.Model.Model3D
         {
             // The three options are bit flags in the same slot 17403: Local is 1, DeleteRedundant
             // is 2 and SimplifyGeometry is 4. Setting one flag leaves the others as they are.
-            get => Module1.iqa((CTFObject*)(void*)HandleForGet, (ParentType)17403, 2);
+            get => NativeMethods.IsFlagSet((CTFObject*)(void*)HandleForGet, (ParentType)17403, 2);
 
             set
             {
                 if (value == true)
-                    Module1.imz((CTFObject*)(void*)HandleForSet, (ParentType)17403, 2);
+                    NativeMethods.SetFlag((CTFObject*)(void*)HandleForSet, (ParentType)17403, 2);
                 else
-                    Module1.ipz((CTFObject*)(void*)HandleForSet, (ParentType)17403, 2);
+                    NativeMethods.ClearFlag((CTFObject*)(void*)HandleForSet, (ParentType)17403, 2);
             }
         }
 
         // Properties - Class Simplification
         public bool SimplifyGeometry
         {
-            get => Module1.iqa((CTFObject*)(void*)HandleForGet, (ParentType)17403, 4);
+            get => NativeMethods.IsFlagSet((CTFObject*)(void*)HandleForGet, (ParentType)17403, 4);
 
             set
             {
                 if (value == true)
-                    Module1.imz((CTFObject*)(void*)HandleForSet, (ParentType)17403, 4);
+                    NativeMethods.SetFlag((CTFObject*)(void*)HandleForSet, (ParentType)17403, 4);
                 else
-                    Module1.ipz((CTFObject*)(void*)HandleForSet, (ParentType)17403, 4);
+                    NativeMethods.ClearFlag((CTFObject*)(void*)HandleForSet, (ParentType)17403, 4);
             }
         }
 
         // Properties - Class Simplification
         public bool Local
         {
-            get => Module1.iqa((CTFObject*)(void*)HandleForGet, (ParentType)17403, 1);
+            get => NativeMethods.IsFlagSet((CTFObject*)(void*)HandleForGet, (ParentType)17403, 1);
 
             set
             {
                 if (value == true)
-                    Module1.imz((CTFObject*)(void*)HandleForSet, (ParentType)17403, 1);
+                    NativeMethods.SetFlag((CTFObject*)(void*)HandleForSet, (ParentType)17403, 1);
                 else
-                    Module1.ipz((CTFObject*)(void*)HandleForSet, (ParentType)17403, 1);
+                    NativeMethods.ClearFlag((CTFObject*)(void*)HandleForSet, (ParentType)17403, 1);
             }
         }
 

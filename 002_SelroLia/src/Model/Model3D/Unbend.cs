@@ -9,7 +9,7 @@ namespace SelroLia.Model.Model3D
 	/// </summary>
 	public class Unbend : Operation
 	{
-		public override ObjectType GroupType => ObjectType.OBJ_OPER_SPECIAL_SHEET_METAL_UNBEND;
+		public override ObjectType GroupType => ObjectType.Unbend;
 
 		public FacesArray CylindricalFaces => new FacesArray(this, (IntPtr)7530);
 

@@ -3,6 +3,7 @@ using SelroLia.Configuration;
 using SelroLia.Model;
 using Xceed.Wpf.Toolkit.PropertyGrid;
 using Xceed.Wpf.Toolkit.PropertyGrid.Editors;
+using SelroLia.ControlService;
 
 namespace SelroLia.CAD.Presentation.PropertiesDialog.UserControls
 {

@@ -1,4 +1,5 @@
 using System.Windows.Controls;
+using SelroLia.ControlService;
 
 namespace SelroLia.CAD.Presentation.PropertiesDialog.UserControls
 {

@@ -4,6 +4,7 @@ using System.Windows.Data;
 using System.Windows.Input;
 using SelroLia.Model;
 using TextBox = System.Windows.Controls.TextBox;
+using SelroLia.ControlService;
 
 namespace SelroLia.CAD.Presentation.PropertiesDialog.UserControls
 {
@@ -76,7 +77,7 @@ namespace SelroLia.CAD.Presentation.PropertiesDialog.UserControls
         /// The edit control takes the text from before the binding exists. The undo snapshot is
         /// taken after the binding has pushed the view-model value into the box.
         /// </summary>
-        public void Init(Document doc, string propID, DependencyObject vm, string propName, DependencyProperty finalProp)
+        public void Init(Document doc, string propID, DependencyObject vm, string propName, DependencyProperty finalProp = null)
         {
             compoundControl.Document = doc;
             _PropertyID = propID;

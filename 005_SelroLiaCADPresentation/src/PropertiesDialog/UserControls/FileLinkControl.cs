@@ -2,6 +2,7 @@ using System.Windows;
 using SelroLia.Configuration;
 using Xceed.Wpf.Toolkit.PropertyGrid;
 using Xceed.Wpf.Toolkit.PropertyGrid.Editors;
+using SelroLia.ControlService;
 
 namespace SelroLia.CAD.Presentation.PropertiesDialog.UserControls
 {

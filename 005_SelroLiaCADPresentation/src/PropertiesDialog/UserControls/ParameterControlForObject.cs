@@ -170,7 +170,7 @@ namespace SelroLia.CAD.Presentation.PropertiesDialog.UserControls
       }
       else
       {
-        SelroLia.Model.Parameter parameterForControl = this.ObjectParameter.ParameterForControl as SelroLia.Model.Parameter;
+        SelroLia.Model.Parameter parameterForControl = (SelroLia.Model.Parameter) this.ObjectParameter.ParameterForControl;
         if (parameterForControl == null)
           return;
         this.CreateNumericVariableControl();

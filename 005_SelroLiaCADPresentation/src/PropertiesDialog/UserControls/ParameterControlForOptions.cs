@@ -9,6 +9,8 @@ using SelroLia.Configuration;
 using SelroLia.Configuration.Attributes;
 using SelroLia.ControlService;
 using SelroLia.Model;
+using IntParameter = SelroLia.Configuration.IntParameter;
+using StringParameter = SelroLia.Configuration.StringParameter;
 
 namespace SelroLia.CAD.Presentation.PropertiesDialog.UserControls
 {

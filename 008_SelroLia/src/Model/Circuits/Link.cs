@@ -3,6 +3,8 @@ namespace SelroLia.Model.Circuits
 	using Model2D;
 	using System;
 	using System.Collections.Generic;
+	using tfaux;
+	using static CircuitNatives;
 	
 	
 	/// <summary>
@@ -17,7 +19,7 @@ namespace SelroLia.Model.Circuits
 		/// </summary>
 		internal unsafe Circuit.Link* GetNativeLink(bool forSet)
 		{
-			return (Circuit.Link*)( forSet ? repSet : repGet );
+			return (Circuit.Link*)( forSet ? repSet : (CTFObject*)repGet );
 		}
 
 		#region public override ModelObjectType GroupType { get; } => ObjectType.CircuitLink
@@ -286,7 +288,7 @@ namespace SelroLia.Model.Circuits
 			unsafe {
 				// edit chooses between the write and read handles. Pass true if the returned info
 				// will be modified.
-				var __param = edit ? repSet : repGet;
+				var __param = edit ? repSet : (CTFObject*)repGet;
 				if ( __param == null ) return null;
 				// index selects the wire. An index with no wire gives a null native pointer, and
 				// that turns into a null return.
@@ -320,7 +322,7 @@ namespace SelroLia.Model.Circuits
 		/// </summary>
 		internal unsafe Circuit.LinksGroup* GetNativeLinksGroup(bool forSet)
 		{
-			return (Circuit.LinksGroup*)( forSet ? repSet : repGet );
+			return (Circuit.LinksGroup*)( forSet ? repSet : (CTFObject*)repGet );
 		}
 
 		#region public override ModelObjectType GroupType { get; } => ObjectType.CircuitLinksGroup
@@ -488,7 +490,7 @@ namespace SelroLia.Model.Circuits
 						RemoveLinksChangeActionRep ( __tmp ); 
 						// Frees the native tree. The size argument has to match the size the tree
 						// was allocated with.
-						delete ( __tmp , 232ul );
+						Module1.delete ( __tmp , 232ul );
 					}
 					// Clearing the pointer prevents a double free on repeated calls.
 					_tree = (CTFModelTree*)null;
@@ -516,7 +518,7 @@ namespace SelroLia.Model.Circuits
 	{
 		internal unsafe Circuit.MultiLink* GetNative(bool forSet)
 		{
-			return (Circuit.MultiLink*)( forSet ? repSet : repGet );
+			return (Circuit.MultiLink*)( forSet ? repSet : (CTFObject*)repGet );
 		}
 
 		#region public override ModelObjectType GroupType { get; }
@@ -624,7 +626,7 @@ namespace SelroLia.Model.Circuits
 		{
 			unsafe
 			{
-				var __param = edit ? repSet : repGet;
+				var __param = edit ? repSet : (CTFObject*)repGet;
 				// The caller gets null when the chosen handle is missing, when index is out of
 				// range, or when the wire has no info.
 				if ( __param == null ) return null;
@@ -857,7 +859,7 @@ namespace SelroLia.Model.Circuits
 	/// <summary>
 	/// Описывает мультилинию, состоящую из набора сдвоенных проводов с назначенными им линиями связи
 	/// </summary>
-	public class MultiLinksGroup : MultiLink, IGroupLink
+	public partial class MultiLinksGroup : MultiLink, IGroupLink
 	{
 		/// <summary>
 		/// Hides MultiLink.GetNative with a more specific pointer type. Calls made through a
@@ -865,7 +867,7 @@ namespace SelroLia.Model.Circuits
 		/// </summary>
 		internal new unsafe Circuit.MultiLinksGroup* GetNative(bool forSet)
 		{
-			return (Circuit.MultiLinksGroup*)( forSet ? repSet : repGet );
+			return (Circuit.MultiLinksGroup*)( forSet ? repSet : (CTFObject*)repGet );
 		}
 
 		#region public override ModelObjectType GroupType { get; } => ObjectType.CircuitMultiLinksGroup
@@ -900,11 +902,11 @@ namespace SelroLia.Model.Circuits
 	/// <summary>
 	/// Описывает одиночную ссылку КИПиА
 	/// </summary>
-	public class Bus : Circuits.Link
+	public partial class Bus : Circuits.Link
 	{
 		internal unsafe Circuit.Bus* GetNativeBus(bool bForSet)
 		{
-			return (Circuit.Bus*)( bForSet ? repSet : repGet );
+			return (Circuit.Bus*)( bForSet ? repSet : (CTFObject*)repGet );
 		}
 
 		#region public override ModelObjectType GroupType { get; } => ObjectType.CircuitBus

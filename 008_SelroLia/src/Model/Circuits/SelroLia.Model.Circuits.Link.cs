@@ -3,15 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
 using SelroLia.Model.Circuits.Graph;
-using SelroLia.Model.Drawing;
 using SelroLia.Drawing;
-using SelroLia.Drawing.Graph;
-using SelroLia.Exceptions;
 using SelroLia.Model;
 using SelroLia.Model.Model2D;
-using SelroLia.Reflection;
 using SelroLia.Model.Structure;
-using Plane = SelroLia.Model.Model2D.Plane;
 using Point = SelroLia.Model.Circuits.Graph.Point;
 using Graphics = SelroLia.Drawing.Graphics;
 

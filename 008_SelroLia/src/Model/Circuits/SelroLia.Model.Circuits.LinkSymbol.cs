@@ -2,15 +2,10 @@ using System;
 using System.Linq;
 using System.Runtime.InteropServices;
 using SelroLia.Model.Circuits.Graph;
-using SelroLia.Model.Drawing;
 using SelroLia.Drawing;
-using SelroLia.Drawing.Graph;
-using SelroLia.Exceptions;
 using SelroLia.Model;
 using SelroLia.Model.Model2D;
 using SelroLia.Model.Structure;
-using SelroLia.Reflection;
-using Plane = SelroLia.Model.Model2D.Plane;
 
 namespace SelroLia.Model.Circuits
 {
@@ -42,7 +37,7 @@ namespace SelroLia.Model.Circuits
 	    {
 		    // Chooses between the base's two native representations; the cast assumes both point
 		    // to a Circuit.LinkSymbol.
-		    return (Circuit.LinkSymbol*) (bForSet ? repSet : repGet);
+		    return (Circuit.LinkSymbol*) (bForSet ? repSet : (CTFObject*)repGet);
 	    }
 
 	    /// <summary>

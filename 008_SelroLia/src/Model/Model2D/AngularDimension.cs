@@ -3,11 +3,10 @@ using System.Runtime.CompilerServices;
 using System.Security;
 using SelroLia.Model;
 using SelroLia.Model.Model2D;
-using SelroLia.Model.Model2D.Internal;
 
 namespace SelroLia.Model.Model2D
 {
-	public class AngularDimension : AngularDimensionBase
+	public partial class AngularDimension : AngularDimensionBase
 	{
 		public override DimensionType SubType
 		{

@@ -7,7 +7,7 @@ namespace SelroLia.Model.Model2D
 	/// Base for angular dimensions. It exposes no scale factor, tolerance letters, fits or
 	/// alternate units, only arrows, digits, line type, offsets and tolerance deviations.
 	/// </summary>
-	public class AngularDimensionBase : Dimension
+	public partial class AngularDimensionBase : Dimension
 	{
 		#region Simple properties
 

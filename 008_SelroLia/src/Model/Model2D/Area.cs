@@ -1,7 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using SelroLia.DOCFLOW.DataStructure;
-using SelroLia.Model.Model2D.Extensions;
 using System.Runtime.CompilerServices;
 
 namespace SelroLia.Model.Model2D
@@ -81,7 +79,7 @@ namespace SelroLia.Model.Model2D
 					return null;
 				}
 
-				var _result = new Parameter((CAD2DObject*)repGet, getLayerLineID(_fo_pPar), getLayerLineType(_fo_pPar));
+				var _result = new Parameter(Module1.lsn((CTFObject*)repGet), getLayerLineID(_fo_pPar), getLayerLineType(_fo_pPar));
 				GC.KeepAlive(this);
 				return _result;
 			}

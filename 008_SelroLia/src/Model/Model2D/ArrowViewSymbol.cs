@@ -4,6 +4,9 @@ namespace SelroLia.Model.Model2D
 {
 	public class ArrowViewSymbol : ViewSymbol
 	{
+		internal ArrowViewSymbol(IntPtr Handle) : base(Handle)
+		{
+		}
 		public Node Node1
 		{
 			// A negative index from native code means no node is attached, and null is returned.

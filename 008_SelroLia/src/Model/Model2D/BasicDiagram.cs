@@ -152,6 +152,10 @@ namespace SelroLia.Model.Model2D {
                 GC.KeepAlive(this);
                 return Result;
             }
+            set {
+                Module1.SetText((INSCR*)((IntPtr)HandleForSet), "textUnderLeader", value);
+                GC.KeepAlive(this);
+            }
         }
 
         /// <summary>
@@ -310,7 +314,7 @@ namespace SelroLia.Model.Model2D {
 
                 // The write-side style is typed for notes; it is cast to the shared basic style so
                 // the common level setter can be used.
-                InscrStyleExt = styleForSet;
+                InscrStyleExt = (INSCR_STYLE_EXT*)styleForSet;
 
                 // Only IntValue and VarIndex are written; the value read by lsn in the getter is
                 // not set here.
@@ -488,7 +492,7 @@ namespace SelroLia.Model.Model2D {
                 // nothing.
                 CheckObject(value);
 
-                RStyle = styleForSet;
+                RStyle = (ROUGHNESS_STYLE_EXT*)styleForSet;
 
                 // The roughness style is cast to the basic style so the shared level setter can be
                 // used.

@@ -7,6 +7,9 @@ namespace SelroLia.Model.Model2D
 	/// </summary>
 	public class CheckBoxControl : VariableControl
 	{
+		internal CheckBoxControl(IntPtr Handle) : base(Handle, false)
+		{
+		}
 		#region Internals
 
 		// The backing C-object for read-only access.

@@ -1,10 +1,9 @@
 using System.Runtime.CompilerServices;
 using System.Security;
-using SelroLia.Model.Model2D.Internal;
 
 namespace SelroLia.Model.Model2D
 {
-	public class CircularDimension : CircularDimensionBase
+	public partial class CircularDimension : CircularDimensionBase
 	{
 		public override DimensionType SubType
 		{

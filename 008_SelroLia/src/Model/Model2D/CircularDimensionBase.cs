@@ -7,7 +7,7 @@ namespace SelroLia.Model.Model2D
 	/// Base for radial and diametral dimensions. It has no line type or extension offset, unlike
 	/// the linear base.
 	/// </summary>
-	public class CircularDimensionBase : Dimension
+	public partial class CircularDimensionBase : Dimension
 	{
 		#region Simple properties
 

@@ -144,6 +144,29 @@ namespace SelroLia.Model.Model2D
         {
             return CreateBinary(iDoc, ConstraintType.ALIGN_V, iObject1, iPoint1, iObject2, iPoint2);
         }
+        /// <summary>
+        /// A constraint on one object (or one point of it).
+        /// </summary>
+        static Constraint CreateUnary(Document iDoc, ConstraintType iType, Object2D iObject, ConstraintPointType iPoint)
+        {
+            return CreateBinary(iDoc, iType, iObject, iPoint, null, ConstraintPointType.Undefined);
+        }
+
+        /// <summary>
+        /// Makes the native constraint of the type between the two objects (or their points) in the
+        /// document; the second object is null for a single-object constraint.
+        /// </summary>
+        static unsafe Constraint CreateBinary(Document iDoc, ConstraintType iType, Object2D iObject1,
+            ConstraintPointType iPoint1, Object2D iObject2, ConstraintPointType iPoint2)
+        {
+            iDoc.CheckObject(iObject1);
+            iDoc.CheckObject(iObject2);
+            SketchConstraint* r = TFSketchConstraints.Create(iDoc.GetDocument(), iType, iObject1.repGet, iPoint1,
+                iObject2 != null ? iObject2.repGet : null, iPoint2);
+            Constraint o = ModelObject.FromHandle((IntPtr)r) as Constraint;
+            GC.KeepAlive(iDoc);
+            return o;
+        }
         #endregion
         
 
@@ -159,7 +182,7 @@ namespace SelroLia.Model.Model2D
                 SketchConstraint* r = (SketchConstraint*)(void*)HandleForGet;
                 GC.KeepAlive(this);
                 // The document is needed because layer numbers are resolved within one document.
-                TFDocument* obj = ProcessedObject.GetDocument((CTFObject*)r);
+                TFDocument* obj = Module1.lsn((CTFObject*)r);
                 int nLayer = SketchConstraint.get_nLayer(r);
                 // The result is null when the source object for that layer number is not a Layer.
                 Layer o = ModelObject.FromHandle((IntPtr)TFSketchConstraints.GetSummaryLayerSourceObj(obj, nLayer)) as Layer;

@@ -6,7 +6,7 @@ namespace SelroLia.Model.Model2D
 	/// <summary>
 	/// A dimension whose kind is fixed as ConstructionDimension, regardless of the native data.
 	/// </summary>
-	public class ConstructionDimension : Dimension
+	public partial class ConstructionDimension : Dimension
 	{
 		#region Simple properties
 

@@ -1,8 +1,4 @@
 using System;
-using system;
-using SelroLia.Exceptions;
-using SelroLia.Model.Model2D.ParametricGeometry;
-using SelroLia.Model.Properties;
 
 namespace SelroLia.Model.Model2D
 {
@@ -24,6 +20,14 @@ namespace SelroLia.Model.Model2D
         /// callers get them from the model rather than constructing them.
         /// </summary>
         internal ConstructionOutline(IntPtr Handle) : base(Handle) { }
+
+        /// <summary>
+        /// Makes a new outline in the document, drawn over the given construction.
+        /// </summary>
+        public ConstructionOutline(Document document, Construction construction) : base(document)
+        {
+            Construction = construction;
+        }
 
         #endregion
 
@@ -69,7 +73,25 @@ namespace SelroLia.Model.Model2D
             }
         }
 
-        
+        /// <summary>
+        /// Вспомогательная линия, по которой построен контур.
+        /// </summary>
+        public unsafe Construction Construction
+        {
+            get
+            {
+                int ind = repGet->GetConstruction();
+                Construction res = ind < 0 ? null : Module1.GetConstructionByIndex(ind, repGet->lsn());
+                GC.KeepAlive(this);
+                return res;
+            }
+            set
+            {
+                CheckObject(value);
+                repSet->SetConstruction(Module1.GetIndexOf(value));
+                GC.KeepAlive(this);
+            }
+        }
 
         #endregion
 

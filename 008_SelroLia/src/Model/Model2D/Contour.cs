@@ -9,7 +9,7 @@ namespace SelroLia.Model.Model2D
 	/// An enumerable view over a native contour; the segments are read from it on every access
 	/// rather than copied.
 	/// </summary>
-	public sealed class Contour : IEnumerable<ContourSegment>
+	public sealed partial class Contour : IEnumerable<ContourSegment>
 	{
 		private class Enumerator : IEnumerator<ContourSegment>
 		{

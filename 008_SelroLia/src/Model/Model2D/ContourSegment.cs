@@ -18,6 +18,25 @@ namespace SelroLia.Model.Model2D
 		}
 
 		/// <summary>
+		/// Wraps a segment in the class of its kind, bound to the contour it belongs to.
+		/// </summary>
+		internal static unsafe ContourSegment Create(IntPtr Handle, Contour contour)
+		{
+			ContourSegment result;
+			switch (((CONT_LIN*)Handle)->GetType_())
+			{
+			case CONT_LIN_TYPE.Arc: result = new ArcContourSegment(Handle); break;
+			case CONT_LIN_TYPE.Circle: result = new CircleContourSegment(Handle); break;
+			case CONT_LIN_TYPE.Polyline: result = new PolylineContourSegment(Handle); break;
+			case CONT_LIN_TYPE.Construction: result = new ConstructionContourSegment(Handle); break;
+			case CONT_LIN_TYPE.Outline: result = new OutlineContourSegment(Handle); break;
+			default: result = new LineContourSegment(Handle); break;
+			}
+			result.m_Contour = contour;
+			return result;
+		}
+
+		/// <summary>
 		/// Each subclass hides this with a private repGet that casts the same handle to its own
 		/// segment type; code that holds the base type still gets CONT_LIN*.
 		/// </summary>

@@ -11,11 +11,36 @@ namespace SelroLia.Model.Model2D
 		internal Control(IntPtr Handle) : base(Handle, false)
 		{
 		}
+		internal Control(IntPtr Handle, bool fAddToContainer) : base(Handle, fAddToContainer)
+		{
+		}
+		/// <summary>
+		/// Picks the wrapper class from the native control kind; a null handle yields null.
+		/// </summary>
+		internal static unsafe Control Create(IntPtr Handle)
+		{
+			CTFObject* control = (CTFObject*)(void*)Handle;
+			if (null == control)
+				return null;
+
+			switch ((Controls.ControlKind)NativeMethods.GetObjectSubType(control))
+			{
+				case Controls.ControlKind.Edit:
+					return new EditControl(Handle);
+				case Controls.ControlKind.CheckBox:
+					return new CheckBoxControl(Handle);
+				case Controls.ControlKind.StaticText:
+					return new StaticTextControl(Handle, false);
+				case Controls.ControlKind.Button:
+					return new PushButton(Handle);
+			}
+			return new Control(Handle);
+		}
 		internal unsafe int Index
 		{
 			// Reads the control's index from the native object; KeepAlive holds this wrapper alive
 			// until the native call has returned.
-			get { int Result; unsafe { Result = Module1.lsa(((SelroLia.Model.Model2D.Control.FlatObject*)HandleForGet)); } GC.KeepAlive(this); return Result; }
+			get { int Result; unsafe { Result = Module1.lsa(((FlatObject*)HandleForGet)); } GC.KeepAlive(this); return Result; }
 		}
 		public override ObjectType GroupType
 		{

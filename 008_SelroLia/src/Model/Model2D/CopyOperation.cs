@@ -1,9 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
-using SelroLia.Model.Local;
 using SelroLia.Model.Units;
-using SelroLia.Model.Units.Custom;
-using SelroLia.Model.Macrocommands;
 
 namespace SelroLia.Model.Model2D
 {
@@ -19,6 +16,29 @@ namespace SelroLia.Model.Model2D
 		/// </summary>
 		internal CopyOperation(IntPtr Handle) : base(Handle, false)
 		{
+		}
+
+		/// <summary>
+		/// Picks the wrapper class from the native copy kind; a null handle yields null.
+		/// </summary>
+		internal static unsafe CopyOperation Create(IntPtr Handle)
+		{
+			CTFObject* copy = (CTFObject*)(void*)Handle;
+			if (null == copy)
+				return null;
+
+			switch ((CopyType)NativeMethods.GetObjectSubType(copy))
+			{
+				case CopyType.LinearArray:
+					return new LinearArray(Handle);
+				case CopyType.MoveCopy:
+					return new MoveCopy(Handle);
+				case CopyType.RevolveArray:
+					return new RevolveArray(Handle);
+				case CopyType.SymmetryCopy:
+					return new SymmetryCopy(Handle);
+			}
+			return new CopyOperation(Handle);
 		}
 
 		/// <summary>Тип графического объекта</summary>

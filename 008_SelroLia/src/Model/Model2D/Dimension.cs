@@ -3,8 +3,6 @@ using System.Numerics;
 using System.Runtime.CompilerServices;
 using System.Security;
 using SelroLia.Model;
-using SelroLia.Model.Internal;
-using SelroLia.Model.Model2D.Internal;
 
 namespace SelroLia.Model.Model2D
 {
@@ -103,6 +101,10 @@ namespace SelroLia.Model.Model2D
 			{
 				return this.GetDimStyleFlag(16U);
 			}
+			set
+			{
+				this.SetDimStyleFlag(16U, value);
+			}
 		}
 
 		public bool ClearUnderEndArrow
@@ -110,6 +112,10 @@ namespace SelroLia.Model.Model2D
 			get
 			{
 				return this.GetDimStyleFlag(32U);
+			}
+			set
+			{
+				this.SetDimStyleFlag(32U, value);
 			}
 		}
 

@@ -71,7 +71,7 @@ namespace SelroLia.Model.Model2D
 				var view = repGet;
 				// The returned Parameter pairs the current value with its variable index, so a
 				// value linked to a variable stays linked.
-				var result = new SelroLia.Model.Parameter(((CTFObject*)view)->GetDocument(), view->scaleVarIndex(), view->scale());
+				var result = new SelroLia.Model.Parameter(((CTFObject*)view)->GetDocument(), view->scale(), view->scaleVarIndex());
 				GC.KeepAlive(this);
 				return result;
 			}
@@ -96,7 +96,7 @@ namespace SelroLia.Model.Model2D
 			get
 			{
 				var view = repGet;
-				var result = new SelroLia.Model.Parameter(((CTFObject*)view)->GetDocument(), view->angleVarIndex(), view->angle());
+				var result = new SelroLia.Model.Parameter(((CTFObject*)view)->GetDocument(), view->angle(), view->angleVarIndex());
 				GC.KeepAlive(this);
 				return result;
 			}
@@ -205,7 +205,7 @@ namespace SelroLia.Model.Model2D
 			get
 			{
 				TFDocument* doc = ((CTFObject*)repGet)->GetDocument();
-				var result = SelroLia.Model.Document.GetNodeByIndex(repGet->firstKnotRef()->GetIndex(), doc);
+				var result = Module1.GetNodeByIndex(repGet->firstKnotRef()->GetIndex(), doc);
 				GC.KeepAlive(this);
 				return result;
 			}
@@ -229,7 +229,7 @@ namespace SelroLia.Model.Model2D
 			get
 			{
 				TFDocument* doc = ((CTFObject*)repGet)->GetDocument();
-				var result = SelroLia.Model.Document.GetNodeByIndex(repGet->secondKnotRef()->GetIndex(), doc);
+				var result = Module1.GetNodeByIndex(repGet->secondKnotRef()->GetIndex(), doc);
 				GC.KeepAlive(this);
 				return result;
 			}
@@ -618,7 +618,7 @@ namespace SelroLia.Model.Model2D
 				get
 				{
 					// Null is passed through GetNode when no start node is stored.
-					var result = SelroLia.Model.Document.GetNode(ObjRef(false)->repGetFirstKnot, _owner.Document);
+					var result = Module1.GetNodeByObj(ObjRef(false)->repGetFirstKnot);
 					GC.KeepAlive(this);
 					return result;
 				}
@@ -644,7 +644,7 @@ namespace SelroLia.Model.Model2D
 			{
 				get
 				{
-					var result = SelroLia.Model.Document.GetNode(ObjRef(false)->repGetSecondKnot, _owner.Document);
+					var result = Module1.GetNodeByObj(ObjRef(false)->repGetSecondKnot);
 					GC.KeepAlive(this);
 					return result;
 				}
@@ -852,7 +852,7 @@ namespace SelroLia.Model.Model2D
 			{
 				get
 				{
-					var result = SelroLia.Model.Document.GetNode(ObjRef(false)->repGetOriginKnot, _drawingView.Document);
+					var result = Module1.GetNodeByObj(ObjRef(false)->repGetOriginKnot);
 					GC.KeepAlive(this);
 					return result;
 				}
@@ -900,7 +900,7 @@ namespace SelroLia.Model.Model2D
 			{
 				get
 				{
-					var result = SelroLia.Model.Document.GetConstruction(ObjRef(false)->repGetAxisConstruction, _drawingView.Document);
+					var result = Module1.GetConstructionByIndex(ObjRef(false)->repGetAxisConstruction, (TFDocument*)_drawingView.Document.GetDocument());
 					GC.KeepAlive(this);
 					return result;
 				}
@@ -1067,7 +1067,7 @@ namespace SelroLia.Model.Model2D
 			{
 				get
 				{
-					var result = SelroLia.Model.Document.GetConstruction(ObjRef(false)->repGetBrokenBoundConstruction1, _drawingView.Document);
+					var result = Module1.GetConstructionByIndex(ObjRef(false)->repGetBrokenBoundConstruction1, (TFDocument*)_drawingView.Document.GetDocument());
 					GC.KeepAlive(this);
 					return result;
 				}
@@ -1093,7 +1093,7 @@ namespace SelroLia.Model.Model2D
 			{
 				get
 				{
-					var result = SelroLia.Model.Document.GetConstruction(ObjRef(false)->repGetBrokenBoundConstruction2, _drawingView.Document);
+					var result = Module1.GetConstructionByIndex(ObjRef(false)->repGetBrokenBoundConstruction2, (TFDocument*)_drawingView.Document.GetDocument());
 					GC.KeepAlive(this);
 					return result;
 				}
@@ -1119,7 +1119,7 @@ namespace SelroLia.Model.Model2D
 			{
 				get
 				{
-					var result = SelroLia.Model.Document.GetOutline(ObjRef(false)->repGetBrokenBoundOutline1, _drawingView.Document);
+					var result = Module1.GetOutlineByIndex(ObjRef(false)->repGetBrokenBoundOutline1, (TFDocument*)_drawingView.Document.GetDocument());
 					GC.KeepAlive(this);
 					return result;
 				}
@@ -1145,7 +1145,7 @@ namespace SelroLia.Model.Model2D
 			{
 				get
 				{
-					var result = SelroLia.Model.Document.GetOutline(ObjRef(false)->repGetBrokenBoundOutline2, _drawingView.Document);
+					var result = Module1.GetOutlineByIndex(ObjRef(false)->repGetBrokenBoundOutline2, (TFDocument*)_drawingView.Document.GetDocument());
 					GC.KeepAlive(this);
 					return result;
 				}

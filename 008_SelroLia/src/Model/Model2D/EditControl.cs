@@ -1,3 +1,5 @@
+using System;
+
 namespace SelroLia.Model.Model2D
 {
 	/// <summary>
@@ -5,6 +7,9 @@ namespace SelroLia.Model.Model2D
 	/// </summary>
 	public class EditControl : VariableControl
 	{
+		internal EditControl(IntPtr Handle) : base(Handle, false)
+		{
+		}
 		public override ControlType ControlType
 		{
 			get { return ControlType.Edit; }

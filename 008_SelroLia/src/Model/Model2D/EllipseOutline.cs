@@ -18,16 +18,16 @@ namespace SelroLia.Model.Model2D
 		/// Центр эллипса
 		/// </summary>
 		 public unsafe Node CenterNode {
-		    // The native index is converted with Helper.GsIndexToInt before the sign check. It is
+		    // The native index is converted to int before the sign check. It is
 		    // fetched twice, once for the check and once for the lookup.
-		    get { unsafe { fixed ( void * ptrs = &ParametricHandlesPointerArray [3] ) { fixed ( void * ptrh = &ObjectHandleArray [0] ) { if ( Helper.GsIndexToInt( NativeAPI.get_ellipse_center ( (ELLIPSE_IMAGE *) HandleForGet ) ) < 0) return null; var doc = NativeAPI.get_bridge_doc   ( (ELLIPSE_IMAGE *) HandleForGet ); var refI = Helper.GsIndexToInt( NativeAPI.get_ellipse_center ( (ELLIPSE_IMAGE *) HandleForGet ) ); return ModelObject.FromHandle( (IntPtr) NativeAPI.get_doc_node ( doc, refI ) ) as Node; } } } }
+		    get { unsafe { fixed ( void * ptrs = &ParametricHandlesPointerArray [3] ) { fixed ( void * ptrh = &ObjectHandleArray [0] ) { if ( (int)( NativeAPI.get_ellipse_center ( (ELLIPSE_IMAGE *) HandleForGet ) ) < 0) return null; var doc = NativeAPI.get_bridge_doc   ( (ELLIPSE_IMAGE *) HandleForGet ); var refI = (int)( NativeAPI.get_ellipse_center ( (ELLIPSE_IMAGE *) HandleForGet ) ); return ModelObject.FromHandle( (IntPtr) NativeAPI.get_doc_node ( doc, refI ) ) as Node; } } } }
 		}
 		/// <summary>
 		/// Указывающий узел
 		/// </summary>
 		 public unsafe Node Point {
 		    // A negative index after conversion yields null. This property has no setter.
-		    get { unsafe { fixed ( void * ptrs = &ParametricHandlesPointerArray [3] ) { fixed ( void * ptrh = &ObjectHandleArray [0] ) { if ( Helper.GsIndexToInt( NativeAPI.get_ellipse_point ( (ELLIPSE_IMAGE *) HandleForGet ) ) < 0) return null; var doc = NativeAPI.get_bridge_doc   ( (ELLIPSE_IMAGE *) HandleForGet ); var refI = Helper.GsIndexToInt( NativeAPI.get_ellipse_point ( (ELLIPSE_IMAGE *) HandleForGet ) ); return ModelObject.FromHandle( (IntPtr) NativeAPI.get_doc_node ( doc, refI ) ) as Node; } } } }
+		    get { unsafe { fixed ( void * ptrs = &ParametricHandlesPointerArray [3] ) { fixed ( void * ptrh = &ObjectHandleArray [0] ) { if ( (int)( NativeAPI.get_ellipse_point ( (ELLIPSE_IMAGE *) HandleForGet ) ) < 0) return null; var doc = NativeAPI.get_bridge_doc   ( (ELLIPSE_IMAGE *) HandleForGet ); var refI = (int)( NativeAPI.get_ellipse_point ( (ELLIPSE_IMAGE *) HandleForGet ) ); return ModelObject.FromHandle( (IntPtr) NativeAPI.get_doc_node ( doc, refI ) ) as Node; } } } }
 		}
 		/// <summary>
 		/// Радиус

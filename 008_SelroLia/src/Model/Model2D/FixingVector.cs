@@ -1,4 +1,5 @@
 using System;
+using static System.GC;
 
 namespace SelroLia.Model.Model2D 
 {
@@ -13,6 +14,7 @@ namespace SelroLia.Model.Model2D
 		/// </summary>
 		internal FixingVector( IntPtr Handle, bool autoDelete ) : base( Handle, autoDelete ) { }
 		internal FixingVector( IntPtr Handle ) : base( Handle, false ) { }
+		internal FixingVector( Document document ) : base( document ) { }
 		
 		#region Properties
 
@@ -43,17 +45,17 @@ namespace SelroLia.Model.Model2D
 				
 				// A negative handle means no start node is set, so null is returned without
 				// looking up the document.
-				if( Dll.qjk( rep ) < 0 )
+				if( Module1.qjk( rep ) < 0 )
 				{
 					KeepAlive( this );
 					return null;
 				}
 				
-				TFDocument* doc = Dll.lsn( ( CTFObject* ) rep );
-				int handle  = Dll.qjk( rep );
+				TFDocument* doc = Module1.lsn( ( CTFObject* ) rep );
+				int handle  = Module1.qjk( rep );
 				// The node handle is resolved within the document that owns this element; the
 				// result is null if that object is not a Node.
-				Node            obj     = ModelObject.FromHandle( ( IntPtr ) ( void* ) Dll.ons( doc, handle ) ) as Node;
+				Node            obj     = ModelObject.FromHandle( ( IntPtr ) ( void* ) Module1.ons( doc, handle ) ) as Node;
 				KeepAlive( this );
 				return obj;
 			}
@@ -61,13 +63,13 @@ namespace SelroLia.Model.Model2D
 			{
 				CheckObject( value );
 				
-				void* rep = HandleForSet;
+				void* rep = ( void* ) HandleForSet;
 				KeepAlive( this );
 				
 				// A null node is stored as handle -1; the getter reads any negative handle back as
 				// null, so clearing and reading agree.
-				int __obj__handle = ( value != null ) ? Dll.lsa( ( FlatObject* ) value.repGet ) : -1;
-				Dll.qjl( ( FIXING_POINT* ) rep, __obj__handle );
+				int __obj__handle = ( value != null ) ? Module1.lsa( ( FlatObject* ) value.repGet ) : -1;
+				Module1.qjl( ( FIXING_POINT* ) rep, __obj__handle );
 				KeepAlive( this );
 			}
 		}
@@ -82,15 +84,15 @@ namespace SelroLia.Model.Model2D
 				FIXING_POINT* rep = ( FIXING_POINT* ) HandleForGet;
 				KeepAlive( this );
 				
-				if( Dll.qji( rep ) < 0 )
+				if( Module1.qji( rep ) < 0 )
 				{
 					KeepAlive( this );
 					return null;
 				}
 				
-				TFDocument* doc = Dll.lsn( ( CTFObject* ) rep );
-				int handle  = Dll.qji( rep );
-				Node            obj     = ModelObject.FromHandle( ( IntPtr ) ( void* ) Dll.ons( doc, handle ) ) as Node;
+				TFDocument* doc = Module1.lsn( ( CTFObject* ) rep );
+				int handle  = Module1.qji( rep );
+				Node            obj     = ModelObject.FromHandle( ( IntPtr ) ( void* ) Module1.ons( doc, handle ) ) as Node;
 				KeepAlive( this );
 				return obj;
 			}
@@ -98,11 +100,11 @@ namespace SelroLia.Model.Model2D
 			{
 				CheckObject( value );
 				
-				void* rep = HandleForSet;
+				void* rep = ( void* ) HandleForSet;
 				KeepAlive( this );
 				
-				int __obj__handle = ( value != null ) ? Dll.lsa( ( FlatObject* ) value.repGet ) : -1;
-				Dll.qjj( ( FIXING_POINT* ) rep, __obj__handle );
+				int __obj__handle = ( value != null ) ? Module1.lsa( ( FlatObject* ) value.repGet ) : -1;
+				Module1.qjj( ( FIXING_POINT* ) rep, __obj__handle );
 				KeepAlive( this );
 			}
 		}
@@ -114,9 +116,9 @@ namespace SelroLia.Model.Model2D
 		{
 			get
 			{
-				void* rep = HandleForGet;
+				void* rep = ( void* ) HandleForGet;
 				KeepAlive( this );
-				bool ret = Dll.qjg( ( FIXING_POINT* ) rep );
+				bool ret = Module1.qjg( ( FIXING_POINT* ) rep );
 				KeepAlive( this );
 				return ret;
 			}
@@ -127,9 +129,9 @@ namespace SelroLia.Model.Model2D
 				// through this setter.
 				if( value && !this.UseOnlyFirstPoint )
 				{
-					void* rep = HandleForSet;
+					void* rep = ( void* ) HandleForSet;
 					KeepAlive( this );
-					Dll.qjh( ( FIXING_POINT* ) rep, value );
+					Module1.qjh( ( FIXING_POINT* ) rep, value );
 				}
 				
 				KeepAlive( this );
@@ -146,9 +148,9 @@ namespace SelroLia.Model.Model2D
 			if( layer == null )
 				throw new ArgumentNullException( "layer" );
 			
-			void* rep = HandleForGet;
+			void* rep = ( void* ) HandleForGet;
 			KeepAlive( this );
-			bool ret = Dll.qje( ( FIXING_POINT* ) rep, Dll.lsh( layer.repGet ) );
+			bool ret = Module1.qje( ( FIXING_POINT* ) rep, Module1.lsh( layer.repGet ) );
 			KeepAlive( this );
 			return ret;
 		}
@@ -159,7 +161,7 @@ namespace SelroLia.Model.Model2D
 		{
 			get
 			{
-				void* ret = HandleForGet;
+				void* ret = ( void* ) HandleForGet;
 				KeepAlive( this );
 				return ( FIXING_POINT* ) ret ;
 			}
@@ -169,7 +171,7 @@ namespace SelroLia.Model.Model2D
 		{
 			get
 			{
-				void* ret = HandleForSet;
+				void* ret = ( void* ) HandleForSet;
 				KeepAlive( this );
 				return ( FIXING_POINT* ) ret;
 			}

@@ -1,3 +1,4 @@
+using System;
 using SelroLia.Model.Model2D;
 using SelroLia.Drawing;
 
@@ -53,7 +54,7 @@ namespace SelroLia.Model.Model2D
                 txt.FontStyle.Spacing = font.CharacterInterval;
                 txt.FontStyle.Extension = font.CharacterExtension;
                 txt.FontStyle.LineWidth = font.LineThickness;
-                txt.Color = font.Color;
+                txt.Color = (int)font.Color.Value;
             }
         }
 
@@ -76,6 +77,22 @@ namespace SelroLia.Model.Model2D
             }
 
             return font;
+        }
+
+        /// <summary>
+        /// The fixing vector's text at the index, or null when it has none there.
+        /// </summary>
+        static unsafe LineText GetTextForGet(FixingVector fixingVector, int iText)
+        {
+            return ModelObject.FromHandle((IntPtr)NativeMethods.GetFixingVectorText(fixingVector.repGet, iText)) as LineText;
+        }
+
+        /// <summary>
+        /// As GetTextForGet, taken through the fixing vector's handle for writing.
+        /// </summary>
+        static unsafe LineText GetTextForSet(FixingVector fixingVector, int iText)
+        {
+            return ModelObject.FromHandle((IntPtr)NativeMethods.GetFixingVectorText(fixingVector.repSet, iText)) as LineText;
         }
     }
 }

@@ -177,7 +177,7 @@ namespace SelroLia.Model.Model2D {
 
 				// The tolerance style is cast to the basic style so the shared level setter can be
 				// used.
-				TolerStyleExt = styleForSet;
+				TolerStyleExt = (TOLER_STYLE_EXT*)styleForSet;
 
 				Module1.pwj(
                     (BASIC_STYLE*)TolerStyleExt,

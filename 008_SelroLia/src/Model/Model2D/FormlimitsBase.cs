@@ -1,7 +1,4 @@
 using System.Windows.Forms;
-using SelroLia.Model.Design;
-using SelroLia.Model.Design2D;
-using SelroLia.Model.Measurement;
 
 namespace SelroLia.Model.Model2D
 {
@@ -9,12 +6,13 @@ namespace SelroLia.Model.Model2D
 	/// The class of guides calling COM methods of the base symbol of form and position
 	/// tolerances, an object of a graphics document.
 	/// </summary>
-	public class FormlimitsBase : Formlimits
+	public partial class FormlimitsBase : Formlimits
 	{
 		/// <summary>
 		/// Created from a document rather than from a native handle, unlike Picture.
 		/// </summary>
 		public FormlimitsBase( Document Doc ) : base( Doc ) { }
+		internal FormlimitsBase( System.IntPtr Handle ) : base( Handle ) { }
 		/// <summary>
 		/// Subtype of the symbol
 		/// </summary>

@@ -100,7 +100,7 @@ namespace SelroLia.Model.Model2D {
 
 				// The arrow style is cast to the basic style so the shared level setter can be
 				// used.
-				TolerArrowStyle = styleForSet;
+				TolerArrowStyle = (TOLER_ARROW_STYLE*)styleForSet;
 
 				Module1.pwj(
                     (BASIC_STYLE*)TolerArrowStyle,

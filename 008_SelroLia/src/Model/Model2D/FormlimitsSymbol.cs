@@ -1,7 +1,3 @@
-using SelroLia.Model.Design;
-using SelroLia.Model.Design2D;
-using SelroLia.Model.Measurement;
-using TOLER = SelroLia.SolreTix.TOLER;
 
 namespace SelroLia.Model.Model2D
 {
@@ -9,9 +5,10 @@ namespace SelroLia.Model.Model2D
 	/// The class of guides calling COM methods of the tolerance frame of form and position
 	/// tolerances, an object of a graphics document.
 	/// </summary>
-	public class FormlimitsSymbol : Formlimits
+	public partial class FormlimitsSymbol : Formlimits
 	{
 		public FormlimitsSymbol( Document Doc ) : base( Doc ) { }
+		internal FormlimitsSymbol( System.IntPtr Handle ) : base( Handle ) { }
 		#region ENUMS
 
 		/// <summary>

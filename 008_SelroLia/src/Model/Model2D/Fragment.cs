@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
 using SelroLia.Drawing;
-using SelroLia.Model.Localization;
 using SelroLia.Model.Units;
 
 namespace SelroLia.Model.Model2D
@@ -43,7 +42,7 @@ namespace SelroLia.Model.Model2D
 		/// <summary>
 		/// Drawing sheet, on which the object is located
 		/// </summary>
-		public override SelroLia.Model.Model2D.Page Page
+		public override SelroLia.Model.Page Page
 		{
 			get { return base.Page; }
 		}
@@ -244,7 +243,7 @@ namespace SelroLia.Model.Model2D
 				return null;
 			}
 
-			return SelroLia.Model.Container.Manager.GetDocument(Doc);
+			return SelroLia.Container.Manager.GetDocument(Doc);
 		}
 
 		/// <summary>

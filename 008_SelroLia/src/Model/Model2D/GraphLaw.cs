@@ -14,6 +14,11 @@ namespace SelroLia.Model.Model2D
         internal GraphLaw(IntPtr existingLawHandle) : base(existingLawHandle, false) { }
 
         /// <summary>
+        /// Wraps a law just made in the document; the wrapper is registered as the law's one wrapper.
+        /// </summary>
+        internal unsafe GraphLaw(Document doc, TFLaw* pNewLaw) : base((IntPtr)pNewLaw, true) { }
+
+        /// <summary>
         /// Возвращает ObjectType.GraphLaw
         /// </summary>
 		public override ObjectType GroupType

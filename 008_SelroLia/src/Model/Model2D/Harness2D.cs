@@ -15,11 +15,11 @@ namespace SelroLia.Model.Model2D
         {
 
         }        
-        unsafe internal global::Harness2D* GetHarness2D(bool bForSet)
+        unsafe internal global::CTFHarness2D* GetHarness2D(bool bForSet)
         {
             // bForSet picks the writable representation (repSet) over the read-only one (repGet);
             // callers that modify the harness must pass true.
-            return (global::Harness2D*)(bForSet ? repSet : repGet);
+            return (global::CTFHarness2D*)(bForSet ? (void*)repSet : repGet);
         }
         public unsafe ModelObject OwnerHarness3D
         {
@@ -31,7 +31,7 @@ namespace SelroLia.Model.Model2D
                     (repGet, TFModel.eOwnerHarness3D);
                 if (pRef != null)
                 {
-                    IntPtr ptrOwner3D = (IntPtr)TFReference.get_object(pRef, (CTFObject*)repGet);
+                    IntPtr ptrOwner3D = (IntPtr)pRef->get_object((CTFObject*)repGet);
                     ModelObject resultOwner3D = ModelObject.FromHandle(ptrOwner3D);
                     // Keeps this wrapper reachable until the native pointer taken from repGet has
                     // been used.

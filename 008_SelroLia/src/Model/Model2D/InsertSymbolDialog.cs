@@ -2,7 +2,7 @@ using System;
 
 namespace SelroLia.Model.Model2D
 {
-	public class InsertSymbolDialog
+	public partial class InsertSymbolDialog
 	{
 		private Int32 codeSymbol;
 		private String symbol;

@@ -15,6 +15,8 @@ namespace SelroLia.Model.Model2D
 			ByLength
 		}
 
+		internal LinearArray(IntPtr Handle) : base(Handle) { }
+
 		public override CopyType CopyType => SelroLia.Model.Model2D.CopyType.LinearArray;
 
 		internal unsafe CTFLinearArrayObj* repGet

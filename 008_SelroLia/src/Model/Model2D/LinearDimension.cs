@@ -1,10 +1,9 @@
 using System.Runtime.CompilerServices;
 using System.Security;
-using SelroLia.Model.Model2D.Internal;
 
 namespace SelroLia.Model.Model2D
 {
-	public class LinearDimension : LinearDimensionBase
+	public partial class LinearDimension : LinearDimensionBase
 	{
 		/// <summary>
 		/// Describes what one end of a linear dimension is attached to: a node and a construction

@@ -7,7 +7,7 @@ namespace SelroLia.Model.Model2D
 	/// Base for linear dimensions; every property below reads or writes the native dimension
 	/// through the inherited accessors, so no value is cached on the managed side.
 	/// </summary>
-	public class LinearDimensionBase : Dimension
+	public partial class LinearDimensionBase : Dimension
 	{
 		#region Simple properties
 

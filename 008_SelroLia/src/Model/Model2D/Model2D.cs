@@ -6,7 +6,6 @@ namespace SelroLia.Model.Model2D
 {
 	using SelroLia.CAD.Strings;
 	using SelroLia.Drawing;
-	using SelroLia.Utils;
 	using SelroLia.Model;
 
 	public partial struct Table

@@ -8,6 +8,8 @@ namespace SelroLia.Model.Model2D
 	/// </summary>
 	public class MoveCopy : CopyOperation
 	{
+		internal MoveCopy(IntPtr Handle) : base(Handle) { }
+
 		public override CopyType CopyType => SelroLia.Model.Model2D.CopyType.MoveCopy;
 
 		internal unsafe CTFMoveObj* repGet

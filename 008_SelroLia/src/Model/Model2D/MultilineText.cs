@@ -1,14 +1,13 @@
 using System;
 using System.Runtime.InteropServices;
 
-using SelroLia.Reflection;
 
 namespace SelroLia.Model.Model2D
 {
     /// <summary>
     /// Многострочный текст
     /// </summary>
-    public class MultilineText : RichText
+    public partial class MultilineText : RichText
     {
         #region Constructor
 
@@ -120,7 +119,7 @@ namespace SelroLia.Model.Model2D
         {
             get
             {
-                void* res = HandleForGet;
+                void* res = (void*)HandleForGet;
 
                 GC.KeepAlive(this);
 
@@ -132,7 +131,7 @@ namespace SelroLia.Model.Model2D
         {
             get
             {
-                void* res = HandleForSet;
+                void* res = (void*)HandleForSet;
 
                 GC.KeepAlive(this);
 

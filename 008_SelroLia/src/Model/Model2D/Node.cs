@@ -1,8 +1,6 @@
 using System;
 using System.ComponentModel;
-using SelroLia.DOCUMENT_;
 using SelroLia.Drawing;
-using SelroLia.Model3D;
 using TFReference;
 
 namespace SelroLia.Model.Model2D

@@ -1,8 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using SelroLia.Model;
-using SelroLia.Model.Model2D.ParametricGraphic;
-using SelroLia.Model.Model2D.ParametricGraphic.Implementation;
 
 namespace SelroLia.Model.Model2D
 {
@@ -18,6 +16,27 @@ namespace SelroLia.Model.Model2D
         internal Object2D(IntPtr Handle, [MarshalAs(UnmanagedType.U1)] bool fAddToContainer)
             : base(Handle, fAddToContainer)
         {
+        }
+
+        /// <summary>
+        /// Makes a new native object of the wrapper's group type in the document.
+        /// </summary>
+        internal Object2D(Document document)
+            : base(document)
+        {
+        }
+
+        /// <summary>
+        /// The native object behind the read handle, as every 2D object is seen by the index lookups.
+        /// </summary>
+        internal unsafe FlatObject* repGet
+        {
+            get
+            {
+                FlatObject* result = (FlatObject*)(void*)HandleForGet;
+                GC.KeepAlive(this);
+                return result;
+            }
         }
     }
 }

@@ -41,12 +41,16 @@ namespace SelroLia.Model.Model2D
 		/// </summary>
 		public unsafe string TextAboveTheLine {
 		    // With no arrow data the text properties return an empty string, not null.
-		    get { unsafe { var data = GetArrow(); if ( data != null ) return new string( ( (NativeCharBuffer *) data->get_text_sign_above().GetBuffer() )->get_ptr() ); else return ""; } } }
+		    get { unsafe { var data = GetArrow(); if ( data != null ) return new string( ( (NativeCharBuffer *) data->get_text_sign_above().GetBuffer() )->get_ptr() ); else return ""; } }
+		    set { unsafe { var data = GetArrow(); if ( data != null ) data->set_text_sign_above( value ); } }
+		}
 		/// <summary>
 		/// Текст под линией
 		/// </summary>
 		public unsafe string TextUnderTheLine {
-		    get { unsafe { var data = GetArrow(); if ( data != null ) return new string( ( (NativeCharBuffer *) data->get_text_sign_under().GetBuffer() )->get_ptr() ); else return ""; } } }
+		    get { unsafe { var data = GetArrow(); if ( data != null ) return new string( ( (NativeCharBuffer *) data->get_text_sign_under().GetBuffer() )->get_ptr() ); else return ""; } }
+		    set { unsafe { var data = GetArrow(); if ( data != null ) data->set_text_sign_under( value ); } }
+		}
 		/// <summary>
 		/// Тип знака
 		/// </summary>
@@ -66,6 +70,7 @@ namespace SelroLia.Model.Model2D
 		/// Размер стрелки
 		/// </summary>
 		public unsafe Parameter ArrowheadSize {
+			get { unsafe { var data = GetArrow(); if (data != null) { int vari; var value0 = data->GetArrowheadSize(     out vari); return new Parameter(Module1.lsn((CTFObject*)_parentObject.HandleForGet), value0, vari); } return null; } }
 			set { unsafe { var data = GetArrow(); if (data != null) { int vari; var value0 = value.Value; vari = value.VarIndex; data->SetArrowheadSize(      value0, vari); } } }
 		}
 		/// <summary>
@@ -79,6 +84,7 @@ namespace SelroLia.Model.Model2D
 		/// Высота стрелки
 		/// </summary>
 		public unsafe Parameter ArrowheadHeight {
+			get { unsafe { var data = GetArrow(); if (data != null) { int vari; var value0 = data->GetArrowheadHeight(   out vari); return new Parameter(Module1.lsn((CTFObject*)_parentObject.HandleForGet), value0, vari); } return null; } }
 			set { unsafe { var data = GetArrow(); if (data != null) { int vari; var value0 = value.Value; vari = value.VarIndex; data->SetArrowheadHeight( value0, vari); } } }
 		}
 	}

@@ -23,6 +23,41 @@ namespace SelroLia.Model.Model2D
             /// </summary>
             internal Outline(IntPtr Handle) : base(Handle, false) { }
 
+            /// <summary>
+            /// Makes a new native outline in the document.
+            /// </summary>
+            internal unsafe Outline(Document document) : base(document) { NativeAPI.set_image_type((IMAGE*)(void*)HandleForGet, (IMAGE_TYPE)SubType); }
+
+            /// <summary>
+            /// Picks the managed wrapper class from the native outline kind; a null handle yields null.
+            /// </summary>
+            internal static unsafe Outline Create(IntPtr Handle)
+            {
+                IMAGE* image = (IMAGE*)(void*)Handle;
+                if (null == image)
+                    return null;
+
+                switch (NativeAPI.get_image_type(image))
+                {
+                    case IMAGE_TYPE.Construction: return new ConstructionOutline(Handle);
+                    case IMAGE_TYPE.Circle: return new CircleOutline(Handle);
+                    case IMAGE_TYPE.TwoPointCircle: return new TwoPointCircleOutline(Handle);
+                    case IMAGE_TYPE.TwoPointArc: return new TwoPointArcOutline(Handle);
+                    case IMAGE_TYPE.ThreePointArc: return new ThreePointArcOutline(Handle);
+                    case IMAGE_TYPE.Axis: return new AxisOutline(Handle);
+                    case IMAGE_TYPE.CenterAxis: return new CenterAxisOutline(Handle);
+                    case IMAGE_TYPE.CircleToCircleAxis: return new CircleToCircleAxisOutline(Handle);
+                    case IMAGE_TYPE.Copy: return new CopyOutline(Handle);
+                    case IMAGE_TYPE.Fragment: return new FragmentOutline(Handle);
+                    case IMAGE_TYPE.Ellipse: return new EllipseOutline(Handle);
+                    case IMAGE_TYPE.EllipseArc: return new EllipseArcOutline(Handle);
+                    case IMAGE_TYPE.TwoPointEllipse: return new TwoPointEllipseOutline(Handle);
+                    case IMAGE_TYPE.Segment: return new SegmentOutline(Handle);
+                    case IMAGE_TYPE.Polyline: return new PolylineOutline(Handle);
+                }
+                return new Outline(Handle);
+            }
+
 
             /// <summary>
             /// Тип группы объекта
@@ -175,7 +210,7 @@ namespace SelroLia.Model.Model2D
 
                     // The same handle is read both as an image and as a library object to get its
                     // library. The variable index and value both come from the line style.
-                    Parameter Result = new Parameter(rep.GetTfLibrary((CTFObject*)ptr), rep.GetVarIndex((BASIC_STYLE*)pRes), rep.GetValue((BASIC_STYLE*)pRes));
+                    Parameter Result = new Parameter(rep.GetTfLibrary((CTFObject*)ptr), rep.GetValue((BASIC_STYLE*)pRes), rep.GetVarIndex((BASIC_STYLE*)pRes));
 
                     GC.KeepAlive(this);
 

@@ -71,19 +71,19 @@ namespace SelroLia.Model.Model2D
 		/// Первый контур
 		/// </summary>
 		 public unsafe Outline Outline1 {
-		    // Resolution of the outline index goes through Helper.GetOutline using this object's
+		    // Resolution of the outline index goes through Module1.GetOutlineByIndex using this object's
 		    // Document. The null handling for a missing reference is left to that helper.
-		    get { unsafe { fixed ( void * ptrs = &ParametricHandlesPointerArray [2] ) { fixed ( void * ptrh = &ObjectHandleArray [0] ) { var doc = Document;                          var val = NativeAPI.get_intersection_outline1 ( (TFImageIntersection *) HandleForGet ); return Helper.GetOutline( val, doc ); } } } }
-		    // The outline is stored by its document index via Helper.GetIndexOf, after CheckObject
+		    get { unsafe { fixed ( void * ptrs = &ParametricHandlesPointerArray [2] ) { fixed ( void * ptrh = &ObjectHandleArray [0] ) { var doc = Document;                          var val = NativeAPI.get_intersection_outline1 ( (TFImageIntersection *) HandleForGet ); return Module1.GetOutlineByIndex( val, (TFDocument*)doc.GetDocument() ); } } } }
+		    // The outline is stored by its document index via Module1.GetIndexOf, after CheckObject
 		    // has validated it.
-		    set { unsafe { fixed ( void * ptrs = &ParametricHandlesPointerArray [2] ) { fixed ( void * ptrh = &ObjectHandleArray [0] ) { CheckObject( value );                                                NativeAPI.set_intersection_outline1 ( (TFImageIntersection *) HandleForSet, Helper.GetIndexOf( value ) ); } } } }
+		    set { unsafe { fixed ( void * ptrs = &ParametricHandlesPointerArray [2] ) { fixed ( void * ptrh = &ObjectHandleArray [0] ) { CheckObject( value );                                                NativeAPI.set_intersection_outline1 ( (TFImageIntersection *) HandleForSet, Module1.GetIndexOf( value ) ); } } } }
 		}
 		/// <summary>
 		/// Второй контур
 		/// </summary>
 		 public unsafe Outline Outline2 {
-		    get { unsafe { fixed ( void * ptrs = &ParametricHandlesPointerArray [2] ) { fixed ( void * ptrh = &ObjectHandleArray [0] ) { var doc = Document;                          var val = NativeAPI.get_intersection_outline2 ( (TFImageIntersection *) HandleForGet ); return Helper.GetOutline( val, doc ); } } } }
-		    set { unsafe { fixed ( void * ptrs = &ParametricHandlesPointerArray [2] ) { fixed ( void * ptrh = &ObjectHandleArray [0] ) { CheckObject( value );                                                NativeAPI.set_intersection_outline2 ( (TFImageIntersection *) HandleForSet, Helper.GetIndexOf( value ) ); } } } }
+		    get { unsafe { fixed ( void * ptrs = &ParametricHandlesPointerArray [2] ) { fixed ( void * ptrh = &ObjectHandleArray [0] ) { var doc = Document;                          var val = NativeAPI.get_intersection_outline2 ( (TFImageIntersection *) HandleForGet ); return Module1.GetOutlineByIndex( val, (TFDocument*)doc.GetDocument() ); } } } }
+		    set { unsafe { fixed ( void * ptrs = &ParametricHandlesPointerArray [2] ) { fixed ( void * ptrh = &ObjectHandleArray [0] ) { CheckObject( value );                                                NativeAPI.set_intersection_outline2 ( (TFImageIntersection *) HandleForSet, Module1.GetIndexOf( value ) ); } } } }
 		}
 		/// <summary>
 		/// Индекс точки пересечения

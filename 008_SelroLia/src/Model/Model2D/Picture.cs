@@ -1,7 +1,4 @@
 using System.Windows.Forms;
-using SelroLia.Model.Design;
-using SelroLia.Model.Design2D;
-using SelroLia.Model.Measurement;
 using SelroLia.Model.Units;
 
 namespace SelroLia.Model.Model2D
@@ -125,7 +122,7 @@ namespace SelroLia.Model.Model2D
 			{
 				// Angle is rebuilt on every read from the current value, lVarI and rPars, so
 				// holding the Parameter does not track later edits.
-				return new Parameter( repGet->Get_Angle( Document.idoc ), repGet->lVarI, repGet->rPars );
+				return new Parameter( repGet->rPars, repGet->Get_Angle( Document.idoc ), repGet->lVarI );
 			}
 
 			set

@@ -87,6 +87,16 @@ namespace SelroLia.Model.Model2D
                 get { return sps; }
                 set { sps = value; }
             }
+
+            /// <summary>
+            /// Tells the host that the object ignores the transform and stays where it is.
+            /// </summary>
+            public unsafe void ReturnIgnore()
+            {
+                rep->ReturnIgnore();
+
+                GC.KeepAlive(this);
+            }
         }
     }
 }

@@ -4,6 +4,9 @@ namespace SelroLia.Model.Model2D
 {
 	public class PushButton : StaticTextControl
 	{
+		internal PushButton(IntPtr Handle) : base(Handle, false)
+		{
+		}
 	/// <summary>
 	/// A negative index is ignored without error, and no native call is made.
 	/// </summary>

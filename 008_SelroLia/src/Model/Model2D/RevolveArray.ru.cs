@@ -8,6 +8,8 @@ namespace SelroLia.Model.Model2D
 	/// </summary>
 	public class RevolveArray : CopyOperation
 	{
+		internal RevolveArray(IntPtr Handle) : base(Handle) { }
+
 		public override CopyType CopyType => SelroLia.Model.Model2D.CopyType.RevolveArray;
 
 		internal unsafe CTFRevolveArrayObj* repGet

@@ -962,7 +962,7 @@ namespace SelroLia.Model.Model2D
     /// <summary>
     /// Многострочный текст
     /// </summary>
-    public class ParagraphText : RichText
+    public partial class ParagraphText : RichText
     {
         internal ParagraphText(IntPtr Handle) : base(Handle) { }
 

@@ -4,6 +4,9 @@ namespace SelroLia.Model.Model2D
 {
 	public class SectionViewSymbol : ViewSymbol
 	{
+		internal SectionViewSymbol(IntPtr Handle) : base(Handle)
+		{
+		}
 		public Node[] Nodes
 		{
 			// Rebuilds the whole node list: it throws on an empty array, clears the list, then

@@ -4,6 +4,9 @@ namespace SelroLia.Model.Model2D
 {
 	public class SimpleViewSymbol : ViewSymbol
 	{
+		internal SimpleViewSymbol(IntPtr Handle) : base(Handle)
+		{
+		}
 	/// <summary>
 	/// Both parameters are checked before their values are read and written into the native point
 	/// as x, y and 1.0.

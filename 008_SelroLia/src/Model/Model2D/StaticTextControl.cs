@@ -1,4 +1,3 @@
-using Controls;
 using System;
 
 namespace SelroLia.Model.Model2D

@@ -5,6 +5,8 @@ namespace SelroLia.Model.Model2D
 {
 	public class SymmetryCopy : CopyOperation
 	{
+		internal SymmetryCopy(IntPtr Handle) : base(Handle) { }
+
 		public override CopyType CopyType => SelroLia.Model.Model2D.CopyType.SymmetryCopy;
 
 		/// <summary>

@@ -1,5 +1,4 @@
 using System;
-using system;
 
 namespace SelroLia.Model.Model2D
 {

@@ -19,14 +19,14 @@ namespace SelroLia.Model.Model2D
 		 public unsafe Node StartNode {
 		    // The first and second nodes are read like the ellipse center: a converted index below
 		    // zero means unset.
-		    get { unsafe { fixed ( void * ptrs = &ParametricHandlesPointerArray [3] ) { fixed ( void * ptrh = &ObjectHandleArray [0] ) { if ( Helper.GsIndexToInt( NativeAPI.get_ellipse_first_node ( (ELLIPSE_IMAGE *) HandleForGet ) ) < 0) return null; var doc = NativeAPI.get_bridge_doc   ( (ELLIPSE_IMAGE *) HandleForGet ); var refI = Helper.GsIndexToInt( NativeAPI.get_ellipse_first_node ( (ELLIPSE_IMAGE *) HandleForGet ) ); return ModelObject.FromHandle( (IntPtr) NativeAPI.get_doc_node ( doc, refI ) ) as Node; } } } }
+		    get { unsafe { fixed ( void * ptrs = &ParametricHandlesPointerArray [3] ) { fixed ( void * ptrh = &ObjectHandleArray [0] ) { if ( (int)( NativeAPI.get_ellipse_first_node ( (ELLIPSE_IMAGE *) HandleForGet ) ) < 0) return null; var doc = NativeAPI.get_bridge_doc   ( (ELLIPSE_IMAGE *) HandleForGet ); var refI = (int)( NativeAPI.get_ellipse_first_node ( (ELLIPSE_IMAGE *) HandleForGet ) ); return ModelObject.FromHandle( (IntPtr) NativeAPI.get_doc_node ( doc, refI ) ) as Node; } } } }
 		}
 		/// <summary>
 		/// Второй узел
 		/// </summary>
 		 public unsafe Node EndNode {
 		    // EndNode mirrors StartNode for the second node.
-		    get { unsafe { fixed ( void * ptrs = &ParametricHandlesPointerArray [3] ) { fixed ( void * ptrh = &ObjectHandleArray [0] ) { if ( Helper.GsIndexToInt( NativeAPI.get_ellipse_second_node ( (ELLIPSE_IMAGE *) HandleForGet ) ) < 0) return null; var doc = NativeAPI.get_bridge_doc   ( (ELLIPSE_IMAGE *) HandleForGet ); var refI = Helper.GsIndexToInt( NativeAPI.get_ellipse_second_node ( (ELLIPSE_IMAGE *) HandleForGet ) ); return ModelObject.FromHandle( (IntPtr) NativeAPI.get_doc_node ( doc, refI ) ) as Node; } } } }
+		    get { unsafe { fixed ( void * ptrs = &ParametricHandlesPointerArray [3] ) { fixed ( void * ptrh = &ObjectHandleArray [0] ) { if ( (int)( NativeAPI.get_ellipse_second_node ( (ELLIPSE_IMAGE *) HandleForGet ) ) < 0) return null; var doc = NativeAPI.get_bridge_doc   ( (ELLIPSE_IMAGE *) HandleForGet ); var refI = (int)( NativeAPI.get_ellipse_second_node ( (ELLIPSE_IMAGE *) HandleForGet ) ); return ModelObject.FromHandle( (IntPtr) NativeAPI.get_doc_node ( doc, refI ) ) as Node; } } } }
 		}
 		/// <summary>
 		/// Радиус

@@ -18,6 +18,27 @@ namespace SelroLia.Model.Model2D
     {
     }
 
+    /// <summary>
+    /// Picks the wrapper class from the native symbol kind; a null handle yields null.
+    /// </summary>
+    internal static unsafe ViewSymbol Create(IntPtr Handle)
+    {
+      CTFObject* symbol = (CTFObject*)(void*)Handle;
+      if (null == symbol)
+        return null;
+
+      switch ((ViewSymbolKind)NativeMethods.GetObjectSubType(symbol))
+      {
+        case ViewSymbolKind.Simple:
+          return new SimpleViewSymbol(Handle);
+        case ViewSymbolKind.Arrow:
+          return new ArrowViewSymbol(Handle);
+        case ViewSymbolKind.Section:
+          return new SectionViewSymbol(Handle);
+      }
+      return null;
+    }
+
     public override ObjectType GroupType
     {
       get { return ObjectType.ViewSymbol; }

@@ -10,19 +10,7 @@ using System.Windows.Media.Converters;
 using System.Windows.Threading;
 using System.Xml.Serialization;
 using SelroLia;
-using SelroLia.Design;
-using SelroLia.Design.CommandManager;
-using SelroLia.Design.Documents;
-using SelroLia.Design.Library;
-using SelroLia.Design.Localization;
-using SelroLia.Design.Model;
-using SelroLia.Design.Notifications;
-using SelroLia.Design.PluginManager;
-using SelroLia.Design.Reporting;
-using SelroLia.Design.Views;
 using SelroLia.Model;
-using SelroLia.Model.Geometry;
-using SelroLia.Model.History;
 using SelroLia.Model.Model2D;
 using SelroLia.Model.Model3D;
 using SelroLia.Model.PropertyManagement;
@@ -31,14 +19,21 @@ using SelroLia.Model.Structure;
 namespace SelroLia.Model.PropertyManagement
 {
     /// <summary>
-    /// Read-only description of one editable property. The name and type fields are not set by any
-    /// code in this class.
+    /// Read-only description of one editable property, read from the host's parameter descriptor
+    /// of its index.
     /// </summary>
     public class EditablePropertyDescriptor
     {
         string _systemName;
         string _displayName;
         ObjectPropertyType _type;
+
+        internal EditablePropertyDescriptor(uint index)
+        {
+            this._systemName = NativeApi.GetParamDescriptorName(index);
+            this._displayName = NativeApi.GetParamDescriptorDisplayName(index);
+            this._type = ConvertType(NativeApi.GetParamDescriptorType(index));
+        }
 
         public string SystemName
         {
@@ -106,7 +101,7 @@ namespace SelroLia.Model.PropertyManagement
     /// Holds at most one parameter of any kind in a single object slot. Each setter replaces
     /// whatever was stored before, so setting an int value drops an earlier real value.
     /// </summary>
-    public class PropertyValue
+    public partial class PropertyValue
     {
         internal object _parameter;
 
@@ -426,6 +421,14 @@ namespace SelroLia.Model.PropertyManagement
                 this._allowVariable = value;
             }
         }
+    }
+
+    /// <summary>
+    /// The editor a property of a proxy object is edited with.
+    /// </summary>
+    public enum EditorType
+    {
+        Default,
     }
 
     /// <summary>

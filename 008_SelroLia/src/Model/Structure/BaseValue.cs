@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using SelroLia.Model.Units;
 using tftypes;
+using Unit = SelroLia.Model.Units.Unit;
 
 namespace SelroLia.Model.Structure
 {

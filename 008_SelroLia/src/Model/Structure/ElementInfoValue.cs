@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using tfmdl;
 
 namespace SelroLia.Model.Structure
 {
@@ -21,7 +22,7 @@ namespace SelroLia.Model.Structure
             return null;
         }
 
-        protected internal unsafe CTfw32Doc* GetDoc()
+        internal unsafe CTfw32Doc* GetDoc()
         {
             // A local copy of the field is taken so the null check and the call read the same
             // reference.

@@ -1,6 +1,8 @@
 using System;
 using System.Linq;
 using tftypes;
+using tfmdl;
+using Unit = SelroLia.Model.Units.Unit;
 using SelroLia.Model.Units;
 
 namespace SelroLia.Model.Structure

@@ -3,7 +3,6 @@ using System.Linq;
 using System.IO;
 using tftypes;
 using System.Drawing;
-using tflog;
 
 namespace SelroLia.Model.Structure
 {

@@ -14,7 +14,7 @@ namespace SelroLia.Model.Units
         {
             // A null unit stores -1, the same index GetUnit uses for a null parameter. The
             // parameter itself must not be null.
-            parameter.UnitIndex = unit != null ? unit.GetNativeObj() : -1;
+            parameter.UnitIndex = unit != null ? unit.GetIndex() : -1;
         }
     }
 }

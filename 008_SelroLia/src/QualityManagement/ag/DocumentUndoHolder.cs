@@ -1,5 +1,4 @@
 using System;
-using tfw32;
 
 namespace SelroLia.QualityManagement.ag
 {

@@ -6,15 +6,10 @@ using System.Collections.Generic;
 using SelroLia.Model.Model3D;
 
 
-using TFManaged;
 using SelroLia.Model.Model3D.Geometry;
 using SelroLia.XmlDB;
 using SelroLia.XmlDB.CheckModel;
 using SelroLia.Model;
-using SelroLia.Utils;
-using SelroLia.Model.Model3D.DesignInformation;
-using SelroLia.Model.Wrap;
-using SelroLia.Applets;
 
 
 namespace SelroLia.Model.Model3D.Geometry
@@ -175,6 +170,7 @@ namespace SelroLia.Model.Model3D.Geometry
 			get{
 				return GetNativeHandle();
 			}
+			protected set{ _pkBody = value; }
 		}
 
 		public class ConvertToRGKOptions{

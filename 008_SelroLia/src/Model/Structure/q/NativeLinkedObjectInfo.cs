@@ -1,7 +1,7 @@
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 
-namespace SelroLia.Model.Structure.q;
+namespace SelroLia.Model.Structure.ae;
 
 [StructLayout(LayoutKind.Sequential, Size = 32)]
 [NativeCppClass]

@@ -1,0 +1,9 @@
+namespace SelroLia
+{
+    /// <summary>
+    /// Конфигурации библиотек.
+    /// </summary>
+    public sealed class LibraryConfigurations
+    {
+    }
+}

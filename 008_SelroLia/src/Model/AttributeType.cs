@@ -1,0 +1,12 @@
+namespace SelroLia.Model
+{
+	/// <summary>
+	/// Тип атрибута.
+	/// </summary>
+	public enum AttributeType
+	{
+		Real,
+		Text,
+		Int,
+	}
+}

@@ -1,0 +1,10 @@
+namespace SelroLia.QualityManagement
+{
+    /// <summary>
+    /// Creates instances of one logic for the quality manager.
+    /// </summary>
+    internal interface ILogicFactory
+    {
+        LogicBase Create();
+    }
+}

@@ -1,0 +1,22 @@
+// Stand-in for the host CAD program's native kernel (absent here): measuring computes no geometry (lengths, areas,
+// distances are the kernel's own work); the stand-in reports only what it knows without computing: how many objects
+// were measured.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+
+internal static unsafe partial class Module1
+{
+	/// <summary>The measured values as (name, description, text) triples.</summary>
+	internal static List<string[]> MeasureObjects(List<IntPtr> objects, CTFObject* lcs)
+	{
+		return new List<string[]> { new[] { "Count", "Number of measured objects", objects.Count.ToString(CultureInfo.InvariantCulture) } };
+	}
+
+	internal static void CopyNativeBlock16(NativeCpp.NativeBlock16* destination, NativeCpp.NativeBlock16* source)
+	{
+		*destination = *source;
+	}
+
+	internal static void DestroyNativeBlock16(NativeCpp.NativeBlock16* block) { }
+}

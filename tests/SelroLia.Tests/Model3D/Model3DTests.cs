@@ -1,0 +1,170 @@
+using System;
+using SelroLia;
+using SelroLia.Model;
+using SelroLia.Model.Model3D;
+using SelroLia.Model.Model3D.Geometry;
+using SelroLia.Tests.Core;
+using Xunit;
+
+namespace SelroLia.Tests.Model3D
+{
+	public unsafe class Model3DTests : SessionTest
+	{
+		static Document NewModel()
+		{
+			return Application.NewDocument(true, false);
+		}
+
+		static IntPtr NewNative(Document doc, ObjectType type)
+		{
+			return (IntPtr)NativeMethods.NewObject((CTfw32Doc*)doc.Handle, type);
+		}
+
+		// J36: a cut keeps its operand and workplane; Orientation is stored inverted on every cut parameter.
+		[Fact]
+		public void CutKeepsOperandsAndInvertedOrientation()
+		{
+			Document doc = NewModel();
+			var cut = new CutOperation(NewNative(doc, ObjectType.CutOperation));
+			var pipe = new Pipe(doc);
+			cut.Operation = pipe;
+			Assert.Same(pipe, cut.Operation);
+			Assert.False(cut.Orientation);
+			cut.Workplane = new Workplane(NewNative(doc, ObjectType.Workplane));
+			cut.Orientation = true;
+			Assert.True(cut.Orientation);
+			Assert.False(CutOperationNativeDirection(cut));
+		}
+
+		static bool CutOperationNativeDirection(CutOperation cut)
+		{
+			return Object3D.CutOper_GetDirection((CutOper*)cut.HandleForGet, 0);
+		}
+
+		// J39: each kind of spatial work surface is found again by its stored type; the cylinder's Param mapping is inverted.
+		[Fact]
+		public void WorkSurfacesAreFoundAgainByKind()
+		{
+			Document doc = NewModel();
+			Assert.IsType<SphereWorkSurface>(SpatialWorkSurface.Create(new SphereWorkSurface(doc).HandleForGet));
+			Assert.IsType<TorusWorkSurface>(SpatialWorkSurface.Create(new TorusWorkSurface(doc).HandleForGet));
+			var cylinder = new CylinderWorkSurface(doc);
+			Assert.IsType<CylinderWorkSurface>(SpatialWorkSurface.Create(cylinder.HandleForGet));
+			Assert.Equal(ParamType.Spiral, cylinder.Param);
+			cylinder.Param = ParamType.Cylindrical;
+			Assert.Equal(ParamType.Cylindrical, cylinder.Param);
+			Assert.Null(cylinder.Geometry.Point);
+			cylinder.Orientation = OrientationType.toBack;
+			Assert.Equal(OrientationType.toBack, cylinder.Orientation);
+		}
+
+		// J40: a points LCS keeps its flags apart; OneColor is an inverted bit; a node's parameters are kept.
+		[Fact]
+		public void NodeAndLcsKeepTheirFlags()
+		{
+			Document doc = NewModel();
+			var lcs = new PointsLCS(doc);
+			Assert.True(lcs.OneColor);
+			lcs.MoveX = true;
+			lcs.External = true;
+			Assert.True(lcs.MoveX);
+			Assert.False(lcs.MoveY);
+			Assert.False(lcs.UseForFragment);
+			var node = new CoordinateNode3D(doc);
+			node.Z = new Parameter(5.0);
+			Assert.Equal(5.0, node.Z.Value);
+			Assert.Equal(0.0, node.X.Value);
+		}
+
+		// J41: the profile's spline conversion flag and thickness parameters are stored apart.
+		[Fact]
+		public void ProfileKeepsThicknessAndFlags()
+		{
+			Document doc = NewModel();
+			var profile = new SketchProfile(doc);
+			profile.Thickness.Thickness1 = new Parameter(2.0);
+			profile.Thickness.ThicknessType = SelroLia.Model.Model3D.Thickness.Inward;
+			profile.Thickness.ThicknessType = SelroLia.Model.Model3D.Thickness.Outward;
+			Assert.Equal(1, *Profile2Dto3D.get_Flags((Profile2Dto3D*)profile.HandleForGet));
+			Assert.Equal(0.0, profile.Thickness.Thickness2.Value);
+			Assert.False(profile.ConvertToSpline.Convert);
+			profile.ConvertToSpline.Convert = true;
+			Assert.True(profile.ConvertToSpline.Convert);
+		}
+
+		// J42: a drawing projection keeps its options and line settings; the edge mode needs both flags.
+		[Fact]
+		public void ProjectionKeepsOptions()
+		{
+			Document doc = NewModel();
+			var view = new NonStandardProjection(doc);
+			view.CreateHidden = true;
+			view.VisibleLineWidth = new Parameter(0.5);
+			Assert.True(view.CreateHidden);
+			Assert.False(view.AxisCreate);
+			Assert.Equal(0.5, view.VisibleLineWidth.Value);
+			view.Center = true;
+			Assert.True(view.Center);
+			Assert.Equal(ProjectionClass.AllVisible, view.GetEdgeMode());
+		}
+
+		// J38: a pipe keeps its profile flags, cutting items and default diameter.
+		[Fact]
+		public void PipeKeepsProfileAndCuttingItems()
+		{
+			Document doc = NewModel();
+			var pipe = new Pipe(doc);
+			Assert.Equal(10.0, pipe.ProfileProps.Diameter.Value);
+			pipe.ProfileProps.CreateOneBody = true;
+			pipe.NotCreateSolids = false;
+			Assert.True(pipe.ProfileProps.CreateOneBody);
+			Assert.False(pipe.IsSetBeginPart);
+			var other = new Pipe(doc);
+			Assert.True(pipe.AddCuttingItem(other));
+			Assert.False(pipe.AddCuttingItem(null));
+			Assert.Equal(1, pipe.CountCuttingItem);
+			Assert.True(pipe.RemoveCuttingItem(other));
+			Assert.Equal(0, pipe.CountCuttingItem);
+		}
+
+		// J43: Geometry.Create by subtype; equal geometries need the same type, method and owner; CheckBodies skips null.
+		[Fact]
+		public void GeometryByTypeAndEquality()
+		{
+			Document doc = NewModel();
+			var node = new CoordinateNode3D(doc);
+			Assert.IsType<ModelAxis>(Geometry.Create(node, (IntPtr)2, (IntPtr)5));
+			Assert.Null(Geometry.Create(node, (IntPtr)6, (IntPtr)5));
+			Assert.True(node.Geometry.Point.Equals(node.Geometry.Point));
+			Assert.False(node.Geometry.Point.Equals(new CoordinateNode3D(doc).Geometry.Point));
+			Assert.Empty(BaseBody.CheckBodies(new BaseBody[] { null, new Body(0) }));
+		}
+
+		// J36: changing a simplification's source drops its cached arrays.
+		[Fact]
+		public void SimplificationDropsCachedArrays()
+		{
+			Document doc = NewModel();
+			var simplification = new Simplification(NewNative(doc, ObjectType.Simplification));
+			var faces = simplification.Faces;
+			simplification.Operation = new Pipe(doc);
+			Assert.NotSame(faces, simplification.Faces);
+			simplification.Local = true;
+			Assert.True(simplification.Local);
+			Assert.False(simplification.DeleteRedundant);
+		}
+
+		// J44: the transformation panel applies to its object and reports the change.
+		[Fact]
+		public void TransformationPanelAppliesToObject()
+		{
+			Document doc = NewModel();
+			var node = new CoordinateNode3D(doc);
+			var form = new SelroLia.Command.Object3dTransformationForm(node);
+			Object3D changed = null;
+			form.Changed += (s, e) => changed = e.Object3d;
+			form.ApplyTransformation();
+			Assert.Same(node, changed);
+		}
+	}
+}

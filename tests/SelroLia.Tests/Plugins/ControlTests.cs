@@ -1,0 +1,61 @@
+using System;
+using System.Linq;
+using SelroLia.Model;
+using Xunit;
+
+namespace SelroLia.Tests.Plugins
+{
+    public class ControlTests : IDisposable
+    {
+        public ControlTests() { Assert.True(SelroLia.Application.InitSession(new ApplicationSessionSetup())); }
+
+        public void Dispose() { SelroLia.Application.ExitSession(); }
+
+        class Box : VariableTextBox
+        {
+            public void Leave() { OnLostFocus(EventArgs.Empty); }
+        }
+
+        // J11: a number is the value; a name gives its variable's value, the variable being made in the
+        // active document only while creation is enabled; an unknown name then leaves the value.
+        [Fact]
+        public void VariableTextBoxTakesANumberOrTheVariableItNames()
+        {
+            Document doc = SelroLia.Application.NewDocument(false, false);
+            using (var box = new Box())
+            {
+                box.Text = "2,5";
+                box.Leave();
+                Assert.Equal(2.5, box.RealValue);
+                Assert.Empty(doc.GetVariables());
+
+                box.Text = "w";
+                box.Leave();
+                Assert.Equal("w=2.5", doc.GetVariables().Select(v => v.Name + "=" + v.RealValue.ToString(System.Globalization.CultureInfo.InvariantCulture)).Single());
+
+                box.VariableCreationEnabled = false;
+                box.Text = "3";
+                box.Leave();
+                box.Text = "w";
+                box.Leave();
+                Assert.Equal(2.5, box.RealValue);
+                box.Text = "h";
+                box.Leave();
+                Assert.Equal(2.5, box.RealValue);
+                Assert.Single(doc.GetVariables());
+            }
+        }
+
+        // J11: AutoPreview set before the window exists is handed to the native preview made with it.
+        [Fact]
+        public void FilePreviewHandsItsAutoPreviewToTheNativePreview()
+        {
+            using (var preview = new FilePreview())
+            {
+                preview.AutoPreview = false;
+                Assert.NotEqual(IntPtr.Zero, preview.Handle);
+                Assert.False(preview.AutoPreview);
+            }
+        }
+    }
+}

@@ -1,0 +1,129 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using SelroLia.Model;
+using SelroLia.Rest;
+using TestPlugin;
+using TestPluginBase;
+using Xunit;
+
+namespace SelroLia.Tests.Plugins
+{
+    /// <summary>
+    /// The host stand-in loads the test plugin modules from its plugin list when the session starts;
+    /// the main module is listed before the module it depends on.
+    /// </summary>
+    [Collection("Session")]
+    public unsafe class PluginTests : IDisposable
+    {
+        public PluginTests()
+        {
+            string dir = Path.GetDirectoryName(typeof(PluginTests).Assembly.Location);
+            Environment.SetEnvironmentVariable(Host.PluginListVariable,
+                Path.Combine(dir, "TestPlugin.dll") + Path.PathSeparator + Path.Combine(dir, "TestPluginBase.dll"));
+            PluginLog.Entries.Clear();
+            Assert.True(Application.InitSession(new ApplicationSessionSetup()));
+        }
+
+        public void Dispose()
+        {
+            Application.ExitSession();
+            Environment.SetEnvironmentVariable(Host.PluginListVariable, null);
+        }
+
+        static _GUID Key(Guid id) { return new _GUID { Value = id }; }
+
+        // J4
+        [Fact]
+        public void PluginsLoadInDependencyOrderThenCreateToolsAndExit()
+        {
+            Assert.Equal(new[] { "Base.OnInitialize", "Main.OnInitialize", "Base.OnCreateTools", "Main.OnCreateTools" }, PluginLog.Entries.ToArray());
+            Application.ExitSession();
+            Assert.Contains("Main.OnExited", PluginLog.Entries);
+            Application.InitSession(new ApplicationSessionSetup());
+        }
+
+        // J5: both plugins register local id 1; each host command reaches only its own plugin.
+        [Fact]
+        public void HostCommandIsRoutedToThePluginThatRegisteredIt()
+        {
+            CTfw32Doc* doc = Host.NewDocument(false, true);
+            int mainId = MainFactory.Instance.GetCommandID(1);
+            Assert.NotEqual(0, mainId);
+            Assert.Equal(0, MainFactory.Instance.GetCommandID(2));
+
+            PluginLog.Entries.Clear();
+            Assert.True(Host.InvokeCommand(mainId, doc));
+            Assert.Equal(new[] { "Main.OnCommand 1" }, PluginLog.Entries.ToArray());
+            Assert.Contains(Host.Toolbars, t => t[0] == "Main" && t[1] == "Main command");
+        }
+
+        // J6: only the plugin that overrides the handler is called, and only handled events are enabled.
+        [Fact]
+        public void HostEventReachesOnlyPluginsThatHandleIt()
+        {
+            CTfw32Doc* doc = Host.NewDocument(false, true);
+            PluginLog.Entries.Clear();
+            Host.NewObject(doc, ObjectType.Page, 0);
+            Assert.Equal(new[] { "Main.ObjectCreated True" }, PluginLog.Entries.ToArray());
+            Assert.Contains(ApplicationEvent.GraphicalObjectCreatedNotification, Host.EnabledEvents);
+            Assert.DoesNotContain(ApplicationEvent.ViewCreatedNotification, Host.EnabledEvents);
+        }
+
+        // J7
+        [Fact]
+        public void ProxyObjectIsMadeByItsPluginThroughTheRegistry()
+        {
+            CTfw32Doc* doc = Host.NewDocument(false, true);
+            CTFProxyHolder* holder = Host.NewProxyObject(MainFactory.PluginId, doc, MainPlugin.ProxyType);
+            ProxyObject proxy = ProxyObjectContainer.Instance.GetProxyObject(holder->TypeID);
+            Assert.IsType<MainProxy>(proxy);
+            Assert.Same(MainFactory.Instance, proxy.Plugin);
+            Assert.True(Host.NewProxyObject(MainFactory.PluginId, doc, MainPlugin.ProxyType + 1) == null);
+        }
+
+        // J8: a command sent to the main window and a click on a messages-bar button.
+        [Fact]
+        public void MainWindowSendsCommandsAndMessagesBarReportsClicks()
+        {
+            Host.NewDocument(false, true);
+            MainWindow window = Application.ActiveMainWindow;
+            PluginLog.Entries.Clear();
+            Assert.True(window.ProcessCommand(MainFactory.Instance.GetCommandID(1)));
+            Assert.False(window.ProcessCommand(1));
+            Assert.Equal(new[] { "Main.OnCommand 1" }, PluginLog.Entries.ToArray());
+
+            MessagesBarClickEventArgs clicked = null;
+            IntPtr id = window.MessagesBar.AddMessage("t", "x", null, null, (s, e) => clicked = e, new IntPtr(5));
+            Host.ClickMessageButton(id, 2);
+            Assert.Equal(id, clicked.MessageId);
+            Assert.Equal(2, clicked.ButtonId);
+            Assert.Equal(new IntPtr(5), clicked.Tag);
+        }
+
+        // J9: a handler answers; a plugin without one, and an unknown plugin, answer NoHandler.
+        [Fact]
+        public void RestRequestIsAnsweredByItsPluginOrNoHandler()
+        {
+            _GUID main = Key(MainFactory.PluginId), baseKey = Key(BaseFactory.PluginId), none = Key(Guid.NewGuid());
+            Response response = Container.Manager.OnCallRest(&main, new Request { Data = "ping" });
+            Assert.True(response);
+            Assert.Equal("echo ping", response.Data);
+            Assert.Equal(ResponseStatus.NoHandler, Container.Manager.OnCallRest(&baseKey, new Request()).Status);
+            Assert.False(Container.Manager.OnCallRest(&none, new Request()));
+        }
+
+        // J10: a text set in the host's string table wins over the resource; an unknown key gives false.
+        [Fact]
+        public void StringsComeFromTheStringTableThenTheResources()
+        {
+            StringManager strings = Application.Strings;
+            Assert.Equal("PD_Zones_Caption", strings["PD_Zones_Caption"]);
+            strings["PD_Zones_Caption"] = "Zones";
+            Assert.Equal("Zones", strings.GetString("PD_Zones_Caption"));
+            string value;
+            Assert.False(strings.GetString("No such key", out value));
+            Host.StringTable.Clear();
+        }
+    }
+}

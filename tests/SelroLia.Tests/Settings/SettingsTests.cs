@@ -1,0 +1,129 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.ComponentModel;
+using System.Linq;
+using SelroLia;
+using SelroLia.Configuration;
+using SelroLia.Configuration.Attributes;
+using SelroLia.Model;
+using Xunit;
+
+namespace SelroLia.Tests.Settings
+{
+	public class SettingsTests
+	{
+		// J12: a value changed in an application settings group is read back through a new Application.Settings.
+		[Fact]
+		public void ApplicationSettingKeepsChangedValue()
+		{
+			Application.InitSession(new ApplicationSessionSetup());
+			Application.Settings.Performance.UndoRedo = 37;
+			Assert.Equal(37, Application.Settings.Performance.UndoRedo);
+			Application.ExitSession();
+		}
+
+		// J13: a page's paper size is kept by the page; its orientation follows from the size.
+		[Fact]
+		public void PageSettingsKeepPaperAndGiveOrientation()
+		{
+			Application.InitSession(new ApplicationSessionSetup());
+			Page page = Application.NewDocument(false, false).GetPages().First();
+			Paper paper = page.Properties.Paper;
+			paper.XH.Value = 297;
+			paper.YH.Value = 210;
+			Assert.Equal(297, page.Properties.Paper.XH.Value);
+			Assert.Equal(LandscapePaper.Horizontal, page.Properties.Paper.Landscape);
+			paper.YH.Value = 297;
+			Assert.Equal(LandscapePaper.Vertical, page.Properties.Paper.Landscape);
+			Application.ExitSession();
+		}
+
+		// J14: what a group registers for a property is what TypeDescriptor gives.
+		[Fact]
+		public void RegisteredDescriptionIsSeenThroughTypeDescriptor()
+		{
+			PropertyDescriptorCollection properties = TypeDescriptor.GetProperties(new SelroLia.Configuration.Settings(true).Performance);
+			PropertyDescriptor undoRedo = properties["UndoRedo"];
+			Assert.Equal("PD_UndoRedo_Caption", undoRedo.DisplayName);
+			Assert.Equal("PD_Performance_Item_Caption", undoRedo.Category);
+			Assert.Contains("IntegerUpDownRangeEditor", ((EditorAttribute)undoRedo.Attributes[typeof(EditorAttribute)]).EditorTypeName);
+			Assert.False(properties["UseSmall2DObjectSize"].IsBrowsable);
+		}
+
+		[Fact]
+		public void AssignBaseOptionsCopiesOnlyFromTheSameType()
+		{
+			var target = new SelroLia.Configuration.Settings(true);
+			var source = new SelroLia.Configuration.Settings(true);
+			source.Performance.UndoRedo = 5;
+			target.Performance.AssignBaseOptions(source.Save);
+			Assert.Equal(0, target.Performance.UndoRedo);
+			target.Performance.AssignBaseOptions(source.Performance);
+			Assert.Equal(5, target.Performance.UndoRedo);
+		}
+
+		[Fact]
+		public unsafe void CollectionMovesAndRemovesWithEvents()
+		{
+			var native = NativeSettings.GetCollection(NativeSettings.Create(), "Items", typeof(IntWrap));
+			var first = (IntPtr)NativeSettings.CollectionAdd(native);
+			var second = (IntPtr)NativeSettings.CollectionAdd(native);
+			var collection = new Collection((IntPtr)native);
+			var actions = new List<NotifyCollectionChangedAction>();
+			collection.CollectionChanged += (sender, e) => actions.Add(e.Action);
+
+			Assert.False(collection.Up(0));
+			Assert.True(collection.Down(0));
+			Assert.False(collection.Down(1));
+			Assert.Equal(second, (IntPtr)collection.GetAt(0).GetNativeSettings(false));
+			collection.Remove(0);
+			Assert.Equal(1, collection.GetCount());
+			Assert.Equal(first, (IntPtr)collection.GetAt(0).GetNativeSettings(false));
+			Assert.Equal(new[] { NotifyCollectionChangedAction.Reset, NotifyCollectionChangedAction.Remove }, actions);
+		}
+
+		// The mass fields are disabled while the computed mass is used.
+		[Fact]
+		public unsafe void ManualMassRuleFollowsTheFlag()
+		{
+			var settings3D = new Settings3D((IntPtr)NativeSettings.Create(), true);
+			Assert.True(ManagedFuncImpl.IsManualMassDisabled(settings3D));
+			settings3D.IsManualMass.Value = 1;
+			Assert.False(ManagedFuncImpl.IsManualMassDisabled(settings3D));
+		}
+
+		// Each page kind's visibility is one bit of the document's word: setting or clearing one keeps the others.
+		[Fact]
+		public unsafe void ShowPagesFlagsChangeOneBitEach()
+		{
+			Application.InitSession(new ApplicationSessionSetup());
+			Document document = Application.NewDocument(false, false);
+			var showPages = new ShowPages((IntPtr)NativeSettings.Create(), true);
+			showPages.SetContextToOptions(new OptionsContext(document, null));
+			showPages.PageOrderUsed = true;
+			showPages.DialogVisible = true;
+			showPages.ProjectionVisible = true;
+			showPages.DialogVisible = false;
+			Assert.True(showPages.PageOrderUsed && showPages.ProjectionVisible);
+			Assert.False(showPages.DialogVisible || showPages.WorkplaneVisible || showPages.CircuitVisible);
+			Assert.Equal(0x80000040u, Module1.GetDocShownPageTypes(document.GetDocument()));
+			Application.ExitSession();
+		}
+
+		// The 3D-view tree shows rounding but not the line style; the other tree the other way round.
+		[Fact]
+		public unsafe void TreeSettingsVisibilityFollowsTheView()
+		{
+			var tree = new TreeSettings((IntPtr)NativeSettings.Create(), true);
+			PropertyDescriptorCollection properties = TypeDescriptor.GetProperties(tree);
+			var rounding = (CustomDynamicBrowsableAttribute)properties["RectangleRounding"].Attributes[typeof(CustomDynamicBrowsableAttribute)];
+			var style = (CustomDynamicBrowsableAttribute)properties["TreeStyle"].Attributes[typeof(CustomDynamicBrowsableAttribute)];
+			Assert.False(rounding.IsBrowsable(tree));
+			Assert.True(style.IsBrowsable(tree));
+			tree.IsFor3DView = true;
+			Assert.True(rounding.IsBrowsable(tree));
+			Assert.False(style.IsBrowsable(tree));
+		}
+	}
+}
