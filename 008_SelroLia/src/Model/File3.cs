@@ -190,6 +190,7 @@ namespace SelroLia.Model
                     case ObjectType.Formlimits: return Formlimits.Create(Handle);
                     case ObjectType.FormlimitsSymbol: return Formlimits.Create(Handle);
                     case ObjectType.Picture: return new Picture(Handle);
+                    case ObjectType.Area: return new SelroLia.Model.Model2D.Area(Handle);
                     case ObjectType.FixingVector: return new SelroLia.Model.Model2D.FixingVector(Handle);
                     case ObjectType.Copy: return SelroLia.Model.Model2D.CopyOperation.Create(Handle);
                     case ObjectType.SketchConstraint: return new SelroLia.Model.Model2D.Constraint(Handle);
@@ -215,6 +216,32 @@ namespace SelroLia.Model
                     case ObjectType.CircuitMultiLink: return new Circuits.MultiLink(Handle);
                     case ObjectType.CircuitMultiLinksGroup: return new Circuits.MultiLinksGroup(Handle);
                     case ObjectType.CircuitLinkSymbol: return new Circuits.LinkSymbol(Handle);
+                    case ObjectType.Node3D: return SelroLia.Model.Model3D.Node3D.Create(Handle);
+                    case ObjectType.Path3D: return new SelroLia.Model.Model3D.Path3D(Handle);
+                    case ObjectType.Profile: return SelroLia.Model.Model3D.Profile.Create(Handle);
+                    case ObjectType.Workplane: return new SelroLia.Model.Model3D.Workplane(Handle);
+                    case ObjectType.WorkSurface: return new SelroLia.Model.Model3D.WorkSurface(Handle);
+                    case ObjectType.SpatialWorkSurface: return SelroLia.Model.Model3D.SpatialWorkSurface.Create(Handle);
+                    case ObjectType.LCS: return SelroLia.Model.Model3D.LCS.Create(Handle);
+                    case ObjectType.Operation: return new SelroLia.Model.Model3D.Operation(Handle, false);
+                    case ObjectType.Projection: return SelroLia.Model.Model3D.Projection.Create(Handle);
+                    case ObjectType.Section: return new SelroLia.Model.Model3D.Section3D(Handle);
+                    case ObjectType.Fragment3D: return new SelroLia.Model.Model3D.Fragment3D(Handle, false);
+                    case ObjectType.Picture3D: return new SelroLia.Model.Model3D.Picture3D(Handle, false);
+                    case ObjectType.Pipe: return new SelroLia.Model.Model3D.Pipe(Handle);
+                    case ObjectType.CutOperation: return new SelroLia.Model.Model3D.CutOperation(Handle);
+                    case ObjectType.Simplification: return new SelroLia.Model.Model3D.Simplification(Handle);
+                    case ObjectType.Separation: return new SelroLia.Model.Model3D.Separation(Handle, false);
+                    case ObjectType.SymmetryOperation: return new SelroLia.Model.Model3D.SymmetryOperation(Handle, false);
+                    case ObjectType.SymmetryOperation2: return new SelroLia.Model.Model3D.SymmetryOperation2(Handle, false);
+                    case ObjectType.CopyOperation: return new SelroLia.Model.Model3D.CopyOperation(Handle, false);
+                    case ObjectType.CopyOperation2: return new SelroLia.Model.Model3D.CopyOperation2(Handle, false);
+                    case ObjectType.Ex3DOperation: return new SelroLia.Model.Model3D.ExternalOperation(Handle);
+                    case ObjectType.SheetMetalPart: return new SelroLia.Model.Model3D.SheetMetalPart(Handle, false);
+                    case ObjectType.SheetMetalFeature: return new SelroLia.Model.Model3D.SheetMetalFeature(Handle, false);
+                    case ObjectType.Bend: return new SelroLia.Model.Model3D.Bend(Handle, false);
+                    case ObjectType.Unbend: return new SelroLia.Model.Model3D.Unbend(Handle, false);
+                    case ObjectType.Rebend: return new SelroLia.Model.Model3D.Rebend(Handle, false);
                 }
                 return null;
             }

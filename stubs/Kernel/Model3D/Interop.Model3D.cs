@@ -150,6 +150,7 @@ internal unsafe partial struct Profile2Dto3D
 	internal static void reset_Flag(int* flags, int flag) { *flags &= ~flag; }
 	internal static void reset_Flag(int* flags, TProfileFlags flag) { *flags &= ~(int)flag; }
 	internal static void set_Type(Profile2Dto3D* p, ProfileType type) { Host.Struct3D<Profile2Dto3D>(p)->Type = type; }
+	internal static ProfileType get_Type(Profile2Dto3D* p) { return Host.Struct3D<Profile2Dto3D>(p)->Type; }
 	internal static tfaux.RealParameter* get_Transparency(Profile2Dto3D* p) { return &Host.Struct3D<Profile2Dto3D>(p)->Transparency; }
 	internal static LCSystem2Dto3D* get_Source_LCS(CTFTransfObj* p) { return Host.Struct3D<Profile2Dto3D>(p)->SourceLCS; }
 	internal static void set_Source_LCS(CTFTransfObj* p, LCSystem2Dto3D* lcs, bool update) { Host.Struct3D<Profile2Dto3D>(p)->SourceLCS = lcs; }

@@ -31,6 +31,7 @@ internal static unsafe partial class Module1
 
 	// Local coordinate systems.
 	internal static void LCSystem2Dto3DSetType(LCSystem2Dto3D* p, LCSystem2Dto3D.e_LCSType type, bool update) { S(p)->Type = type; }
+	internal static LCSystem2Dto3D.e_LCSType LCSystem2Dto3DGetType(LCSystem2Dto3D* p) { return S(p)->Type; }
 	internal static void LCSystem2Dto3DSetPoint(LCSystem2Dto3D* p, LCSystem2Dto3D.e_PointSlot slot, EGeometricMethod method, SelectableObject* obj, bool update)
 	{
 		Host.SetField(p, "Geometry" + ((int)slot), new Host.GeometryLink { Object = (IntPtr)obj, Type = (IntPtr)4, Method = (IntPtr)(int)method });
@@ -65,6 +66,7 @@ internal static unsafe partial class Module1
 
 	// 3D nodes.
 	internal static void ShPoint2Dto3DSetDtSetSet(Point2Dto3D* p, Point2Dto3D.t_type_of_set type) { S(p)->SetType = type; }
+	internal static Point2Dto3D.t_type_of_set ShPoint2Dto3DGetDtSetSet(Point2Dto3D* p) { return S(p)->SetType; }
 	internal static bool ShPoint2Dto3DGetDt2Set1(Point2Dto3D* p) { return S(p)->ByOffset != 0; }
 	internal static void ShPoint2Dto3DSetD(Point2Dto3D* p, bool byOffset) { S(p)->ByOffset = byOffset ? (byte)1 : (byte)0; }
 }

@@ -91,7 +91,25 @@ internal static unsafe partial class NativeMethods
 	{
 		return Host.FieldList<System.Collections.Generic.KeyValuePair<string, double>>(frag, "Variables");
 	}
-	internal static System.Collections.Generic.List<string> Fragment3DGetLCSNames(CTFObject* frag) { return Host.FieldList<string>(frag, "LCSNames"); }
+	/// <summary>Loads the fragment's file (a document the stand-in saved) read-only and hidden, keeping it for the
+	/// fragment in place of the one it had; the active document stays as it was.</summary>
+	internal static void Fragment3DSetFile(CTFObject* frag, string fileName)
+	{
+		var old = (CTfw32Doc*)Host.Field(frag, "Document", IntPtr.Zero);
+		if (old != null)
+			Host.CloseDocument(old);
+		CTfw32Doc* active = Host.ActiveDocument;
+		Host.SetField(frag, "Document", (IntPtr)Host.OpenDocument(fileName, true, false));
+		Host.ActiveDocument = active;
+	}
+	/// <summary>The names of the LCS objects of the fragment's document.</summary>
+	internal static System.Collections.Generic.List<string> Fragment3DGetLCSNames(CTFObject* frag)
+	{
+		var names = new System.Collections.Generic.List<string>();
+		foreach (IntPtr lcs in Host.Objects((CTfw32Doc*)Host.Field(frag, "Document", IntPtr.Zero), SelroLia.ObjectType.LCS))
+			names.Add(Host.Obj((void*)lcs).Name);
+		return names;
+	}
 	internal static string Fragment3DGetDefaultLCS(CTFObject* frag) { return Host.Field<string>(frag, "DefaultLCS", null); }
 	internal static void Fragment3DFixByLCS(CTFObject* frag, string name, CTFObject* target)
 	{

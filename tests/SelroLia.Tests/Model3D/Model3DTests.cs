@@ -127,6 +127,45 @@ namespace SelroLia.Tests.Model3D
 			Assert.Equal(0, pipe.CountCuttingItem);
 		}
 
+		// J38: an end fitting is loaded from its fragment file and fixed by the file's LCS at its node on the path;
+		// a file without an LCS is refused.
+		[Fact]
+		public void PipeEndFittingIsFixedFromFragmentFile()
+		{
+			Document part = NewModel();
+			new PointsLCS(part).Name = "Flange";
+			string file = TempFile(), empty = TempFile();
+			Assert.True(part.SaveAs(file));
+			Assert.True(NewModel().SaveAs(empty));
+			Document doc = NewModel();
+			var pipe = new Pipe(doc);
+			pipe.Path = new Path3D(doc);
+			pipe.BeginBorder.AddOffset(new Parameter(4.0));
+			pipe.BeginPart = file;
+			Assert.True(pipe.IsSetBeginPart);
+			Assert.False(pipe.IsSetEndPart);
+			var fitting = (InternalFragment3D)ModelObject.FromHandle((IntPtr)pipe.GetSatelliteFragment(0, false));
+			Assert.Equal(new[] { "Flange" }, fitting.GetElevableLCS());
+			Assert.Equal(4.0, ((OnWirePoint)ModelObject.FromHandle((IntPtr)pipe.GetSatelliteNode(0, false))).Offset.Value);
+			Assert.Same(doc, Application.ActiveDocument);
+			Assert.Throws<ObjectDisposedException>(() => pipe.EndPart = empty);
+		}
+
+		// J36-J44: a 3D object made in the host is found again as its typed wrapper.
+		[Fact]
+		public void FromHandleGivesTyped3DWrappers()
+		{
+			Document doc = NewModel();
+			IntPtr node = NewNative(doc, ObjectType.Node3D);
+			Module1.ShPoint2Dto3DSetDtSetSet((Point2Dto3D*)node, Point2Dto3D.t_type_of_set.ps_on_wire);
+			Assert.IsType<OnWirePoint>(ModelObject.FromHandle(node));
+			IntPtr surface = NewNative(doc, ObjectType.SpatialWorkSurface);
+			Module1.jqh((SpecOrtCoordSystems*)surface, SpecOrtCoordSystems.TypeofSpecialOrthogonalCoordinateSystems.TypeOfSpecCoordSys_Tor);
+			Assert.IsType<TorusWorkSurface>(ModelObject.FromHandle(surface));
+			Assert.IsType<SelroLia.Model.Model3D.CopyOperation>(ModelObject.FromHandle(NewNative(doc, ObjectType.CopyOperation)));
+			Assert.IsType<Pipe>(ModelObject.FromHandle(NewNative(doc, ObjectType.Pipe)));
+		}
+
 		// J43: Geometry.Create by subtype; equal geometries need the same type, method and owner; CheckBodies skips null.
 		[Fact]
 		public void GeometryByTypeAndEquality()

@@ -80,7 +80,7 @@ namespace SelroLia.Tests.Settings
 			collection.Remove(0);
 			Assert.Equal(1, collection.GetCount());
 			Assert.Equal(first, (IntPtr)collection.GetAt(0).GetNativeSettings(false));
-			Assert.Equal(new[] { NotifyCollectionChangedAction.Reset, NotifyCollectionChangedAction.Remove }, actions);
+			Assert.Equal(new List<NotifyCollectionChangedAction> { NotifyCollectionChangedAction.Reset, NotifyCollectionChangedAction.Remove }, actions);
 		}
 
 		// The mass fields are disabled while the computed mass is used.

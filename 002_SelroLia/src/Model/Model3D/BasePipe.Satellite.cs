@@ -80,7 +80,7 @@ namespace SelroLia.Model.Model3D
 		}
 
 		/// <summary>
-		/// Sets the fitting of an end slot from a fragment file; an empty name removes it.
+		/// Sets the fitting of an end slot from a fragment file (its name is the file's); an empty name removes it.
 		/// </summary>
 		internal void UpdateSatelliteFragment3D(int slot, string name)
 		{
@@ -90,7 +90,7 @@ namespace SelroLia.Model.Model3D
 				return;
 			}
 			var frag = (InternalFragment3D)ModelObject.FromHandle(new IntPtr(GetSatelliteFragment(slot, true)));
-			frag.Name = name;
+			NativeMethods.Fragment3DSetFile((CTFObject*)frag.HandleForSet, name);
 			var node = (OnWirePoint)ModelObject.FromHandle(new IntPtr(GetSatelliteNode(slot, true)));
 			var lcs = (PointsLCS)ModelObject.FromHandle(new IntPtr(GetSatelliteLCS(slot, true)));
 			FixSatelliteFragment3D(frag, lcs, node, slot == 0);

@@ -77,6 +77,22 @@ namespace SelroLia.Model.Model3D
 			m_pGeometry = null;
 		}
 
+		/// <summary>
+		/// Wraps a native node in the class of the way it is set.
+		/// </summary>
+		internal static unsafe Node3D Create(IntPtr Handle)
+		{
+			switch (Module1.ShPoint2Dto3DGetDtSetSet((Point2Dto3D*)Handle))
+			{
+				case Point2Dto3D.t_type_of_set.ps_view: return new WorkplaneNode3D(Handle);
+				case Point2Dto3D.t_type_of_set.ps_geometry: return new GeometryNode3D(Handle);
+				case Point2Dto3D.t_type_of_set.ps_lcs: return new LCSPoint(Handle);
+				case Point2Dto3D.t_type_of_set.ps_of_mass_being_calculated: return new MassCenterNode3D(Handle);
+				case Point2Dto3D.t_type_of_set.ps_on_wire: return new OnWirePoint(Handle);
+			}
+			return new CoordinateNode3D(Handle);
+		}
+
 		public partial class GeometryData
 		{
 			private Node3D m_pNode;
@@ -180,6 +196,50 @@ namespace SelroLia.Model.Model3D
 			m_pGeometry = null;
 			m_pThickness = null;
 			m_pConvertToSpline = null;
+		}
+
+		/// <summary>
+		/// Wraps a native profile in the class of its type; the profiles that keep no type of their own
+		/// (face, area, text, copy) read as sketch profiles.
+		/// </summary>
+		internal static unsafe Profile Create(IntPtr Handle)
+		{
+			switch (Profile2Dto3D.get_Type((Profile2Dto3D*)Handle))
+			{
+				case Profile2Dto3D.ProfileType.CONVOLUTION_PROFILE: return new ConvolutionProfile(Handle);
+				case Profile2Dto3D.ProfileType.LINE_SURFACE_PROFILE: return new LineSurfaceDevelopmentProfile(Handle);
+				case Profile2Dto3D.ProfileType.CYLINDER_PROFILE: return new CylinderDevelopmentProfile(Handle);
+				case Profile2Dto3D.ProfileType.CONE_PROFILE: return new ConeDevelopmentProfile(Handle);
+				case Profile2Dto3D.ProfileType.SURFACE_SET_PROFILE: return new SurfaceSetDevelopmentProfile(Handle);
+				case Profile2Dto3D.ProfileType.PROJECTION_PROFILE: return new ProjectionProfile(Handle);
+			}
+			return new SketchProfile(Handle);
+		}
+	}
+
+	public partial class LCS
+	{
+		/// <summary>
+		/// Wraps a native coordinate system: one set by points, or a plain one.
+		/// </summary>
+		internal static unsafe LCS Create(IntPtr Handle)
+		{
+			if (Module1.LCSystem2Dto3DGetType((LCSystem2Dto3D*)Handle) == LCSystem2Dto3D.e_LCSType.type_lsc_points)
+				return new PointsLCS(Handle, false);
+			return new LCS(Handle, false);
+		}
+	}
+
+	public partial class Projection
+	{
+		/// <summary>
+		/// Wraps a native drawing view: a section view, or a simple one.
+		/// </summary>
+		internal static unsafe Projection Create(IntPtr Handle)
+		{
+			if (NativeMethods.IsSectionView((CTFObject*)Handle))
+				return new ProjectionWithSection(Handle);
+			return new SimpleDrawingProjection(Handle);
 		}
 	}
 

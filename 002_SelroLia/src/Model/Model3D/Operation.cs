@@ -237,7 +237,7 @@ namespace SelroLia.Model.Model3D
 			}
 		}
 
-		public override ObjectType GroupType => ObjectType.Copy;
+		public override ObjectType GroupType => ObjectType.CopyOperation;
 	}
 
 	public unsafe class SymmetryOperation : CopyBaseOperation
