@@ -242,6 +242,10 @@ namespace SelroLia.Model
                     case ObjectType.Bend: return new SelroLia.Model.Model3D.Bend(Handle, false);
                     case ObjectType.Unbend: return new SelroLia.Model.Model3D.Unbend(Handle, false);
                     case ObjectType.Rebend: return new SelroLia.Model.Model3D.Rebend(Handle, false);
+                    case ObjectType.Face:
+                    case ObjectType.Edge:
+                    case ObjectType.Loop:
+                    case ObjectType.Vertex: return new SelroLia.Model.Model3D.Geometry.TopolReference(Handle);
                 }
                 return null;
             }

@@ -41,6 +41,23 @@ namespace SelroLia.Tests.Model3D
 			return Object3D.CutOper_GetDirection((CutOper*)cut.HandleForGet, 0);
 		}
 
+		// J37: a bend hands the host its face's reference and its axis as object, geometry type and method, each in its place.
+		[Fact]
+		public void BendHandsFaceAndAxisToHost()
+		{
+			Document doc = NewModel();
+			var bend = (Bend)ModelObject.FromHandle(NewNative(doc, ObjectType.Bend));
+			var face = new TopolReference(NewNative(doc, ObjectType.Face));
+			bend.Face = new ModelFace(face, IntPtr.Zero);
+			var surface = new CylinderWorkSurface(doc);
+			bend.BendAxis = surface.Geometry.Axis;
+			CBendOper* native = Host.Struct3D<CBendOper>((void*)bend.HandleForGet);
+			Assert.Equal(face.HandleForGet, (IntPtr)native->Face);
+			Assert.Equal(surface.HandleForGet, (IntPtr)native->Axis.Object);
+			Assert.Equal((EGeometricType)2, native->Axis.Type);
+			Assert.Equal((EGeometricMethod)53, native->Axis.Method);
+		}
+
 		// J39: each kind of spatial work surface is found again by its stored type; the cylinder's Param mapping is inverted.
 		[Fact]
 		public void WorkSurfacesAreFoundAgainByKind()
