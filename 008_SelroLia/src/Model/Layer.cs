@@ -48,7 +48,7 @@ namespace SelroLia.Model
                         // instead.
                         void* ptr = (void*)HandleForGet;
 
-                        String Result = rep.ReadAtlString(rep.GetName((LAYER*)ptr));
+                        String Result = Module1.ReadAtlString(rep.GetName((LAYER*)ptr));
 
                         // Keeps this wrapper reachable until the native call returns, so it cannot
                         // be collected while the raw pointer is still in use.

@@ -52,6 +52,18 @@ internal static unsafe partial class NativeApi
 		return (FragmentData*)data;
 	}
 
+	/// <summary>Frees the fragments loaded from a closing document.</summary>
+	internal static void FreeFragments(CTfw32Doc* doc)
+	{
+		List<IntPtr> loaded = s_fragmentContainer != null ? Host.Data<List<IntPtr>>(s_fragmentContainer) : new List<IntPtr>();
+		foreach (IntPtr data in loaded.ToArray())
+			if (GetFragmentDocument(s_fragmentContainer, (FragmentData*)data) == doc)
+			{
+				loaded.Remove(data);
+				Host.Free((void*)data);
+			}
+	}
+
 	internal static CTfw32Doc* GetFragmentDocument(TFragmentContainer* container, FragmentData* data)
 	{
 		object doc = Host.Data<object>(data);

@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Text;
 using SelroLia;
 
@@ -188,11 +189,25 @@ internal static unsafe partial class Host
 			return;
 		Raise(HostEvent.ClosingDocument, doc, null);
 		foreach (IntPtr o in d.Blocks)
+			FreeKept(Obj((void*)o).Values);
+		FreeKept(d.Values);
+		foreach (IntPtr o in d.Blocks)
 			Free((void*)o);
+		foreach (IntPtr block in FileLinks(doc).Concat(Views(doc)))
+			Free((void*)block);
+		NativeApi.FreeFragments(doc);
 		s_documents.Remove((IntPtr)doc);
 		if (s_activeDocument == (IntPtr)doc)
 			s_activeDocument = s_documents.Count > 0 ? s_documents[s_documents.Count - 1] : IntPtr.Zero;
 		Free(doc);
+	}
+
+	/// <summary>Frees the blocks kept in values, but not objects and documents: those are freed by their own owners.</summary>
+	static void FreeKept(Dictionary<string, object> values)
+	{
+		foreach (object value in values.Values)
+			if (value is IntPtr && !(Data<object>((IntPtr)value) is HostObj) && !(Data<object>((IntPtr)value) is HostDoc))
+				Free((void*)(IntPtr)value);
 	}
 
 	#region Changes and undo
@@ -318,8 +333,9 @@ internal static unsafe partial class Host
 		return true;
 	}
 
-	/// <summary>Reads a file written by SaveDocument; null when it is missing or not such a file.</summary>
-	internal static CTfw32Doc* OpenDocument(string fileName, bool readOnly, bool visible)
+	/// <summary>Reads a file written by SaveDocument; null when it is missing or not such a file. A new document made
+	/// from a prototype file is not opened (raises no DocumentOpened).</summary>
+	internal static CTfw32Doc* OpenDocument(string fileName, bool readOnly, bool visible, bool opened = true)
 	{
 		if (!File.Exists(fileName))
 			return null;
@@ -353,7 +369,8 @@ internal static unsafe partial class Host
 		}
 		s_documents.Add((IntPtr)doc);
 		s_activeDocument = (IntPtr)doc;
-		Raise(HostEvent.DocumentOpened, doc, null);
+		if (opened)
+			Raise(HostEvent.DocumentOpened, doc, null);
 		return doc;
 	}
 

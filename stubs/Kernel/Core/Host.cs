@@ -21,6 +21,7 @@ internal static unsafe partial class Host
 
 	internal static void Free(void* block)
 	{
+		s_fields.Remove((IntPtr)block);
 		if (block != null && s_blocks.Remove((IntPtr)block))
 			Marshal.FreeHGlobal((IntPtr)block);
 	}

@@ -21,11 +21,7 @@ internal sealed class HostObjectWalk
 internal static unsafe partial class Module1
 {
 	/// <summary>The document of an object.</summary>
-	internal static CTfw32Doc* lip(CTFObject* obj)
-	{
-		HostObj o = Host.Obj(obj);
-		return o != null ? (CTfw32Doc*)o.Doc : null;
-	}
+	internal static CTfw32Doc* lip(CTFObject* obj) { return (CTfw32Doc*)Host.DocOf(obj); }
 
 	/// <summary>The host's message table: the text of message number id.</summary>
 	internal static string gcTFGetMessage(int id) { return "Message " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }

@@ -143,7 +143,7 @@ internal static unsafe partial class NativeMethods
 	{
 		if (!string.IsNullOrEmpty(prototype))
 		{
-			CTfw32Doc* doc = Host.OpenDocument(prototype, false, visible);
+			CTfw32Doc* doc = Host.OpenDocument(prototype, false, visible, false);
 			if (doc != null)
 			{
 				HostDoc d = Host.Doc(doc);

@@ -126,11 +126,13 @@ internal static unsafe partial class Module1
 	/// <summary>The group an object belongs to, or null.</summary>
 	internal static tf2d.ElementGroup* plr(CTFObject* obj, bool create) { return (tf2d.ElementGroup*)Host.Obj(obj).Get("Group", IntPtr.Zero); }
 
-	/// <summary>Makes the object its own style under the key, through the document's undo manager.</summary>
+	/// <summary>Makes the object its own style, a copy of the given one, through the document's undo manager.</summary>
 	internal static BASIC_STYLE* lqh(UndoManager* undoManager, CTFObject* obj, BASIC_STYLE* style, ParentInfo* key)
 	{
 		IntPtr created = Host.Alloc(64, null);
-		Host.Obj(obj).Values["Style " + (long)key] = created;
+		foreach (KeyValuePair<string, object> value in Host.FieldsOf(style))
+			Host.SetField((void*)created, value.Key, value.Value);
+		Host.SetField(obj, "style", created);
 		return (BASIC_STYLE*)created;
 	}
 
@@ -154,11 +156,7 @@ internal static unsafe partial class Module1
 	}
 
 	/// <summary>The page's number among the document's pages.</summary>
-	internal static int pal(STATUS* page)
-	{
-		HostObj o = Host.Obj(page);
-		return Host.Objects((CTfw32Doc*)o.Doc, ObjectType.Page).IndexOf((IntPtr)page);
-	}
+	internal static int pal(STATUS* page) { return NativeMethods.GetPageRank(page); }
 
 	/// <summary>The page's link to the fragment that new pages are made from, made on first request.</summary>
 	internal static FileLinkRef* pqf(STATUS* page)
@@ -188,8 +186,6 @@ internal static unsafe partial class Module1
 internal static unsafe partial class rep
 {
 	internal static NativeHandleBox8* GetName(LAYER* layer) { return Host.AtlString(Host.Obj(layer).Name); }
-
-	internal static string ReadAtlString(NativeHandleBox8* text) { return Host.Data<string>(text); }
 
 	internal static bool GetSetLineWidth(LAYER* layer) { return Host.Obj(layer).Get("SetLineWidth", false); }
 

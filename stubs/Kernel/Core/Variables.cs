@@ -126,7 +126,7 @@ internal static unsafe partial class Module1
 	internal static NativeHandleBox8* pso(FORMULA* f) { return Host.AtlString(Var(f).Get("Group", string.Empty)); }
 
 	/// <summary>The characters of a native string block (null-terminated).</summary>
-	internal static char* lrq(NativeCharBuffer* buffer) { return (char*)buffer; }
+	internal static char* lrq(NativeCharBuffer* buffer) { return mmo(buffer); }
 
 	internal static NativeHandleBox8* psm(FORMULA* f) { return Host.AtlString(Var(f).Get("PdmDescription", string.Empty)); }
 

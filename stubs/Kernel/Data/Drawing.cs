@@ -2,6 +2,7 @@
 // it (lines, arcs, circles, markers) and its colours; it rasterises nothing. The colour table is the host's palette.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 internal enum TFMarkerType { }
 
@@ -78,8 +79,8 @@ internal static unsafe partial class Host
 		}
 	}
 
-	/// <summary>The palette index of each standard interface colour (1..45).</summary>
-	internal static readonly uint[] StandardColorIndex = new uint[46];
+	/// <summary>The palette index of each standard interface colour (1..45), seeded with the palette entry of its number.</summary>
+	internal static readonly uint[] StandardColorIndex = Enumerable.Range(0, 46).Select(i => (uint)i).ToArray();
 
 	internal static int MarkColor;
 }

@@ -1,17 +1,12 @@
 // Stand-in for the host CAD program's native kernel (absent here): measuring computes no geometry (lengths, areas,
-// distances are the kernel's own work); the stand-in reports only what it knows without computing: how many objects
-// were measured.
+// distances are the kernel's own work); the stand-in keeps no measured values, so it reports none.
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 
 internal static unsafe partial class Module1
 {
-	/// <summary>The measured values as (name, description, text) triples.</summary>
-	internal static List<string[]> MeasureObjects(List<IntPtr> objects, CTFObject* lcs)
-	{
-		return new List<string[]> { new[] { "Count", "Number of measured objects", objects.Count.ToString(CultureInfo.InvariantCulture) } };
-	}
+	/// <summary>The measured values as (name, description, text) triples: none kept here.</summary>
+	internal static List<string[]> MeasureObjects(List<IntPtr> objects, CTFObject* lcs) { return new List<string[]>(); }
 
 	internal static void CopyNativeBlock16(NativeCpp.NativeBlock16* destination, NativeCpp.NativeBlock16* source)
 	{

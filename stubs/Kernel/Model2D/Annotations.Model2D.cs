@@ -107,7 +107,7 @@ namespace SelroLia.Model.Model2D
 		static bool Area_find_contour(AREA* area, double x, double y, FindAreaContourOptions options) { return false; }
 
 		static void CONTOUR_LIST_dispose(ContourList* list) { Host.FieldList<IntPtr>(list, "contours").Clear(); }
-		static void delete(ContourList* list) { Host.FreeWithFields(list); }
+		static void delete(ContourList* list) { Host.Free(list); }
 	}
 
 	public sealed unsafe partial class Contour

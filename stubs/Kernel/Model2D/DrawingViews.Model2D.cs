@@ -136,7 +136,7 @@ internal unsafe partial struct CPageviewBreakSet
 	internal void clear()
 	{
 		foreach (IntPtr block in Items)
-			Host.FreeWithFields((void*)block);
+			Host.Free((void*)block);
 		Items.Clear();
 	}
 
@@ -250,5 +250,5 @@ internal unsafe partial struct CPageviewEspecElement
 /// <summary>The host's allocator.</summary>
 internal static unsafe class TFAlloc
 {
-	internal static void delete(void* block) { Host.Free(block); }
+	internal static void delete(void* block) { Module1.delete(block, 1); }
 }

@@ -48,7 +48,7 @@ internal unsafe partial struct FRAGMENT
 	/// <summary>The fragment's placement (rotation and scale) copied into the map; a fragment never moved keeps the identity.</summary>
 	internal void Transformation(TAffineMap* map, bool full)
 	{
-		Host.AffineMapData kept = Host.Field<Host.AffineMapData>(Self, "transform");
+		Host.AffineMapData kept = Host.Data<Host.AffineMapData>(Host.Field<IntPtr>(Self, "transform"));
 		if (kept != null)
 		{
 			Host.AffineMapData data = Host.Data<Host.AffineMapData>(map);

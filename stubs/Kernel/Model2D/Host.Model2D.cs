@@ -41,13 +41,6 @@ internal static unsafe partial class Host
 	/// <summary>The values kept on the block.</summary>
 	internal static Dictionary<string, object> FieldsOf(void* block) { return Fields(block, true); }
 
-	/// <summary>Frees a block that is not an object together with the values kept on it.</summary>
-	internal static void FreeWithFields(void* block)
-	{
-		s_fields.Remove((IntPtr)block);
-		Free(block);
-	}
-
 	/// <summary>A list kept under the name on the block, made on first use.</summary>
 	internal static List<T> FieldList<T>(void* block, string name)
 	{

@@ -25,9 +25,9 @@ internal unsafe struct ModelPointRef
 
 internal unsafe partial struct TFDocument
 {
-	internal KNOT* ons(int index) { fixed (TFDocument* self = &this) return (KNOT*)Host.Object2DAt(self, ObjectType.Node, index); }
-	internal IMAGE* onq(int index) { fixed (TFDocument* self = &this) return (IMAGE*)Host.Object2DAt(self, ObjectType.Outline, index); }
-	internal SelroLia.Model.Model2D.DRAW* onr(int index) { fixed (TFDocument* self = &this) return (SelroLia.Model.Model2D.DRAW*)Host.Object2DAt(self, ObjectType.Construction, index); }
+	internal KNOT* ons(int index) { fixed (TFDocument* self = &this) return Module1.ons(self, index); }
+	internal IMAGE* onq(int index) { fixed (TFDocument* self = &this) return Module1.onq(self, index); }
+	internal SelroLia.Model.Model2D.DRAW* onr(int index) { fixed (TFDocument* self = &this) return Module1.onr(self, index); }
 }
 
 internal unsafe partial struct KNOT

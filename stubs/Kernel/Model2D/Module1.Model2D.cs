@@ -13,7 +13,7 @@ internal static unsafe partial class Module1
 	/// <summary>The index of a 2D object among the objects of its kind.</summary>
 	internal static int lsa(FlatObject* obj) { return Host.IndexOf2D(obj); }
 
-	internal static int lnu(FlatObject* obj) { return Host.IndexOf2D(obj); }
+	internal static int lnu(FlatObject* obj) { return lsa(obj); }
 
 	/// <summary>The node of the document at the index.</summary>
 	internal static KNOT* ons(TFDocument* doc, int index) { return (KNOT*)Host.Object2DAt(doc, ObjectType.Node, index); }

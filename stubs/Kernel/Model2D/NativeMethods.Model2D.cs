@@ -18,8 +18,10 @@ internal static unsafe partial class NativeMethods
 	/// <summary>Gives the object a new style holding the document's defaults (none are kept apart here).</summary>
 	internal static void CreateDefaultStyle(CTFObject* obj, CTfw32Doc* doc)
 	{
-		if (obj != null)
-			Host.SetField(obj, "style", Host.Alloc(64, null));
+		if (obj == null)
+			return;
+		Host.Free((void*)Host.Field<IntPtr>(obj, "style"));
+		Host.SetField(obj, "style", Host.Alloc(64, null));
 	}
 }
 

@@ -50,10 +50,10 @@ internal static unsafe partial class NativeAPI
 	internal static TFDocument* get_bridge_doc(void* p) { return (TFDocument*)Host.DocOf(p); }
 
 	/// <summary>The document's node at the index.</summary>
-	internal static KNOT* get_doc_node(TFDocument* doc, int index) { return (KNOT*)Host.Object2DAt(doc, ObjectType.Node, index); }
+	internal static KNOT* get_doc_node(TFDocument* doc, int index) { return Module1.ons(doc, index); }
 
 	/// <summary>The document's outline at the index.</summary>
-	internal static IMAGE* get_doc_object(TFDocument* doc, int index) { return (IMAGE*)Host.Object2DAt(doc, ObjectType.Outline, index); }
+	internal static IMAGE* get_doc_object(TFDocument* doc, int index) { return Module1.onq(doc, index); }
 }
 
 /// <summary>The native kinds of outline; the first ones in the order of OutlineType.</summary>

@@ -248,21 +248,27 @@ internal static unsafe partial class NativeApi
 {
 	internal static NativeCpp.PluginInfoVector* GetPluginInfos()
 	{
-		return (NativeCpp.PluginInfoVector*)Host.Alloc(8, Host.PluginFiles());
+		return (NativeCpp.PluginInfoVector*)Host.Alloc(8, Host.PluginFiles().ConvertAll(file => Host.Alloc(8, file)));
 	}
 
-	internal static void ReleasePluginInfos(NativeCpp.PluginInfoVector* infos) { Host.Free(infos); }
+	/// <summary>Releases the list with its module blocks.</summary>
+	internal static void ReleasePluginInfos(NativeCpp.PluginInfoVector* infos)
+	{
+		foreach (IntPtr info in Host.Data<List<IntPtr>>(infos))
+			Host.Free((void*)info);
+		Host.Free(infos);
+	}
 
 	internal static int PluginInfoCount(NativeCpp.PluginInfoVector* infos)
 	{
-		List<string> files = Host.Data<List<string>>(infos);
+		List<IntPtr> files = Host.Data<List<IntPtr>>(infos);
 		return files != null ? files.Count : 0;
 	}
 
-	/// <summary>The info of a module: a block per call, released with the list's module blocks.</summary>
+	/// <summary>The info of a module: its block, made with the list.</summary>
 	internal static NativeCpp.PluginInfo* PluginInfoAt(NativeCpp.PluginInfoVector* infos, uint index)
 	{
-		return (NativeCpp.PluginInfo*)Host.Alloc(8, Host.Data<List<string>>(infos)[(int)index]);
+		return (NativeCpp.PluginInfo*)Host.Data<List<IntPtr>>(infos)[(int)index];
 	}
 
 	internal static CTFManagedApplication* GetManagedApplication(NativeCpp.PluginInfo* info) { return (CTFManagedApplication*)info; }

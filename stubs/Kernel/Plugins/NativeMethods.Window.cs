@@ -89,7 +89,7 @@ internal static unsafe partial class NativeMethods
 
 	internal static void* New(ulong size) { return (void*)Host.Alloc((int)size, null); }
 
-	internal static void Delete(void* block, ulong size) { Host.Free(block); }
+	internal static void Delete(void* block, ulong size) { Module1.delete(block, size); }
 
 	internal static CWaitCursor* ConstructWaitCursor(CWaitCursor* cursor) { return cursor; }
 

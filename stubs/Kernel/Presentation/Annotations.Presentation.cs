@@ -30,7 +30,7 @@ internal static unsafe partial class Module1
 		void* leader = (void*)leaders[index];
 		leaders.RemoveAt(index);
 		Host.Free((void*)Host.Field<IntPtr>(leader, "text"));
-		Host.FreeWithFields(leader);
+		Host.Free(leader);
 	}
 }
 

@@ -393,14 +393,12 @@ internal static unsafe partial class WrapUtils
 
 internal static unsafe partial class Module1
 {
-	static readonly Dictionary<IntPtr, IntPtr> s_pageProperties = new Dictionary<IntPtr, IntPtr>();
-
-	/// <summary>The settings of a page: one group per page, made on first request.</summary>
+	/// <summary>The settings of a page: one group per page, made on first request and kept in the page's values.</summary>
 	internal static void* mfx(void* page)
 	{
-		IntPtr properties;
-		if (!s_pageProperties.TryGetValue((IntPtr)page, out properties))
-			s_pageProperties[(IntPtr)page] = properties = (IntPtr)SelroLia.NativeSettings.Create();
+		IntPtr properties = Host.Obj(page).Get("Settings", IntPtr.Zero);
+		if (properties == IntPtr.Zero)
+			Host.Obj(page).Values["Settings"] = properties = (IntPtr)SelroLia.NativeSettings.Create();
 		return (void*)properties;
 	}
 }

@@ -4,11 +4,12 @@ using SelroLia;
 using SelroLia.Model;
 using SelroLia.Model.Circuits;
 using SelroLia.Model.Structure;
+using SelroLia.Tests.Core;
 using Xunit;
 
 namespace SelroLia.Tests.Circuits
 {
-	public unsafe class CircuitTests
+	public unsafe class CircuitTests : SessionTest
 	{
 		static T HostObject<T>(Document doc, ObjectType type) where T : ModelObject
 		{
@@ -20,31 +21,23 @@ namespace SelroLia.Tests.Circuits
 		[Fact]
 		public void LinkReportsTerminalPointsAndWireConnections()
 		{
-			Application.InitSession(new ApplicationSessionSetup());
-			try
-			{
-				Document doc = Application.NewDocument(false, false);
-				var link = HostObject<Link>(doc, ObjectType.CircuitLink);
-				var start = HostObject<Element>(doc, ObjectType.StructureElement);
-				var end = HostObject<Element>(doc, ObjectType.StructureElement);
-				var wire = HostObject<Element>(doc, ObjectType.StructureElement);
-				Host.SnapLink((void*)link.HandleForGet, (void*)start.HandleForGet, 1);
-				Host.SnapLink((void*)link.HandleForGet, (void*)end.HandleForGet, 2);
+			Document doc = Application.NewDocument(false, false);
+			var link = HostObject<Link>(doc, ObjectType.CircuitLink);
+			var start = HostObject<Element>(doc, ObjectType.StructureElement);
+			var end = HostObject<Element>(doc, ObjectType.StructureElement);
+			var wire = HostObject<Element>(doc, ObjectType.StructureElement);
+			Host.SnapLink((void*)link.HandleForGet, (void*)start.HandleForGet, 1);
+			Host.SnapLink((void*)link.HandleForGet, (void*)end.HandleForGet, 2);
 
-				LinkTerminalPoint[] points = link.GetAllSnapPoints().ToArray();
-				Assert.Equal(new[] { 1, 2 }, points.Select(p => p.GetPort()));
-				Assert.Same(end, points[1].GetObject());
+			LinkTerminalPoint[] points = link.GetAllSnapPoints().ToArray();
+			Assert.Equal(new[] { 1, 2 }, points.Select(p => p.GetPort()));
+			Assert.Same(end, points[1].GetObject());
 
-				link.AddWireConnectionInfo(wire, start, end);
-				Assert.Same(end, link.GetWireConnectionInfo(0, false).End);
-				Assert.Null(link.GetWireConnectionInfo(1, false));
-				Assert.Same(start, link.GetWireConnectionInfo(wire, false).Start);
-				Assert.Equal(new ModelObject[] { wire }, link.GetAllLinkedObjects());
-			}
-			finally
-			{
-				Application.ExitSession();
-			}
+			link.AddWireConnectionInfo(wire, start, end);
+			Assert.Same(end, link.GetWireConnectionInfo(0, false).End);
+			Assert.Null(link.GetWireConnectionInfo(1, false));
+			Assert.Same(start, link.GetWireConnectionInfo(wire, false).Start);
+			Assert.Equal(new ModelObject[] { wire }, link.GetAllLinkedObjects());
 		}
 	}
 }

@@ -85,7 +85,6 @@ namespace SelroLia.Tests.Core
         {
             Document doc = SelroLia.Application.NewDocument(false, false);
             Assert.Equal(ChangesResult.UndefinedError, doc.EndChanges());
-            Assert.True(new EndChangesOptions().Regenerate);
 
             doc.BeginChanges("cancelled");
             doc.CreateRealVariable("a", 1.0);

@@ -4,7 +4,6 @@ using System.Linq;
 using SelroLia;
 using SelroLia.Drawing;
 using SelroLia.Model;
-using SelroLia.Model.Measure;
 using SelroLia.Model.Model2D;
 using SelroLia.Tests.Core;
 using Xunit;
@@ -73,14 +72,14 @@ namespace SelroLia.Tests.Data
 			}
 		}
 
-		// J25: an object marker result holds the marked object's id.
+		// J25: measuring hands the objects to the host and picks a value by its name; one the host does not report
+		// gives null.
 		[Fact]
-		public void ObjectMarkerHoldsObjectId()
+		public void MeasureFindsValueByName()
 		{
 			Document doc = NewDrawing();
-			var node = new FreeNode(doc, 0.0, 0.0);
-			var marker = (Data2DMarker)Data2D.CreateObjectMarker(7, "m", node.Page, node);
-			Assert.Equal(new[] { node.ObjectId }, marker.IDs);
+			var objects = new ObjectArray(new ModelObject[] { new FreeNode(doc, 0.0, 0.0), new FreeNode(doc, 1.0, 0.0) });
+			Assert.Null(ModelObject.Measure(objects, "Length", null));
 		}
 
 		// J26: the host's diagnostics are listed with their ids, and removing one by id drops it.

@@ -54,37 +54,20 @@ namespace SelroLia.Tests.Dialogs
 
     public class InputControlRuleTests
     {
-        // A detached button keeps what it is given and hands it to the host when added; once removed it is
-        // detached again and its setters stay local.
-        [Fact]
-        public void DetachedButton_CachesItsValues_UntilAdded()
-        {
-            using (var field = new NumericInputControl("n"))
-            {
-                var button = new InputControlButton { Id = "a", ToolTip = "tip", IsEnabled = false };
-                field.Buttons.Add(button);
-                Assert.Equal("a", field.GetAdditionalButtonId(0, false));
-                Assert.Equal("tip", field.GetAdditionalButtonToolTip(0, false));
-                Assert.False(field.IsAdditionalButtonEnabled(0, false));
-
-                field.Buttons.RemoveAt(0);
-                button.Id = "b";
-                Assert.Equal("b", button.Id);
-                Assert.Empty(field.Buttons);
-            }
-        }
-
-        // The wrapper cache follows the host: a host-side update refreshes the wrapper, a removal shifts the
-        // later wrappers down and an insert up, so setters reach the button at its current index.
+        // A detached button keeps what it is given and hands it to the host when added. The wrapper cache follows
+        // the host: a host-side update refreshes the wrapper, a removal detaches the button and shifts the later
+        // wrappers down and an insert up, so setters reach the button at its current index.
         [Fact]
         public unsafe void ButtonCache_FollowsAddsUpdatesAndRemovals()
         {
             using (var field = new NumericInputControl("n"))
             {
-                var first = new InputControlButton { Id = "a" };
+                var first = new InputControlButton { Id = "a", ToolTip = "tip", IsEnabled = false };
                 var second = new InputControlButton { Id = "b" };
                 field.Buttons.Add(first);
                 field.Buttons.Add(second);
+                Assert.Equal("tip", field.GetAdditionalButtonToolTip(0, false));
+                Assert.False(field.IsAdditionalButtonEnabled(0, false));
                 var ui = field.UiControl();
                 InputControlHost.SetStr(ref InputControlHost.Get(ui).Buttons[1].ToolTip, "from host");
                 InputControlHost.RaiseButtons(ui, tfpf.EventType.AdditionalButtonsUpdated, 1, 1, tfpf.InputControlBase.AdditionalButtonUpdateFlags.ToolTip);

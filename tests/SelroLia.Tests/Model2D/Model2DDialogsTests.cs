@@ -15,8 +15,8 @@ namespace SelroLia.Tests.Model2D
 			return Application.NewDocument(false, false);
 		}
 
-		// J35: the symbol and variable dialogs are cancelled with no answer and give the host's pick on OK; a
-		// negative selection throws before the host is asked; the variable comes back with its index.
+		// J35: the dialog holders show the host's dialogs: cancelled with no answer, the pick taken on OK; a negative
+		// selection throws before the host is asked; the variable comes back with its index.
 		[Fact]
 		public void InsertDialogsTakeTheHostsAnswer()
 		{
@@ -35,6 +35,12 @@ namespace SelroLia.Tests.Model2D
 			Host.NextDialogAnswer = "L";
 			Assert.True(variables.Show(InsertVariableDialog.ExpressionAction.WrapInBracesAndReplaceSelected));
 			Assert.Equal(1, variables.VariableIndex);
+
+			var files = new FileBrowserDialog();
+			Assert.Equal(System.Windows.Forms.DialogResult.Cancel, files.ShowDialog(IntPtr.Zero));
+			Host.NextDialogAnswer = "part.grs";
+			Assert.Equal(System.Windows.Forms.DialogResult.OK, files.ShowDialog(IntPtr.Zero));
+			Assert.Equal("part.grs", files.SelectedPath);
 		}
 
 		// J34: controls the host made on a page come back as the class of their kind, on their page; a control's

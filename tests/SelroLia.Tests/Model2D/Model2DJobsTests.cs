@@ -53,6 +53,19 @@ namespace SelroLia.Tests.Model2D
 			Assert.Equal(Rich.InsObjectType.Hyperlink, rich.Items[1].Value.Kind);
 		}
 
+		// J31: text with an HTML anchor goes in as plain text around a hyperlink; text without anchors is left to
+		// the caller.
+		[Fact]
+		public void TextWithAnchorsIsInsertedAsHyperlinks()
+		{
+			var text = HostObject<MultilineText>(NewDrawing(), ObjectType.Text, (int)TextType.MultilineText);
+			text.BeginEdit();
+			Assert.False(text.InsertTextWithHyperlinks("no links"));
+			text.InsertTextWithHyperlinks("see <a href=\"http://example.org/\">site</a> end");
+			text.EndEdit();
+			Assert.Equal("see \uFFFC end", Host.RichDoc((void*)text.HandleForGet).Text.ToString());
+		}
+
 		// J32: a fragment inserted from a file link lists the part's external variables; a missing part throws.
 		[Fact]
 		public void FragmentIsInsertedFromFileLinkWithItsVariables()
@@ -76,20 +89,16 @@ namespace SelroLia.Tests.Model2D
 			Assert.Throws<FileNotFoundException>(() => new Fragment(new FileLink((IntPtr)missing, false)));
 		}
 
-		// J34: a dimension from the host gets its wrapper by kind; its values, texts and align code read back.
+		// J34: a dimension from the host gets its wrapper by kind; its align type is the host's align code, any code
+		// not of a kind reading as Distance.
 		[Fact]
-		public void DimensionKeepsItsSettings()
+		public void DimensionAlignTypeIsTheAlignCode()
 		{
 			var dim = HostObject<LinearDimension>(NewDrawing(), ObjectType.Dimension, 1);
-			dim.ScaleFactor = 2.0;
-			dim.TextBefore = "M";
-			dim.StartArrowType = 3;
+			var native = (DIMENSION*)dim.HandleForGet;
 			dim.AlignType = DimensionAlignType.Vertical;
-			Assert.Equal(2.0, dim.ScaleFactor.Value);
-			Assert.Equal("M", dim.TextBefore);
-			Assert.Equal(3, dim.StartArrowType);
-			Assert.Equal(DimensionAlignType.Vertical, dim.AlignType);
-			dim.AlignType = DimensionAlignType.Distance;
+			Assert.Equal(5, native->Align);
+			native->Align = 10;
 			Assert.Equal(DimensionAlignType.Distance, dim.AlignType);
 		}
 	}

@@ -1,3 +1,4 @@
+using System;
 using SelroLia;
 using SelroLia.Model;
 using SelroLia.Model.Model2D;
@@ -30,20 +31,20 @@ namespace SelroLia.Tests.Model2D
 			Assert.Equal(1u, onObject.Index);
 		}
 
-		// J30: an outline drawn over a construction, anchored at a node; clearing the anchor reads back null.
+		// J30: an outline drawn over a construction, anchored at a node; a construction and an outline known only by
+		// handle come back as the class of their kind.
 		[Fact]
 		public void OutlineRestsOnConstructionAndNode()
 		{
 			Document doc = NewDrawing();
-			var construction = new LineConstruction(doc);
+			var construction = new CircleConstruction(doc);
 			var node = new FreeNode(doc, 0.0, 0.0);
 			var outline = new ConstructionOutline(doc, construction);
 			outline.AnchorNode = node;
 			Assert.Same(construction, outline.Construction);
 			Assert.Same(node, outline.AnchorNode);
-			Assert.Equal(OutlineType.ConstructionOutline, outline.SubType);
-			outline.AnchorNode = null;
-			Assert.Null(outline.AnchorNode);
+			Assert.IsType<CircleConstruction>(ModelObject.Create((IntPtr)construction.HandleForGet));
+			Assert.IsType<ConstructionOutline>(ModelObject.Create((IntPtr)outline.HandleForGet));
 		}
 	}
 }

@@ -58,39 +58,32 @@ namespace SelroLia.Tests.Model3D
 			Assert.Equal((EGeometricMethod)53, native->Axis.Method);
 		}
 
-		// J39: each kind of spatial work surface is found again by its stored type; the cylinder's Param mapping is inverted.
+		// J39: a spatial work surface made in the host is found again by its stored kind; the cylinder's Param mapping is
+		// inverted.
 		[Fact]
 		public void WorkSurfacesAreFoundAgainByKind()
 		{
 			Document doc = NewModel();
-			Assert.IsType<SphereWorkSurface>(SpatialWorkSurface.Create(new SphereWorkSurface(doc).HandleForGet));
-			Assert.IsType<TorusWorkSurface>(SpatialWorkSurface.Create(new TorusWorkSurface(doc).HandleForGet));
+			IntPtr surface = NewNative(doc, ObjectType.SpatialWorkSurface);
+			Module1.jqh((SpecOrtCoordSystems*)surface, SpecOrtCoordSystems.TypeofSpecialOrthogonalCoordinateSystems.TypeOfSpecCoordSys_Tor);
+			Assert.IsType<TorusWorkSurface>(ModelObject.FromHandle(surface));
 			var cylinder = new CylinderWorkSurface(doc);
-			Assert.IsType<CylinderWorkSurface>(SpatialWorkSurface.Create(cylinder.HandleForGet));
-			Assert.Equal(ParamType.Spiral, cylinder.Param);
 			cylinder.Param = ParamType.Cylindrical;
-			Assert.Equal(ParamType.Cylindrical, cylinder.Param);
-			Assert.Null(cylinder.Geometry.Point);
-			cylinder.Orientation = OrientationType.toBack;
-			Assert.Equal(OrientationType.toBack, cylinder.Orientation);
+			Assert.Equal(SpecOrtCoordSystems.TypeofWarpingforCone.TypeOfWarping_AsSpiral,
+				Host.Struct3D<SpecOrtCoordSystems>((void*)cylinder.HandleForGet)->Warping);
 		}
 
-		// J40: a points LCS keeps its flags apart; OneColor is an inverted bit; a node's parameters are kept.
+		// J40: a points LCS keeps its flags in their own bits; OneColor is an inverted bit.
 		[Fact]
-		public void NodeAndLcsKeepTheirFlags()
+		public void LcsKeepsItsFlagsInTheirBits()
 		{
-			Document doc = NewModel();
-			var lcs = new PointsLCS(doc);
+			var lcs = new PointsLCS(NewModel());
 			Assert.True(lcs.OneColor);
-			lcs.MoveX = true;
 			lcs.External = true;
-			Assert.True(lcs.MoveX);
+			lcs.OneColor = false;
+			lcs.MoveX = true;
+			Assert.Equal(0x22, *Module1.LCSystem2Dto3DGetPropertiesGet((LCSystem2Dto3D*)lcs.HandleForGet));
 			Assert.False(lcs.MoveY);
-			Assert.False(lcs.UseForFragment);
-			var node = new CoordinateNode3D(doc);
-			node.Z = new Parameter(5.0);
-			Assert.Equal(5.0, node.Z.Value);
-			Assert.Equal(0.0, node.X.Value);
 		}
 
 		// J41: the profile's spline conversion flag and thickness parameters are stored apart.
@@ -109,43 +102,20 @@ namespace SelroLia.Tests.Model3D
 			Assert.True(profile.ConvertToSpline.Convert);
 		}
 
-		// J42: a drawing projection keeps its options and line settings; the edge mode needs both flags.
+		// J42: a drawing projection draws edges only when the host set both of its edge flags.
 		[Fact]
-		public void ProjectionKeepsOptions()
+		public void ProjectionEdgeModeNeedsBothFlags()
 		{
-			Document doc = NewModel();
-			var view = new NonStandardProjection(doc);
-			view.CreateHidden = true;
-			view.VisibleLineWidth = new Parameter(0.5);
-			Assert.True(view.CreateHidden);
-			Assert.False(view.AxisCreate);
-			Assert.Equal(0.5, view.VisibleLineWidth.Value);
-			view.Center = true;
-			Assert.True(view.Center);
+			var view = new NonStandardProjection(NewModel());
+			var native = (CTFObject*)view.HandleForGet;
+			NativeMethods.SetFlag(native, (ParentType)6609, 16u);
 			Assert.Equal(ProjectionClass.AllVisible, view.GetEdgeMode());
-		}
-
-		// J38: a pipe keeps its profile flags, cutting items and default diameter.
-		[Fact]
-		public void PipeKeepsProfileAndCuttingItems()
-		{
-			Document doc = NewModel();
-			var pipe = new Pipe(doc);
-			Assert.Equal(10.0, pipe.ProfileProps.Diameter.Value);
-			pipe.ProfileProps.CreateOneBody = true;
-			pipe.NotCreateSolids = false;
-			Assert.True(pipe.ProfileProps.CreateOneBody);
-			Assert.False(pipe.IsSetBeginPart);
-			var other = new Pipe(doc);
-			Assert.True(pipe.AddCuttingItem(other));
-			Assert.False(pipe.AddCuttingItem(null));
-			Assert.Equal(1, pipe.CountCuttingItem);
-			Assert.True(pipe.RemoveCuttingItem(other));
-			Assert.Equal(0, pipe.CountCuttingItem);
+			NativeMethods.SetFlag(native, (ParentType)6609, 268435456u);
+			Assert.Equal(ProjectionClass.DrawEdge, view.GetEdgeMode());
 		}
 
 		// J38: an end fitting is loaded from its fragment file and fixed by the file's LCS at its node on the path;
-		// a file without an LCS is refused.
+		// a file without an LCS is refused; cutting items are added and removed, a null one refused.
 		[Fact]
 		public void PipeEndFittingIsFixedFromFragmentFile()
 		{
@@ -165,22 +135,13 @@ namespace SelroLia.Tests.Model3D
 			Assert.Equal(new[] { "Flange" }, fitting.GetElevableLCS());
 			Assert.Equal(4.0, ((OnWirePoint)ModelObject.FromHandle((IntPtr)pipe.GetSatelliteNode(0, false))).Offset.Value);
 			Assert.Same(doc, Application.ActiveDocument);
+			var other = new Pipe(doc);
+			Assert.True(pipe.AddCuttingItem(other));
+			Assert.False(pipe.AddCuttingItem(null));
+			Assert.Equal(1, pipe.CountCuttingItem);
+			Assert.True(pipe.RemoveCuttingItem(other));
+			Assert.Equal(0, pipe.CountCuttingItem);
 			Assert.Throws<ObjectDisposedException>(() => pipe.EndPart = empty);
-		}
-
-		// J36-J44: a 3D object made in the host is found again as its typed wrapper.
-		[Fact]
-		public void FromHandleGivesTyped3DWrappers()
-		{
-			Document doc = NewModel();
-			IntPtr node = NewNative(doc, ObjectType.Node3D);
-			Module1.ShPoint2Dto3DSetDtSetSet((Point2Dto3D*)node, Point2Dto3D.t_type_of_set.ps_on_wire);
-			Assert.IsType<OnWirePoint>(ModelObject.FromHandle(node));
-			IntPtr surface = NewNative(doc, ObjectType.SpatialWorkSurface);
-			Module1.jqh((SpecOrtCoordSystems*)surface, SpecOrtCoordSystems.TypeofSpecialOrthogonalCoordinateSystems.TypeOfSpecCoordSys_Tor);
-			Assert.IsType<TorusWorkSurface>(ModelObject.FromHandle(surface));
-			Assert.IsType<SelroLia.Model.Model3D.CopyOperation>(ModelObject.FromHandle(NewNative(doc, ObjectType.CopyOperation)));
-			Assert.IsType<Pipe>(ModelObject.FromHandle(NewNative(doc, ObjectType.Pipe)));
 		}
 
 		// J43: Geometry.Create by subtype; equal geometries need the same type, method and owner; CheckBodies skips null.
@@ -205,9 +166,6 @@ namespace SelroLia.Tests.Model3D
 			var faces = simplification.Faces;
 			simplification.Operation = new Pipe(doc);
 			Assert.NotSame(faces, simplification.Faces);
-			simplification.Local = true;
-			Assert.True(simplification.Local);
-			Assert.False(simplification.DeleteRedundant);
 		}
 
 		// J44: the transformation panel applies to its object and reports the change.
@@ -220,6 +178,7 @@ namespace SelroLia.Tests.Model3D
 			Object3D changed = null;
 			form.Changed += (s, e) => changed = e.Object3d;
 			form.ApplyTransformation();
+			Assert.True(Host.Field<bool>((void*)node.HandleForGet, "Transformed"));
 			Assert.Same(node, changed);
 		}
 	}

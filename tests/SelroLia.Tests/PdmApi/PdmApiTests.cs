@@ -63,29 +63,24 @@ namespace SelroLia.Tests.PdmApi
             Assert.True(identifier.Equals(read));
         }
 
+        // J52: the login handler latches its own event only, and a disposed handler is detached.
         [Fact]
-        public void LoginHandlerLatchesEventAndDetachesOnDispose()
+        public void LoginHandlerLatchesItsEventAndDetachesOnDispose()
         {
             var handler = new LoginGatewayEventHandler("LoggedOut");
             var disposed = new LoginGatewayEventHandler("LoggedOut");
             disposed.Dispose();
+            using (var other = new LoginGatewayEventHandler("LoggedIn"))
+            {
+                LoginGateway.Login("user");
+                Assert.False(other.Triggered);
+            }
 
             LoginGateway.Logout();
             handler.Dispose();
 
             Assert.True(handler.Triggered);
             Assert.False(disposed.Triggered);
-        }
-
-        [Fact]
-        public void LoginHandlerLeavesEventOfOtherSignatureAlone()
-        {
-            using (var handler = new LoginGatewayEventHandler("LoggedIn"))
-            {
-                LoginGateway.Login("user");
-
-                Assert.False(handler.Triggered);
-            }
         }
     }
 }

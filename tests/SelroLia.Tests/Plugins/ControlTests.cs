@@ -1,16 +1,15 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using SelroLia.Model;
+using SelroLia.Tests.Core;
 using Xunit;
 
 namespace SelroLia.Tests.Plugins
 {
-    public class ControlTests : IDisposable
+    public class ControlTests : SessionTest
     {
-        public ControlTests() { Assert.True(SelroLia.Application.InitSession(new ApplicationSessionSetup())); }
-
-        public void Dispose() { SelroLia.Application.ExitSession(); }
-
         class Box : VariableTextBox
         {
             public void Leave() { OnLostFocus(EventArgs.Empty); }
@@ -46,15 +45,16 @@ namespace SelroLia.Tests.Plugins
             }
         }
 
-        // J11: AutoPreview set before the window exists is handed to the native preview made with it.
+        // J11: AutoPreview set before the window exists is handed to the host's preview made with it.
         [Fact]
         public void FilePreviewHandsItsAutoPreviewToTheNativePreview()
         {
             using (var preview = new FilePreview())
             {
                 preview.AutoPreview = false;
-                Assert.NotEqual(IntPtr.Zero, preview.Handle);
-                Assert.False(preview.AutoPreview);
+                IntPtr window = preview.Handle;
+                var blocks = (Dictionary<IntPtr, object>)typeof(Host).GetField("s_blocks", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                Assert.Equal(0, blocks.Values.OfType<HostFilePreview>().Single(p => p.Parent == window).AutoPreview);
             }
         }
     }

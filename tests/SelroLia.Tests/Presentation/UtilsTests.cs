@@ -1,3 +1,7 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using SelroLia.CAD.Presentation.PropertiesDialog;
 using SelroLia.CAD.Presentation.Utils;
 using Xunit;
 
@@ -32,6 +36,22 @@ namespace SelroLia.Tests.Presentation
             Assert.True(PathUtils.AreFilePathEqual(@"C:\Parts\Bolt.grb", "c:/parts/BOLT.grb"));
             Assert.Equal(@"b\c.txt", @"C:\a\b\c.txt".GetRelativePathForSubPath(@"C:\a"));
             Assert.Null(@"C:\a".GetRelativePathForSubPath(@"C:\a\"));
+        }
+
+        // J51: the compiled type's properties read and write the members of their owners.
+        [Fact]
+        public void DynTypePropertiesReachTheirOwner()
+        {
+            var owner = new StringBuilder("abc");
+            var option = new OptInfo(owner);
+            var length = new PropInfo("Length", false, typeof(int), null, null, null);
+            option.Properties.Add(length);
+            Type type = RunTimeCompiler.CreateDynType(new List<OptInfo> { option });
+            object dyn = Activator.CreateInstance(type);
+            type.GetField(option.PropName).SetValue(dyn, owner);
+            Assert.Equal(3, type.GetProperty(length.DynName).GetValue(dyn));
+            type.GetProperty(length.DynName).SetValue(dyn, 1);
+            Assert.Equal("a", owner.ToString());
         }
     }
 }

@@ -5,6 +5,7 @@ using SelroLia;
 using SelroLia.Model;
 using SelroLia.Model.Circuits;
 using SelroLia.QualityManagement;
+using SelroLia.Tests.Core;
 using Xunit;
 
 namespace SelroLia.Tests.Quality
@@ -35,13 +36,12 @@ namespace SelroLia.Tests.Quality
 		}
 	}
 
-	public unsafe class QualityTests
+	public unsafe class QualityTests : SessionTest
 	{
 		// J27: a registered logic is run by the host on a document (one fixable entry per link found), then fixed.
 		[Fact]
 		public void RegisteredLogicRunsOnDocumentAndFixesItsEntries()
 		{
-			Application.InitSession(new ApplicationSessionSetup());
 			try
 			{
 				Document doc = Application.NewDocument(false, false);
@@ -63,7 +63,6 @@ namespace SelroLia.Tests.Quality
 			finally
 			{
 				LogicManager.DestroyManager();
-				Application.ExitSession();
 			}
 		}
 

@@ -7,27 +7,25 @@ using SelroLia;
 using SelroLia.Configuration;
 using SelroLia.Configuration.Attributes;
 using SelroLia.Model;
+using SelroLia.Tests.Core;
 using Xunit;
 
 namespace SelroLia.Tests.Settings
 {
-	public class SettingsTests
+	public class SettingsTests : SessionTest
 	{
 		// J12: a value changed in an application settings group is read back through a new Application.Settings.
 		[Fact]
 		public void ApplicationSettingKeepsChangedValue()
 		{
-			Application.InitSession(new ApplicationSessionSetup());
 			Application.Settings.Performance.UndoRedo = 37;
 			Assert.Equal(37, Application.Settings.Performance.UndoRedo);
-			Application.ExitSession();
 		}
 
 		// J13: a page's paper size is kept by the page; its orientation follows from the size.
 		[Fact]
 		public void PageSettingsKeepPaperAndGiveOrientation()
 		{
-			Application.InitSession(new ApplicationSessionSetup());
 			Page page = Application.NewDocument(false, false).GetPages().First();
 			Paper paper = page.Properties.Paper;
 			paper.XH.Value = 297;
@@ -36,7 +34,6 @@ namespace SelroLia.Tests.Settings
 			Assert.Equal(LandscapePaper.Horizontal, page.Properties.Paper.Landscape);
 			paper.YH.Value = 297;
 			Assert.Equal(LandscapePaper.Vertical, page.Properties.Paper.Landscape);
-			Application.ExitSession();
 		}
 
 		// J14: what a group registers for a property is what TypeDescriptor gives.
@@ -88,16 +85,16 @@ namespace SelroLia.Tests.Settings
 		public unsafe void ManualMassRuleFollowsTheFlag()
 		{
 			var settings3D = new Settings3D((IntPtr)NativeSettings.Create(), true);
-			Assert.True(ManagedFuncImpl.IsManualMassDisabled(settings3D));
+			var mass = (CustomDynamicDisabledAttribute)TypeDescriptor.GetProperties(settings3D)["ManualMass"].Attributes[typeof(CustomDynamicDisabledAttribute)];
+			Assert.True(mass.IsDisabled(settings3D));
 			settings3D.IsManualMass.Value = 1;
-			Assert.False(ManagedFuncImpl.IsManualMassDisabled(settings3D));
+			Assert.False(mass.IsDisabled(settings3D));
 		}
 
 		// Each page kind's visibility is one bit of the document's word: setting or clearing one keeps the others.
 		[Fact]
 		public unsafe void ShowPagesFlagsChangeOneBitEach()
 		{
-			Application.InitSession(new ApplicationSessionSetup());
 			Document document = Application.NewDocument(false, false);
 			var showPages = new ShowPages((IntPtr)NativeSettings.Create(), true);
 			showPages.SetContextToOptions(new OptionsContext(document, null));
@@ -108,7 +105,6 @@ namespace SelroLia.Tests.Settings
 			Assert.True(showPages.PageOrderUsed && showPages.ProjectionVisible);
 			Assert.False(showPages.DialogVisible || showPages.WorkplaneVisible || showPages.CircuitVisible);
 			Assert.Equal(0x80000040u, Module1.GetDocShownPageTypes(document.GetDocument()));
-			Application.ExitSession();
 		}
 
 		// The 3D-view tree shows rounding but not the line style; the other tree the other way round.

@@ -6,11 +6,12 @@ using System.Xml;
 using SelroLia.Model;
 using SelroLia.Model.Data.ProductStructure;
 using SelroLia.Model.Structure;
+using SelroLia.Tests.Core;
 using Xunit;
 
 namespace SelroLia.Tests.Structure
 {
-	public class StructureTests
+	public class StructureTests : SessionTest
 	{
 		static readonly Guid Pos = Guid.NewGuid(), Kind = Guid.NewGuid(), Length = Guid.NewGuid(), Run = Guid.NewGuid();
 
@@ -48,32 +49,24 @@ namespace SelroLia.Tests.Structure
 		[Fact]
 		public void ProductStructureRowsGroupAndFormBom()
 		{
-			Application.InitSession(new ApplicationSessionSetup());
-			try
-			{
-				Document doc = Application.NewDocument(false, false);
-				ProductStructure ps = NewProductStructure(doc);
-				RowElement r10 = AddRow(ps, 10, "Parts"), r2 = AddRow(ps, 2, "Parts"), r5 = AddRow(ps, 5, "Assemblies");
+			Document doc = Application.NewDocument(false, false);
+			ProductStructure ps = NewProductStructure(doc);
+			RowElement r10 = AddRow(ps, 10, "Parts"), r2 = AddRow(ps, 2, "Parts"), r5 = AddRow(ps, 5, "Assemblies");
 
-				Assert.Equal(new[] { "Pos", "Kind" }, ps.GetScheme().Parameters.Select(p => p.Name));
-				Assert.Equal(new[] { r10, r2, r5 }, ps.GetAllRowElements());
-				ICollection<RowElementGroup> groups = ps.GetRowElementGroups(0);
-				Assert.Equal(new[] { "Parts", "Assemblies" }, groups.Select(g => g.Name));
-				Assert.Equal(new[] { r2, r10 }, groups.First().RowElements);
-				Assert.Equal("10", (string)groups.First().Items[1].MergedCells[Pos]);
+			Assert.Equal(new[] { "Pos", "Kind" }, ps.GetScheme().Parameters.Select(p => p.Name));
+			Assert.Equal(new[] { r10, r2, r5 }, ps.GetAllRowElements());
+			ICollection<RowElementGroup> groups = ps.GetRowElementGroups(0);
+			Assert.Equal(new[] { "Parts", "Assemblies" }, groups.Select(g => g.Name));
+			Assert.Equal(new[] { r2, r10 }, groups.First().RowElements);
+			Assert.Equal("10", (string)groups.First().Items[1].MergedCells[Pos]);
 
 #pragma warning disable 618
-				BOMData bom = doc.BOMData;
-				Assert.Equal(3, bom.RecordCount);
-				Assert.True(bom.DeleteRecord(0));
-				Assert.False(bom.DeleteRecord(5));
-				Assert.Equal(new[] { r2, r5 }, ps.GetAllRowElements());
+			BOMData bom = doc.BOMData;
+			Assert.Equal(3, bom.RecordCount);
+			Assert.True(bom.DeleteRecord(0));
+			Assert.False(bom.DeleteRecord(5));
+			Assert.Equal(new[] { r2, r5 }, ps.GetAllRowElements());
 #pragma warning restore 618
-			}
-			finally
-			{
-				Application.ExitSession();
-			}
 		}
 
 		// J23: an element's value is read through its type's parameter name and its info; its type's method runs
@@ -81,25 +74,17 @@ namespace SelroLia.Tests.Structure
 		[Fact]
 		public unsafe void ElementValuesInfoAndMethodRun()
 		{
-			Application.InitSession(new ApplicationSessionSetup());
-			try
-			{
-				Document doc = Application.NewDocument(false, false);
-				Element elem = NewElement(doc);
-				Assert.Equal("12.5", elem["Length"].GetAsString());
-				Assert.Equal("Wire", elem.ElementType.Name);
+			Document doc = Application.NewDocument(false, false);
+			Element elem = NewElement(doc);
+			Assert.Equal("12.5", elem["Length"].GetAsString());
+			Assert.Equal("Wire", elem.ElementType.Name);
 
-				using (var copy = new ElementInfo())
-				{
-					copy.CopyDataFromElementInfo(new ElementInfo(Module1.GetInstanceSnapshot(elem.GetInstance(false)), elem));
-					Assert.Equal(12.5, copy[Length].GetAsObject());
-				}
-				Assert.Same(elem, elem.RunMethod(Run, Array.Empty<object>()));
-			}
-			finally
+			using (var copy = new ElementInfo())
 			{
-				Application.ExitSession();
+				copy.CopyDataFromElementInfo(new ElementInfo(Module1.GetInstanceSnapshot(elem.GetInstance(false)), elem));
+				Assert.Equal(12.5, copy[Length].GetAsObject());
 			}
+			Assert.Same(elem, elem.RunMethod(Run, Array.Empty<object>()));
 		}
 
 		static unsafe Element NewElement(Document doc)
@@ -117,28 +102,20 @@ namespace SelroLia.Tests.Structure
 		[Fact]
 		public unsafe void DisposedOwnersAndUnknownSelectorsAreRefused()
 		{
-			Application.InitSession(new ApplicationSessionSetup());
-			try
-			{
-				Document doc = Application.NewDocument(false, false);
-				Element elem = NewElement(doc);
-				var info = new ElementInfo(Module1.GetInstanceSnapshot(elem.GetInstance(false)), elem);
-				Assert.Throws<ArgumentException>(() => elem.RunMethod(Guid.NewGuid(), Array.Empty<object>()));
-				doc.DeleteObjects(new ObjectArray(elem), new DeleteOptions(true));
-				Assert.Throws<ObjectDisposedException>(() => info[Length].GetAsObject());
-				var own = new ElementInfo();
-				own.Dispose();
-				Assert.Throws<ObjectDisposedException>(() => own[Length].GetAsObject());
+			Document doc = Application.NewDocument(false, false);
+			Element elem = NewElement(doc);
+			var info = new ElementInfo(Module1.GetInstanceSnapshot(elem.GetInstance(false)), elem);
+			Assert.Throws<ArgumentException>(() => elem.RunMethod(Guid.NewGuid(), Array.Empty<object>()));
+			doc.DeleteObjects(new ObjectArray(elem), new DeleteOptions(true));
+			Assert.Throws<ObjectDisposedException>(() => info[Length].GetAsObject());
+			var own = new ElementInfo();
+			own.Dispose();
+			Assert.Throws<ObjectDisposedException>(() => own[Length].GetAsObject());
 
-				ProductStructure ps = NewProductStructure(doc);
-				Assert.Throws<ArgumentOutOfRangeException>(() => ps.GetRowElementGroups(Guid.NewGuid()));
-				Assert.Throws<ArgumentOutOfRangeException>(() => ps.GetVersionGroups(Guid.Empty));
-				Assert.Throws<NotSupportedException>(() => ((ICollection<ProductStructure>)doc.GetProductStructures()).Add(ps));
-			}
-			finally
-			{
-				Application.ExitSession();
-			}
+			ProductStructure ps = NewProductStructure(doc);
+			Assert.Throws<ArgumentOutOfRangeException>(() => ps.GetRowElementGroups(Guid.NewGuid()));
+			Assert.Throws<ArgumentOutOfRangeException>(() => ps.GetVersionGroups(Guid.Empty));
+			Assert.Throws<NotSupportedException>(() => ((ICollection<ProductStructure>)doc.GetProductStructures()).Add(ps));
 		}
 	}
 }
