@@ -553,7 +553,7 @@ namespace SelroLia
 			{
 				try
 				{
-					plugin.OnUpdateCommand(new CommandUI(pCmdUI, GetDocument(pDoc), id));
+					plugin.OnUpdateCommand(new CommandUI());
 				}
 				catch (Exception e)
 				{

@@ -71,14 +71,6 @@ namespace Xceed.Wpf.Toolkit.PropertyGrid
 		public List<PropertyItem> Properties { get; } = new List<PropertyItem>();
 
 		/// <summary>
-		/// Whether the row of a property is listed.
-		/// </summary>
-		protected virtual bool IsShown(PropertyDescriptor descriptor)
-		{
-			return descriptor.IsBrowsable;
-		}
-
-		/// <summary>
 		/// Rebuilds the rows from SelectedObject.
 		/// </summary>
 		public void Update()
@@ -89,7 +81,7 @@ namespace Xceed.Wpf.Toolkit.PropertyGrid
 				return;
 			foreach (PropertyDescriptor pd in TypeDescriptor.GetProperties(SelectedObject))
 			{
-				if (!pd.IsBrowsable || !IsShown(pd))
+				if (!pd.IsBrowsable)
 					continue;
 				var item = new PropertyItem(SelectedObject, pd);
 				var editor = pd.GetEditor(typeof(ITypeEditor)) as ITypeEditor;

@@ -72,8 +72,6 @@ namespace TFTypesEditor.ViewModel
 
 		public string Caption { get { return Content.Caption ?? Content.Name; } }
 
-		public bool CanSelect { get { return Content.Editor == "File" || Content.Editor == "Material"; } }
-
 		/// <summary>
 		/// Lets the user choose a value with the callback the type's editor names; null when
 		/// nothing was chosen.

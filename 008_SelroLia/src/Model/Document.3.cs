@@ -142,14 +142,6 @@ namespace SelroLia.Model {
 		}
 
 		/// <summary>
-		/// Makes the document the active one.
-		/// </summary>
-		public unsafe void Activate() {
-			NativeMethods.ActivateDocument(this.GetDocument());
-			GC.KeepAlive(this);
-		}
-
-		/// <summary>
 		/// 'true' once the wrapper is detached from its native document (for instance after Close).
 		/// </summary>
 		public unsafe bool IsDisposed {

@@ -30,22 +30,22 @@ namespace SelroLia.Model
 			return NativeMethods.GetAttribute( GetOwner( false ), attribName ) as string;
 		}
 
-		public unsafe void SetRealAttribute( string attribName, double value, bool change )
+		private unsafe void SetRealAttribute( string attribName, double value, bool change )
 		{
 			NativeMethods.SetAttribute( GetOwner( change ), attribName, value );
 		}
 
-		public unsafe void SetTextAttribute( string attribName, string value, bool change )
+		private unsafe void SetTextAttribute( string attribName, string value, bool change )
 		{
 			NativeMethods.SetAttribute( GetOwner( change ), attribName, value );
 		}
 
-		public unsafe void SetIntAttribute( string attribName, int value, bool change )
+		private unsafe void SetIntAttribute( string attribName, int value, bool change )
 		{
 			NativeMethods.SetAttribute( GetOwner( change ), attribName, value );
 		}
 
-		public unsafe void DeleteAttribute( string attribName, bool change )
+		private unsafe void DeleteAttribute( string attribName, bool change )
 		{
 			NativeMethods.DeleteAttribute( GetOwner( change ), attribName );
 		}

@@ -202,8 +202,6 @@ internal static unsafe partial class NativeMethods
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsReadOnlyDocument(CTfw32Doc* doc) { return Host.Doc(doc).ReadOnly; }
 
-	internal static void ActivateDocument(CTfw32Doc* doc) { Host.ActiveDocument = doc; }
-
 	#endregion
 
 	#region Objects

@@ -23,9 +23,6 @@ internal unsafe partial struct DIMENSION
 
 	internal enum ShelfType
 	{
-		SHELF_DEFAULT,
-		SHELF_LEFT,
-		SHELF_RIGHT
 	}
 
 	/// <summary>The align code: the linear kind (4 horizontal, 5 vertical, 7 parallel shift) or the circular kind (10-12).</summary>

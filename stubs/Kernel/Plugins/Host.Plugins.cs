@@ -80,8 +80,6 @@ internal sealed class HostCommand
 	public int Id;
 	public CommandType Type;
 	public string Prompt;
-	public bool Enabled = true;
-	public bool Checked;
 }
 
 /// <summary>An item of a native menu.</summary>
@@ -195,19 +193,6 @@ internal static unsafe partial class Host
 		var key = new _GUID { Value = command.Plugin };
 		Module1.Container_SendSystemCommand(&key, command.LocalId, doc);
 		return true;
-	}
-
-	/// <summary>The host asks the plugin of a command whether it is enabled and checked.</summary>
-	internal static HostCommand UpdateCommand(int id, CTfw32Doc* doc)
-	{
-		HostCommand command = Commands.Find(c => c.Id == id);
-		if (command == null)
-			return null;
-		var key = new _GUID { Value = command.Plugin };
-		CCmdUI* ui = (CCmdUI*)Alloc(8, command);
-		Module1.Container_UpdateSystemCommand(&key, command.LocalId, ui, doc);
-		Free(ui);
-		return command;
 	}
 
 	/// <summary>
@@ -417,10 +402,6 @@ internal static unsafe partial class NativeMethods
 		}
 		Host.Toolbars.Add(toolbar);
 	}
-
-	internal static void SetCommandUIEnabled(CCmdUI* ui, bool enable) { Host.Data<HostCommand>(ui).Enabled = enable; }
-
-	internal static void SetCommandUIChecked(CCmdUI* ui, bool check) { Host.Data<HostCommand>(ui).Checked = check; }
 
 	internal static IntPtr AddMessagesBarMessage(MessagesBarMessage message) { return Host.AddMessage(message); }
 }

@@ -8,12 +8,10 @@ namespace SelroLia.Model.Circuits
 	/// </summary>
 	public class WireConnectionInfo
 	{
-		private readonly LinkBase _link;
 		private readonly unsafe Circuit.WireConnectionData* _data;
 
 		internal unsafe WireConnectionInfo(LinkBase link, Circuit.WireConnectionData* data)
 		{
-			_link = link;
 			_data = data;
 		}
 

@@ -247,10 +247,6 @@ namespace SelroLia.Model.Model2D
 	/// </summary>
 	public enum DimensionLines
 	{
-		Both,
-		First,
-		Second,
-		None
 	}
 
 	/// <summary>
@@ -258,9 +254,6 @@ namespace SelroLia.Model.Model2D
 	/// </summary>
 	public enum DimensionLeaderDirection
 	{
-		Default,
-		Left,
-		Right
 	}
 
 	/// <summary>
@@ -285,10 +278,5 @@ namespace SelroLia.Model.Model2D
 	/// </summary>
 	public enum DimensionPrefixSymbol
 	{
-		None,
-		Diameter,
-		Radius,
-		Square,
-		Sphere
 	}
 }

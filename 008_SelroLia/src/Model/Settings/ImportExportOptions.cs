@@ -23,12 +23,7 @@ namespace SelroLia.Model.Settings
     /// </summary>
     public enum UnitType
     {
-        None,
-        Millimeters,
-        Centimeters,
-        Meters,
-        Inches,
-        Feet
+        None
     }
 
     /// <summary>
