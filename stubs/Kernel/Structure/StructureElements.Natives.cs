@@ -2,8 +2,9 @@
 // descriptor and an element link are object blocks of their ObjectType. A type keeps its UID, its supertype, its
 // parameters and methods (HostStructParameter, HostMethod) and its values; an element keeps its type, its externality and
 // its snapshot: an InstanceSnapshot block whose data (HostSnapshot) holds the element's values by parameter ID. A
-// value is a tftypes.Value block whose data is a HostValue. Expressions are kept as given (the kernel's evaluator is
-// not rebuilt).
+// value is a tftypes.Value block whose data is a HostValue. An expression over an element's values is evaluated by
+// System.Data's expression columns (the kernel's evaluator is not rebuilt). A link descriptor names the element type
+// each end takes (fields "left", "right"; none: any object).
 using System;
 using System.Collections.Generic;
 using SelroLia;
@@ -209,6 +210,51 @@ internal static unsafe partial class Module1
 	internal static int? GetLinkOrder(tftypes.DocLinkInstance* link) { return Host.Field<int?>(link, "order"); }
 
 	internal static void SetLinkOrder(tftypes.DocLinkInstance* link, int? order) { Host.SetField(link, "order", order); }
+
+	/// <summary>True when the descriptor's ends take the two objects, left and right.</summary>
+	internal static bool CanLink(tftypes.DocLink* link, CTFObject* left, CTFObject* right) { return EndTakes(link, "left", left) && EndTakes(link, "right", right); }
+
+	/// <summary>An end with no type takes any object; one with a type takes an element of that type or a subtype.</summary>
+	static bool EndTakes(tftypes.DocLink* link, string end, CTFObject* obj)
+	{
+		tftypes.DocType* type = (tftypes.DocType*)Host.Field<IntPtr>(link, end);
+		if (type == null)
+			return true;
+		if (Host.Obj(obj).Type != ObjectType.StructureElement)
+			return false;
+		for (tftypes.DocType* t = GetInstanceType((tftypes.DocInstance*)obj); t != null; t = GetSupertype(t))
+			if (t == type)
+				return true;
+		return false;
+	}
+
+	/// <summary>The expression evaluated over the snapshot's values, each named as the document's element types name its
+	/// parameter; an expression that System.Data cannot evaluate comes back as given.</summary>
+	internal static string GetExpressionResult(tftypes.InstanceSnapshot* snapshot, CTfw32Doc* doc, string expression)
+	{
+		var table = new System.Data.DataTable();
+		var values = new List<object>();
+		if (doc != null)
+			foreach (IntPtr type in Host.Objects(doc, ObjectType.StructureElementType))
+				foreach (HostStructParameter parameter in TypeParameters((tftypes.DocType*)type))
+				{
+					object value = MarshalManaged.convert(SnapshotValue(snapshot, parameter.Id));
+					if (value != null && !table.Columns.Contains(parameter.SystemName))
+					{
+						table.Columns.Add(parameter.SystemName, value.GetType());
+						values.Add(value);
+					}
+				}
+		table.Rows.Add(values.ToArray());
+		try
+		{
+			return SelroLia.Model.Structure.ElementValue.ValueToString(table.Rows[0][table.Columns.Add(null, typeof(object), expression)]);
+		}
+		catch (System.Data.InvalidExpressionException)
+		{
+			return expression;
+		}
+	}
 
 	internal static tftypes.Unit* GetValueUnit(tftypes.Value* value) { return (tftypes.Unit*)Host.Data<HostValue>(value).Unit; }
 

@@ -87,6 +87,35 @@ namespace SelroLia.Tests.Structure
 			Assert.Same(elem, elem.RunMethod(Run, Array.Empty<object>()));
 		}
 
+		// J23: the host evaluates an expression over an element's values, read through its ElementInfo; an expression
+		// it cannot evaluate comes back as given.
+		[Fact]
+		public unsafe void ElementInfoEvaluatesExpressionOverValues()
+		{
+			Document doc = Application.NewDocument(false, false);
+			Element elem = NewElement(doc);
+			var info = new ElementInfo(Module1.GetInstanceSnapshot(elem.GetInstance(false)), elem);
+			Assert.Equal("12.5", info[Length].GetAsString());
+			Assert.Equal("25", info.GetExpressionResult("Length*2"));
+			Assert.Equal("Length*", info.GetExpressionResult("Length*"));
+		}
+
+		// J23: an element's addable links are the document's descriptors whose ends take the element and the object in
+		// the direction asked.
+		[Fact]
+		public unsafe void AddableLinksFollowDescriptorEnds()
+		{
+			Document doc = Application.NewDocument(false, false);
+			Element elem = NewElement(doc), other = NewElement(doc);
+			CTFObject* link = Host.NewObject((CTfw32Doc*)doc.GetDocument(), ObjectType.StructureElementLinkDescriptor, 0);
+			Host.SetField(link, "left", (IntPtr)Module1.GetInstanceType(elem.GetInstance(false)));
+			Host.SetField(link, "right", (IntPtr)Module1.GetInstanceType(other.GetInstance(false)));
+			var descriptor = (LinkDescriptor)ModelObject.FromHandle((IntPtr)link);
+			Assert.Equal(new[] { descriptor }, elem.GetAddableLinks(other, true));
+			Assert.Empty(elem.GetAddableLinks(other, false));
+			Assert.Equal(new[] { descriptor }, other.GetAddableLinks(elem));
+		}
+
 		static unsafe Element NewElement(Document doc)
 		{
 			tftypes.DocType* type = Host.NewElementType((CTfw32Doc*)doc.GetDocument(), Guid.NewGuid(), "Wire", null);

@@ -28,7 +28,7 @@ namespace SelroLia.Model.Model3D
 		}
 
 		/// <summary>
-		/// Recalculates the object; the stand-in keeps the values as they are.
+		/// Has the host recalculate the object.
 		/// </summary>
 		public void Regenerate([MarshalAs(UnmanagedType.U1)] bool full)
 		{

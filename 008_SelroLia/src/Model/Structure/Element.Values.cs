@@ -229,12 +229,21 @@ namespace SelroLia.Model.Structure
         }
 
         /// <summary>
-        /// The link descriptors of the document; the stand-in's descriptors name no ends, so each
-        /// can link the object.
+        /// The link descriptors of the document that can link this element to the object (forward),
+        /// the object to this element (backward), or either (null).
         /// </summary>
-        public IEnumerable<LinkDescriptor> GetAddableLinks(ModelObject obj, bool? forward)
+        public unsafe IEnumerable<LinkDescriptor> GetAddableLinks(ModelObject obj, bool? forward)
         {
-            return new List<LinkDescriptor>(Document.StructureElements.GetLinkDescriptors());
+            var result = new List<LinkDescriptor>();
+            foreach (LinkDescriptor descriptor in Document.StructureElements.GetLinkDescriptors())
+            {
+                tftypes.DocLink* link = descriptor.GetDocLink(false);
+                if ((forward != false && Module1.CanLink(link, repGet, obj.repGet)) || (forward != true && Module1.CanLink(link, obj.repGet, repGet)))
+                    result.Add(descriptor);
+            }
+            GC.KeepAlive(obj);
+            GC.KeepAlive(this);
+            return result;
         }
 
         /// <summary>
@@ -300,11 +309,17 @@ namespace SelroLia.Model.Structure
         }
 
         /// <summary>
-        /// The kernel evaluates expressions; a value that is no expression is its own result.
+        /// The value evaluated by the host over the element's values; a value that is no expression
+        /// is its own result.
         /// </summary>
-        public string ExpressionResult
+        public unsafe string ExpressionResult
         {
-            get { return AsString; }
+            get
+            {
+                string result = Module1.GetExpressionResult(Module1.GetInstanceSnapshot(_element.GetInstance(false)), _element.Document.GetDocument(), AsString);
+                GC.KeepAlive(this);
+                return result;
+            }
         }
 
         public unsafe SelroLia.Model.Units.Unit Unit
@@ -385,11 +400,14 @@ namespace SelroLia.Model.Structure
         }
 
         /// <summary>
-        /// The kernel evaluates the expression over the snapshot; the stand-in keeps it as given.
+        /// The host evaluates the expression over the snapshot's values in the context's document;
+        /// an expression it cannot evaluate comes back as given.
         /// </summary>
-        public string GetExpressionResult(ElementInfoGetExpressionResultContext context, string expression)
+        public unsafe string GetExpressionResult(ElementInfoGetExpressionResultContext context, string expression)
         {
-            return expression;
+            string result = Module1.GetExpressionResult(GetInfo(false), context.Document != null ? context.Document.GetDocument() : null, expression);
+            GC.KeepAlive(this);
+            return result;
         }
 
         /// <summary>

@@ -72,6 +72,8 @@ namespace SelroLia.Model.Structure
         {
             _document = document;
         }
+
+        internal Document Document { get { return _document; } }
     }
 
     /// <summary>

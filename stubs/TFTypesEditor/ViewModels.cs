@@ -1,3 +1,5 @@
+// Stand-in for the maker's types-editor library (namespace TFTypesEditor, not served here), written from its callers in
+// SelroLia.CAD.Presentation's structure-element handlers.
 using System;
 using System.Collections;
 using System.Collections.Generic;
