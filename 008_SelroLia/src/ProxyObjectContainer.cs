@@ -545,6 +545,26 @@ namespace SelroLia
 			return false;
 		}
 
+		public unsafe void DrawProxyObject(int index, DrawProxyObjectContext* ctx)
+		{
+			ProxyObject obj = this[index];
+			if (obj != null)
+			{
+				try
+				{
+					// The assembly context runs from the highest document to the nested one.
+					Document[] documents = new Document[ctx->documentCount];
+					for (int i = 0; i < documents.Length; i++)
+						documents[i] = SelroLia.Container.Manager.GetDocument(ctx->documents[i]);
+
+					obj.InternalDraw(new ProxyObjectDrawContext(SelroLia.Container.Manager.GetGraphics(ctx->graphics),
+						(Fragment)SelroLia.Container.Manager.GetObject(ctx->fragment), (ProxyObjectDrawContext.FragmentType)ctx->fragmentMode,
+						(DrawingView)SelroLia.Container.Manager.GetObject(ctx->drawingView), documents), ctx);
+				}
+				catch (Exception) { }
+			}
+		}
+
 		public unsafe void ActualizePointersProxyObject(int index, CTfw32Doc* doc, MapPtr2Ptr* map)
 		{
 			ProxyObject obj = this[index];

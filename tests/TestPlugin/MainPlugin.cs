@@ -1,5 +1,6 @@
 using System;
 using SelroLia;
+using SelroLia.Drawing;
 using SelroLia.Model;
 using SelroLia.Rest;
 using TestPluginBase;
@@ -46,6 +47,14 @@ namespace TestPlugin
             PluginLog.Entries.Add("Main.ObjectCreated " + (args.Document != null));
         }
 
+        protected override void DrawingDocumentEventHandler(DrawingDocumentEventArgs args)
+        {
+            PluginLog.Entries.Add("Main.DrawingDocument");
+            args.Graphics.Circle(new Point { X = 0, Y = 0 }, 1);
+        }
+
+        protected override void DocumentDrawnEventHandler(DrawingDocumentEventArgs args) { PluginLog.Entries.Add("Main.DocumentDrawn"); }
+
         protected override ProxyObject CreateObject(Document document, IntPtr OwnerHandle, int TypeID)
         {
             return TypeID == ProxyType ? new MainProxy(OwnerHandle) : null;
@@ -62,5 +71,7 @@ namespace TestPlugin
         public MainProxy(IntPtr owner) : base(owner) { }
 
         public MainProxy() { }
+
+        protected override void Draw(Graphics graphics) { graphics.Line(new Point { X = 0, Y = 0 }, new Point { X = 1, Y = 1 }); }
     }
 }

@@ -14,6 +14,17 @@ namespace SelroLia.Command
         private string Title;
 
         /// <summary>
+        /// A button with the icon of the given index, its style, key code and title.
+        /// </summary>
+        public CustomButton(int icon, Button.Style style, KeyCode keyCode, string title)
+        {
+            nIcon = icon;
+            repStyle = style;
+            repKeyCode = keyCode;
+            Title = title;
+        }
+
+        /// <summary>
         /// A button of another type never matches. The title is compared with ordinal string
         /// equality, and two null titles compare equal.
         /// </summary>

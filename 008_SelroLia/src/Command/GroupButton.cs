@@ -12,6 +12,17 @@ namespace SelroLia.Command
         private Button[] rep;
 
         /// <summary>
+        /// A group of the given name; active is the index or flag of the active entry. The array of
+        /// child buttons is stored as given, not copied.
+        /// </summary>
+        public GroupButton(string name, int active, Button[] buttons)
+        {
+            repName = name;
+            repActive = active;
+            rep = buttons;
+        }
+
+        /// <summary>
         /// Equal only when the names, the active values and every child in order match. Child
         /// comparison goes through each child's own Equals, so nested groups are compared
         /// recursively.

@@ -24,6 +24,8 @@ internal sealed class HostDoc
 	/// <summary>Every object block ever made for the document; a deleted object's block stays until the document
 	/// closes, so that undo can bring the object back at its address.</summary>
 	public List<IntPtr> Blocks = new List<IntPtr>();
+	/// <summary>The holders of the document's plugin objects.</summary>
+	public List<IntPtr> ProxyObjects = new List<IntPtr>();
 	public uint NextId = 1;
 	/// <summary>Nesting level of BeginChanges/EndChanges.</summary>
 	public int ChangesLevel;

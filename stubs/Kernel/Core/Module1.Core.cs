@@ -105,8 +105,12 @@ internal static unsafe partial class NativeMethods
 
 	internal static void Redo(UndoManager* undoManager, uint count) { Forget(Host.Undo((CTfw32Doc*)undoManager, count, true)); }
 
-	/// <summary>Redraws the document's windows: nothing to draw in the stand-in.</summary>
-	internal static void UpdateDocument(CTfw32Doc* doc) { }
+	/// <summary>Redraws the document's windows: draws each of its views.</summary>
+	internal static void UpdateDocument(CTfw32Doc* doc)
+	{
+		foreach (IntPtr view in Host.Views(doc))
+			Host.DrawView(doc, (CTFView*)view);
+	}
 
 	/// <summary>The 3D page: the document's page of the 3D kind, made on first request.</summary>
 	internal static CTFObject* GetPage3D(CTfw32Doc* doc)

@@ -68,6 +68,9 @@ internal sealed class HostView
 	public IntPtr Page;
 	public Automenu Automenu;
 	public PropertiesWindow PropertiesWindow;
+	/// <summary>The drawing context while the view is drawn (zero otherwise), and what its last drawing drew.</summary>
+	public IntPtr Graphics;
+	public Host.Canvas Drawn;
 	/// <summary>Commands started in the view and not yet initialized: their index in the manager.</summary>
 	public Queue<ulong> StartedCommands = new Queue<ulong>();
 }

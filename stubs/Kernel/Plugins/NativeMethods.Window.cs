@@ -1,10 +1,12 @@
 // Stand-in for the host CAD program's native kernel: its main window, the wait cursor, selection filter
 // buttons and the views' drawing and picking. The main window is the frame block of the main application;
 // its window state is kept beside it. Picking computes no geometry: it gives the object the host has
-// under the cursor (HostView.SelectedObject).
+// under the cursor (HostView.SelectedObject). Drawing renders nothing: a view drawn gets a drawing context
+// that keeps the calls it is given.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
+using SelroLia;
 using SelroLia.Command;
 
 internal struct NativeWindow { }
@@ -35,6 +37,27 @@ internal static unsafe partial class Host
 	internal static readonly Dictionary<IntPtr, HostWindow> Windows = new Dictionary<IntPtr, HostWindow>();
 	internal static readonly Dictionary<int, HostFilterButton> FilterButtons = new Dictionary<int, HostFilterButton>();
 	internal static int s_nextFilterButton = 3000;
+
+	/// <summary>
+	/// Draws a view: for the time it is drawn the view has a drawing context of its own, which the drawing events
+	/// carry to the plugins and into which each plugin object of the document draws. The view keeps what was drawn.
+	/// </summary>
+	internal static void DrawView(CTfw32Doc* doc, CTFView* view)
+	{
+		HostView v = View(view);
+		NativeGraphicsContext* gc = NewGraphicsContext();
+		v.Graphics = (IntPtr)gc;
+		v.Drawn = CanvasOf(gc);
+		SelroLia.Model.View drawn = Container.Manager.GetView(view);
+		SelroLia.Drawing.Graphics graphics = drawn.Graphics;
+		RaiseEvent(ApplicationEvent.DrawingDocumentNotification, new DrawingDocumentEventArgs(drawn.Document, drawn, graphics, drawn.Page));
+		var context = new DrawProxyObjectContext { graphics = gc, documents = &doc, documentCount = 1 };
+		foreach (IntPtr holder in Doc(doc).ProxyObjects)
+			ProxyObjectContainer.Instance.DrawProxyObject(((CTFProxyHolder*)holder)->TypeID, &context);
+		RaiseEvent(ApplicationEvent.DocumentDrawnNotification, new DrawingDocumentEventArgs(drawn.Document, drawn, graphics, drawn.Page));
+		v.Graphics = IntPtr.Zero;
+		Module1.ContextDelete(gc);
+	}
 }
 
 internal static unsafe partial class NativeMethods
@@ -121,7 +144,11 @@ internal static unsafe partial class NativeMethods
 internal static unsafe partial class NativeApi
 {
 	/// <summary>The drawing context of a view: none outside drawing.</summary>
-	internal static NativeGraphicsContext* GetViewGraphics(CTFView* view) { return null; }
+	internal static NativeGraphicsContext* GetViewGraphics(CTFView* view)
+	{
+		HostView v = Host.View(view);
+		return v != null ? (NativeGraphicsContext*)v.Graphics : null;
+	}
 
 	internal static CTFObject* SelectObject(CTFView* view, int x, int y, CSearchFilter* filter, bool mark)
 	{

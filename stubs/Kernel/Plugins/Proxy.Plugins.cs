@@ -12,10 +12,20 @@ internal struct CTFProxyHolder
 	internal int GetTypeID() { return TypeID; }
 }
 
-/// <summary>The native side of a plugin object's draw: the document's regeneration context.</summary>
+/// <summary>
+/// The native side of a plugin object's draw: the document's regeneration context, the drawing context, the
+/// fragment and drawing view the object is drawn in with the fragment mode, and the assembly context (documents
+/// from the highest to the nested one).
+/// </summary>
 internal unsafe struct DrawProxyObjectContext
 {
 	internal TFDocRegenContext* context;
+	internal NativeGraphicsContext* graphics;
+	internal CTFObject* fragment;
+	internal int fragmentMode;
+	internal CTFObject* drawingView;
+	internal CTfw32Doc** documents;
+	internal int documentCount;
 }
 
 internal struct CParentsArray { }
@@ -43,6 +53,7 @@ internal static unsafe partial class Host
 			return null;
 		}
 		holder->TypeID = slot;
+		Doc(doc).ProxyObjects.Add((IntPtr)holder);
 		return holder;
 	}
 }

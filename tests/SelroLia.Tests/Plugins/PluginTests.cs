@@ -1,11 +1,13 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
+using SelroLia.Command;
 using SelroLia.Model;
 using SelroLia.Rest;
 using TestPlugin;
 using TestPluginBase;
 using Xunit;
+using Button = SelroLia.Command.Button;
 
 namespace SelroLia.Tests.Plugins
 {
@@ -32,6 +34,17 @@ namespace SelroLia.Tests.Plugins
         }
 
         static _GUID Key(Guid id) { return new _GUID { Value = id }; }
+
+        sealed class MenuCommand : PluginCommand
+        {
+            public MenuCommand() : base(MainFactory.Instance) { }
+        }
+
+        static Automenu NewAutomenu(string title)
+        {
+            return new Automenu(new Button[] { new CustomButton(1, Button.Style.Check, KeyCode.keyEnter, title),
+                new GroupButton("Mode", 0, new Button[] { new CustomButton(2, Button.Style.Radio, KeyCode.keyUndefined, "A") }) });
+        }
 
         // J4
         [Fact]
@@ -70,6 +83,26 @@ namespace SelroLia.Tests.Plugins
             Assert.DoesNotContain(ApplicationEvent.ViewCreatedNotification, Host.EnabledEvents);
         }
 
+        // J5: a running command's automenu equal by its buttons' values to the one shown is not handed to the host
+        // again; one that differs is.
+        [Fact]
+        public void AutomenuIsAppliedAgainOnlyWhenItsButtonsDiffer()
+        {
+            CTFView* view = Host.NewView(Host.NewDocument(false, true));
+            string title = "Fit";
+            var command = new MenuCommand();
+            command.Initialize += (s, e) => command.Automenu = NewAutomenu(title);
+            command.KeyPressed += (s, e) => command.Automenu = NewAutomenu(title);
+            command.Run(Container.Manager.GetView(view));
+            Host.SendCommandMessage(1, 0, 0, view);
+            Automenu shown = Host.View(view).Automenu;
+            Host.SendCommandMessage(4, 13, 0, view);
+            Assert.Same(shown, Host.View(view).Automenu);
+            title = "Zoom";
+            Host.SendCommandMessage(4, 13, 0, view);
+            Assert.NotSame(shown, Host.View(view).Automenu);
+        }
+
         // J7
         [Fact]
         public void ProxyObjectIsMadeByItsPluginThroughTheRegistry()
@@ -80,6 +113,20 @@ namespace SelroLia.Tests.Plugins
             Assert.IsType<MainProxy>(proxy);
             Assert.Same(MainFactory.Instance, proxy.Plugin);
             Assert.True(Host.NewProxyObject(MainFactory.PluginId, doc, MainPlugin.ProxyType + 1) == null);
+        }
+
+        // J7, J28: updating a document draws its view; the drawing events carry the view's graphics, into which the
+        // plugin's custom object draws.
+        [Fact]
+        public void CustomObjectDrawsIntoTheViewGraphicsWhenTheDocumentUpdates()
+        {
+            CTfw32Doc* doc = Host.NewDocument(false, true);
+            CTFView* view = Host.NewView(doc);
+            Host.NewProxyObject(MainFactory.PluginId, doc, MainPlugin.ProxyType);
+            PluginLog.Entries.Clear();
+            Container.Manager.GetDocument(doc).Update();
+            Assert.Equal(new[] { "Main.DrawingDocument", "Main.DocumentDrawn" }, PluginLog.Entries.ToArray());
+            Assert.Equal(new[] { "Circle 0 0 1", "Line 0 0 1 1" }, Host.View(view).Drawn.Drawn);
         }
 
         // J8: a command sent to the main window and a click on a messages-bar button.
