@@ -589,8 +589,8 @@ namespace SelroLia
         }
 
         /// <summary>
-        /// Ends the session: the hooks are removed, the plugin manager is destroyed and the host's
-        /// main application closes its documents.
+        /// Ends the session: the hooks are removed, the plugin manager and the quality checks'
+        /// manager are destroyed and the host's main application closes its documents.
         /// </summary>
         static unsafe void ExitSessionInternal()
         {
@@ -611,6 +611,7 @@ namespace SelroLia
             }
 
             Container.DestroyManager();
+            SelroLia.QualityManagement.LogicManager.DestroyManager();
             NativeMethods.DestroyMainApplication();
 
             s_unitsManager = null;

@@ -224,7 +224,8 @@ namespace SelroLia
 
 		/// <summary>
 		/// Tells every plugin that the application exits, drops the plugins, their commands and
-		/// their event handlers, and stops the host raising events to them.
+		/// their event handlers, detaches the documents and objects still open, and stops the host
+		/// raising events to them.
 		/// </summary>
 		private unsafe void ReleaseResources()
 		{
@@ -266,6 +267,14 @@ namespace SelroLia
 			repCommands.Clear();
 			repPlugins.Clear();
 			repMap.Clear();
+
+			// The documents and objects still open are detached, as a close detaches them.
+			foreach (Document doc in NativeCpp.DocumentMap.Documents(repDocumentMap))
+				DestroyDocument(doc.GetDocument());
+
+			foreach (ModelObject mo in repObjectMap.Values)
+				mo.Detach();
+
 			repObjectMap.Clear();
 			repViewMap.Clear();
 			repCurrentCommand = null;

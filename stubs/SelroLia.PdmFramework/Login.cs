@@ -9,18 +9,18 @@ namespace SelroLia.PdmFramework.Login
     public static class LoginGateway
     {
         /// <summary>
-        /// Raised with the user's name after a login.
+        /// Raised after a login.
         /// </summary>
-        public static event Action<string> LoggedIn;
+        public static event EventHandler LoggedIn;
 
         /// <summary>
         /// Raised after the user has logged out.
         /// </summary>
         public static event EventHandler LoggedOut;
 
-        public static void Login(string userName)
+        public static void Login()
         {
-            LoggedIn?.Invoke(userName);
+            LoggedIn?.Invoke(null, EventArgs.Empty);
         }
 
         public static void Logout()

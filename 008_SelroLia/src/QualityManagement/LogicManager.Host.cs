@@ -46,6 +46,24 @@ namespace SelroLia.QualityManagement
         }
 
         /// <summary>
+        /// Called by the host to list a logic: the host gets the native action info and owns it from then on; a failing
+        /// logic is logged and gives no info.
+        /// </summary>
+        internal static unsafe qm.ActionInfo* GetActionInfo(uu* logic)
+        {
+            try
+            {
+                ActionInfo info = Module1.GetLogicBaseFromHandle(logic).GetActionInfo(new GetActionInfoContext());
+                return info != null ? info.Release() : null;
+            }
+            catch (Exception e)
+            {
+                Module1.LogQualityException(e);
+                return null;
+            }
+        }
+
+        /// <summary>
         /// Called by the host to run a logic: the host gets the native result and owns it from then on; a failing
         /// logic is logged and gives no result.
         /// </summary>

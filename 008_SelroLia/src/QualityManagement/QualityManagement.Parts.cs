@@ -215,6 +215,17 @@ namespace SelroLia.QualityManagement
             get { return _info == null; }
         }
 
+        /// <summary>
+        /// Hands the native info over to the caller, who frees it; the wrapper is disposed after.
+        /// </summary>
+        internal unsafe qm.ActionInfo* Release()
+        {
+            qm.ActionInfo* info = GetInfo();
+            _owns = false;
+            _info = null;
+            return info;
+        }
+
         private void CheckDisposed()
         {
             if (IsDisposed)

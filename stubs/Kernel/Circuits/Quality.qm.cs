@@ -1,6 +1,7 @@
 // Stand-in for the host CAD program's native kernel (absent here): the quality-management side (qm). It keeps the
-// registered logic factories, the run and fix contexts, results, entries and their object ids as it is given them, and
-// runs a registered logic on a document through the managed LogicManager callbacks, as the host's check window does.
+// registered logic factories, the run and fix contexts, results, entries and their object ids as it is given them,
+// lists the registered checks by their action info and runs a registered logic on a document through the managed
+// LogicManager callbacks, as the host's check window does.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -215,6 +216,25 @@ internal static unsafe partial class Host
 	static qm.IParameters* NewParameters(Dictionary<string, object> values)
 	{
 		return (qm.IParameters*)Alloc(8, new Dictionary<string, object>(values ?? new Dictionary<string, object>()));
+	}
+
+	/// <summary>The registered checks as the host lists them: the name and description each one's action info gives.</summary>
+	internal static List<string[]> QualityChecks()
+	{
+		var checks = new List<string[]>();
+		foreach (Guid uid in new List<Guid>(s_logicFactories.Keys))
+		{
+			uu* logic = NewLogic(uid);
+			qm.ActionInfo* info = LogicManager.GetActionInfo(logic);
+			Module1.FreeLogicBaseHandle(logic);
+			Free(logic);
+			if (info != null)
+			{
+				checks.Add(Data<string[]>(info));
+				Free(info);
+			}
+		}
+		return checks;
 	}
 
 	/// <summary>Runs the check registered under uid on the document; the host keeps the result it gets back.</summary>

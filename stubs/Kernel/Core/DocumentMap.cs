@@ -23,5 +23,8 @@ namespace NativeCpp
 		internal static void Add(DocumentMap* map, CTfw32Doc* doc, Document document) { Map(map)[(IntPtr)doc] = document; }
 
 		internal static void Remove(DocumentMap* map, CTfw32Doc* doc) { Map(map).Remove((IntPtr)doc); }
+
+		/// <summary>The wrappers the map holds, as a list of their own.</summary>
+		internal static List<Document> Documents(DocumentMap* map) { return new List<Document>(Map(map).Values); }
 	}
 }

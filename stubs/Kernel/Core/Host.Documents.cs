@@ -202,11 +202,12 @@ internal static unsafe partial class Host
 		Free(doc);
 	}
 
-	/// <summary>Frees the blocks kept in values, but not objects and documents: those are freed by their own owners.</summary>
+	/// <summary>Frees the blocks kept in values, but not objects and documents, freed by their own owners, nor the host's
+	/// units, which outlive the documents.</summary>
 	static void FreeKept(Dictionary<string, object> values)
 	{
 		foreach (object value in values.Values)
-			if (value is IntPtr && !(Data<object>((IntPtr)value) is HostObj) && !(Data<object>((IntPtr)value) is HostDoc))
+			if (value is IntPtr && !(Data<object>((IntPtr)value) is HostObj) && !(Data<object>((IntPtr)value) is HostDoc) && !(Data<object>((IntPtr)value) is HostUnit))
 				Free((void*)(IntPtr)value);
 	}
 

@@ -1,6 +1,6 @@
 // Stand-in for the host CAD program's native kernel (absent here): a search filter keeps which object types it lets
 // through; a selection container keeps its objects in order. The closest-object search applies the filter to the
-// page's objects but measures no distance (geometry is the kernel's own work): it gives the first object that passes.
+// page's objects whose points the stand-in keeps (2D nodes) and gives the nearest one within the radius.
 using System;
 using System.Collections.Generic;
 using SelroLia;
@@ -34,6 +34,16 @@ internal static unsafe partial class Host
 	internal static CSelectionContainer* NewSelectionContainer(void* owner) { return (CSelectionContainer*)Alloc(8, new Selection { Owner = (IntPtr)owner }); }
 
 	internal static Selection SelectionOf(CSelectionContainer* selection) { return Data<Selection>(selection); }
+
+	/// <summary>The point the stand-in keeps for an object: a 2D node's coordinates; null for any other object.</summary>
+	internal static double[] NodePoint(void* obj)
+	{
+		HostObj o = Obj(obj);
+		if (o == null || o.Type != ObjectType.Node)
+			return null;
+		int varIndex;
+		return new[] { ((KNOT*)obj)->GetCoord(0, out varIndex), ((KNOT*)obj)->GetCoord(1, out varIndex) };
+	}
 }
 
 internal static unsafe partial class Module1
@@ -70,13 +80,23 @@ internal static unsafe partial class Module1
 	internal static CTFObject* GetClosestObject(CTfw32Doc* doc, double x, double y, CTFObject* page, CSearchFilter* filter, double radius)
 	{
 		Host.SearchFilter f = Host.Data<Host.SearchFilter>(filter);
+		CTFObject* closest = null;
+		double nearest = double.MaxValue;
 		foreach (IntPtr obj in Host.Doc(doc).Objects)
 		{
 			HostObj o = Host.Obj((void*)obj);
-			if (o.Type != ObjectType.Page && (page == null || NativeMethods.GetObjectPage((CTFObject*)obj) == page) && (f == null || f.Passes(o.Type)))
-				return (CTFObject*)obj;
+			double[] point = Host.NodePoint((void*)obj);
+			if (point != null && (page == null || NativeMethods.GetObjectPage((CTFObject*)obj) == page) && (f == null || f.Passes(o.Type)))
+			{
+				double distance = Math.Sqrt((point[0] - x) * (point[0] - x) + (point[1] - y) * (point[1] - y));
+				if (distance <= radius && distance < nearest)
+				{
+					closest = (CTFObject*)obj;
+					nearest = distance;
+				}
+			}
 		}
-		return null;
+		return closest;
 	}
 
 	internal static int SelectionContainerSize(CSelectionContainer* selection) { return Host.SelectionOf(selection).Objects.Count; }

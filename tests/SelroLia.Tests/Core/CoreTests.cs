@@ -39,6 +39,17 @@ namespace SelroLia.Tests.Core
             SelroLia.Application.ExitSession();
             Assert.False(SelroLia.Application.IsSessionInitialized);
         }
+
+        // J1: a document still open when the session ends is detached from it.
+        [Fact]
+        public void SessionEnd_DetachesOpenDocuments()
+        {
+            Assert.True(SelroLia.Application.InitSession(new ApplicationSessionSetup()));
+            Document doc = SelroLia.Application.NewDocument(false, false);
+            SelroLia.Application.ExitSession();
+            Assert.True(doc.IsDisposed);
+            Assert.Throws<ObjectDisposedException>(() => doc.FileName);
+        }
     }
 
     public class DocumentTests : SessionTest

@@ -20,6 +20,19 @@ namespace SelroLia.Tests.Core
             Assert.Null(SelroLia.Application.Units.FindUnit(999));
             Assert.Equal(7.0, units.Meter.ConvertTo(null, 7.0));
         }
+
+        // J17: the host's units outlive a closed document whose variable had a unit.
+        [Fact]
+        public void Units_StayUsableAfterClosingDocumentWithUnitVariable()
+        {
+            Document doc = SelroLia.Application.NewDocument(false, false);
+            doc.BeginChanges("v");
+            doc.CreateRealVariable("l", 5.0).Unit = SelroLia.Application.Units.CommonUnits.Milimeter;
+            doc.EndChanges();
+            doc.Close();
+            CommonUnits units = SelroLia.Application.Units.CommonUnits;
+            Assert.Equal(1.0, units.Milimeter.ConvertTo(units.Meter, 1000.0), 9);
+        }
     }
 
     public class PageTests : SessionTest

@@ -55,6 +55,17 @@ namespace SelroLia.Tests.Data
 			}
 		}
 
+		// J20: the nearest node within the radius is picked; none lies within a small radius of a far point.
+		[Fact]
+		public void ClosestObjectIsNearestNodeWithinRadius()
+		{
+			Document doc = NewDrawing();
+			new FreeNode(doc, 10.0, 10.0);
+			var far = new FreeNode(doc, 50.0, 20.0);
+			Assert.Same(far, doc.GetClosestObject(new Point { X = 50, Y = 20 }, null, null));
+			Assert.Null(doc.GetClosestObject(new Point { X = 30, Y = 40 }, null, null, 5.0));
+		}
+
 		// J21: an export option class has the host write its file in its own format.
 		[Fact]
 		public void ExportWritesFileInItsFormat()
@@ -72,13 +83,14 @@ namespace SelroLia.Tests.Data
 			}
 		}
 
-		// J25: measuring hands the objects to the host and picks a value by its name; one the host does not report
-		// gives null.
+		// J25: measuring hands the objects to the host and picks a value by its name (two nodes: their distance); one the
+		// host does not report gives null.
 		[Fact]
 		public void MeasureFindsValueByName()
 		{
 			Document doc = NewDrawing();
-			var objects = new ObjectArray(new ModelObject[] { new FreeNode(doc, 0.0, 0.0), new FreeNode(doc, 1.0, 0.0) });
+			var objects = new ObjectArray(new ModelObject[] { new FreeNode(doc, 0.0, 0.0), new FreeNode(doc, 3.0, 4.0) });
+			Assert.Equal("5", ModelObject.Measure(objects, "Distance", null).TextValue);
 			Assert.Null(ModelObject.Measure(objects, "Length", null));
 		}
 

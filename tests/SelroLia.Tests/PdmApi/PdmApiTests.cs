@@ -72,8 +72,9 @@ namespace SelroLia.Tests.PdmApi
             disposed.Dispose();
             using (var other = new LoginGatewayEventHandler("LoggedIn"))
             {
-                LoginGateway.Login("user");
-                Assert.False(other.Triggered);
+                LoginGateway.Login();
+                Assert.True(other.Triggered);
+                Assert.False(handler.Triggered);
             }
 
             LoginGateway.Logout();

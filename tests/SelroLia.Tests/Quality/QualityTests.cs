@@ -66,6 +66,23 @@ namespace SelroLia.Tests.Quality
 			}
 		}
 
+		// J27: the host lists a registered check by the action info the check gives.
+		[Fact]
+		public void HostListsRegisteredCheckByItsActionInfo()
+		{
+			LogicManager.Instance.RegisterLogic<ApplicableLinksCheck>();
+			Assert.Equal(new[] { "Links", "Links not applicable" }, Host.QualityChecks().Single());
+		}
+
+		// J27: the checks are taken back from the host when the session ends.
+		[Fact]
+		public void SessionEndUnregistersChecks()
+		{
+			LogicManager.Instance.RegisterLogic<ApplicableLinksCheck>();
+			Application.ExitSession();
+			Assert.Empty(Host.QualityChecks());
+		}
+
 		// Entries read from a result are read-only and die with it; a missing or unconvertible parameter gives the default.
 		[Fact]
 		public void ReadOnlyEntriesDisposedOwnersAndParameterDefaults()
