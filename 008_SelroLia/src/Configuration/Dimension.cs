@@ -24,6 +24,7 @@ namespace SelroLia.Configuration
 
         public DoubleParameter ScaleFactor
         {
+            get { return _ScaleFactor; }
             // The setter is empty on purpose, so assignments through it are dropped. The value is
             // changed through the parameter object itself.
             set { /*read only*/ }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 
 using NativeSettings = SelroLia.NativeSettings;
+using SelroLia.Configuration.Attributes;
 
 namespace SelroLia.Configuration
 {
@@ -16,10 +17,16 @@ namespace SelroLia.Configuration
         }
 
         /// <summary>
-        /// Files registers no grid attributes in a static constructor, so this set is never
-        /// initialised here and stays null unless something else sets it.
+        /// The static constructor registers only the item group of DefaultParameterPaths; this set
+        /// is never initialised here and stays null unless something else sets it.
         /// </summary>
         internal static SortedSet<string> s_createMap;
+
+        static Files()
+        {
+            AttributePropertyManager.AddAttributes(typeof(Files), "DefaultParameterPaths", new Attribute[] { new CustomCollectionInfoAttribute(typeof(StringWrap), "", false) });
+        }
+
         /// <summary>
         /// Holds the collection set through the internal setter. It is null until that setter runs.
         /// </summary>

@@ -558,6 +558,7 @@ public partial class Font : SettingsGroup
    public DoubleParameter LineThickness { get { return _LineThickness; } set { } }
    public unsafe DoubleParameter Size
    {
+      get { return _Size; }
       set
       {
          // The value passed to the setter is not read. Setting Size only asks the native side to

@@ -11,7 +11,7 @@ namespace SelroLia.Configuration
     /// for the properties dialog is registered once per type in the static constructor instead of
     /// being declared as attributes on the properties.
     /// </summary>
-    public class Options2D: SettingsGroup
+    public partial class Options2D: SettingsGroup
     {
         /// <summary>
         /// The native options of this group; throws when they are disposed.

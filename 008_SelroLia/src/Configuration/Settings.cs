@@ -428,10 +428,18 @@ namespace SelroLia.Configuration
         }
 
         /// <summary>
-        /// This group has no static constructor, so its properties get no localized captions, order
-        /// or editors from this file.
+        /// The static constructor registers only the item group of the browser folder lists, so
+        /// the properties get no localized captions, order or editors from this file.
         /// </summary>
         internal static SortedSet<string> s_createMap = new SortedSet<string>();
+
+        static Folders()
+        {
+            var type = typeof(Folders);
+            // Each browser list holds its folders as StringWrap items.
+            foreach (var name in new[] { "DatabaseBrowser", "DocumentBrowser", "BOMBrowser", "TextureBrowser", "FontBrowser" })
+                AttributePropertyManager.AddAttributes(type, name, new Attribute[] { new CustomCollectionInfoAttribute(typeof(StringWrap), "", false) });
+        }
 
         /// <summary>
         /// These browser folder lists are reachable only through the properties below. They stay

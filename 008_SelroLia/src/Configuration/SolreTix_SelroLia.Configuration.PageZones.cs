@@ -681,12 +681,20 @@ namespace SelroLia.Configuration
         /// </summary>
         public SelroLia.Configuration.DoubleParameter StepX
         {
+            get
+            {
+                return _StepX;
+            }
             set
             {
             }
         }
         public SelroLia.Configuration.DoubleParameter StepY
         {
+            get
+            {
+                return _StepY;
+            }
             set
             {
             }
@@ -697,12 +705,20 @@ namespace SelroLia.Configuration
         /// </summary>
         public SelroLia.Configuration.DoubleParameter OffsetX
         {
+            get
+            {
+                return _OffsetX;
+            }
             set
             {
             }
         }
         public SelroLia.Configuration.DoubleParameter OffsetY
         {
+            get
+            {
+                return _OffsetY;
+            }
             set
             {
             }

@@ -273,6 +273,7 @@ namespace SelroLia.Configuration
             // CustomBrowsableTreeAttribute(false), from the tree browsing. It has no category.
             properties.Add(new BrowsableAttribute(false));
             properties.Add(new CustomBrowsableTreeAttribute(false));
+            properties.Add(new CustomCollectionInfoAttribute(typeof(StringWrap), "", false));
             properties.Add(new DisplayNameAttribute(Resources.ResourceManager.GetString(nameof(Resources.PD_HiddenSystemFolders_Item_Caption), Resources.Culture)));
             properties.Add(new DescriptionAttribute(Resources.ResourceManager.GetString(nameof(Resources.PD_HiddenSystemFolders_Item_Description), Resources.Culture)));
             AttributePropertyManager.AddAttributes(type, nameof(HiddenSystemFolders), properties.ToArray());

@@ -48,6 +48,39 @@ namespace SelroLia.Tests.Settings
 			Assert.False(properties["UseSmall2DObjectSize"].IsBrowsable);
 		}
 
+		// J12 + J14: a setting that Options2D registers is a property, read and changed through TypeDescriptor.
+		[Fact]
+		public void RegisteredOptions2DSettingIsReadAndChanged()
+		{
+			PropertyDescriptor nodeSize = TypeDescriptor.GetProperties(Application.Settings.Options2D)["NodeSize"];
+			Assert.Equal("PD_NodeSize_Caption", nodeSize.DisplayName);
+			nodeSize.SetValue(Application.Settings.Options2D, 9);
+			Assert.Equal(9, Application.Settings.Options2D.NodeSize);
+			Assert.Equal(9, nodeSize.GetValue(Application.Settings.Options2D));
+		}
+
+		// J13 + J14: a page's zone step is read through its property and listed by TypeDescriptor.
+		[Fact]
+		public void PageZonesStepIsReadThroughItsProperty()
+		{
+			Page page = Application.NewDocument(false, false).GetPages().First();
+			page.Properties.Paper.Zones.StepX.Value = 25;
+			var zones = page.Properties.Paper.Zones;
+			Assert.Equal(25, zones.StepX.Value);
+			Assert.Equal(25, ((DoubleParameter)TypeDescriptor.GetProperties(zones)["StepX"].GetValue(zones)).Value);
+		}
+
+		// J12: a folder that the host holds in a browser list is wrapped in its item group.
+		[Fact]
+		public unsafe void HostHeldBrowserFolderIsReadAsStringWrap()
+		{
+			Assert.Equal(0, Application.Settings.Folders.DatabaseBrowser.GetCount());
+			var folders = NativeSettings.GetChild((NativeSettings.SettingsGroup*)NativeMethods.GetSettings(), "Folders");
+			var item = NativeSettings.CollectionAdd(NativeSettings.GetCollection(folders, "DatabaseBrowser", null));
+			NativeSettings.SetValue(item, "Value", "Databases");
+			Assert.Equal("Databases", ((StringWrap)Application.Settings.Folders.DatabaseBrowser.GetAt(0)).Value);
+		}
+
 		[Fact]
 		public void AssignBaseOptionsCopiesOnlyFromTheSameType()
 		{
