@@ -20,8 +20,19 @@ namespace SelroLia.Command
 		{
 			_object = object3d;
 			_editorHost = mnp3d.ChainEditor.CreateHost(GetModelObject(false));
-			_docRegenCtx = null;
+			_docRegenCtx = NativeApi.GetDocRegenContext(object3d.Document.GetDocument());
 			Caption = "Transformation";
+			Control = new System.Windows.Forms.UserControl();
+			Control.HandleCreated += (sender, e) => CreateView();
+		}
+
+		/// <summary>
+		/// Makes the host's chain-edit view in the control's window; the host calls OnChainEditorDestroy when the view goes.
+		/// </summary>
+		private unsafe void CreateView()
+		{
+			_viewParent = mnp3d.ChainEditor.CreateViewParent(this);
+			_control = mnp3d.ChainEditor.CreateView(_editorHost, _viewParent, _docRegenCtx, Control.Handle);
 		}
 
 		/// <summary>

@@ -29,6 +29,8 @@ internal sealed class HostDoc
 	public int ChangesLevel;
 	/// <summary>The document's state taken when the outermost change block began.</summary>
 	public List<HostObj.State> ChangesStart;
+	/// <summary>The objects changed since the outermost change block began.</summary>
+	public List<IntPtr> ChangedObjects = new List<IntPtr>();
 	public List<List<HostObj.State>> UndoStack = new List<List<HostObj.State>>();
 	public List<List<HostObj.State>> RedoStack = new List<List<HostObj.State>>();
 	public Dictionary<string, object> Values = new Dictionary<string, object>();
@@ -251,13 +253,20 @@ internal static unsafe partial class Host
 	{
 		HostDoc d = Doc(doc);
 		if (d.ChangesLevel++ == 0)
+		{
 			d.ChangesStart = TakeState(d);
+			d.ChangedObjects.Clear();
+		}
 	}
 
-	/// <summary>Ends one level; the outermost end keeps the start state for undo. Returns the new level.</summary>
+	/// <summary>Ends one level; the outermost end first ends the changes of each object changed in the block (those
+	/// it changes in turn included), then keeps the start state for undo. Returns the new level.</summary>
 	internal static int EndChanges(CTfw32Doc* doc)
 	{
 		HostDoc d = Doc(doc);
+		for (int i = 0; d.ChangesLevel == 1 && i < d.ChangedObjects.Count; i++)
+			if (IsLive((void*)d.ChangedObjects[i]))
+				SelroLia.Container.Manager.GetObject((CTFObject*)d.ChangedObjects[i])?.OnEndChangesInternal();
 		if (d.ChangesLevel > 0 && --d.ChangesLevel == 0)
 		{
 			d.UndoStack.Add(d.ChangesStart);

@@ -231,6 +231,8 @@ internal static unsafe partial class NativeMethods
 		HostDoc d = Host.Doc((CTfw32Doc*)o.Doc);
 		if (d != null)
 			d.Changed = true;
+		if (d != null && d.ChangesLevel > 0 && !d.ChangedObjects.Contains((IntPtr)obj))
+			d.ChangedObjects.Add((IntPtr)obj);
 		Host.Raise(HostEvent.ObjectChanged, (void*)o.Doc, obj);
 	}
 
@@ -253,11 +255,8 @@ internal static unsafe partial class NativeMethods
 
 	internal static void SetObjectFlag(CTFObject* obj, string flag, bool value) { Host.Obj(obj).Values[flag] = value; }
 
-	internal static int GetObjectIndex(CTFObject* obj)
-	{
-		HostObj o = Host.Obj(obj);
-		return Host.Doc((CTfw32Doc*)o.Doc).Objects.IndexOf((IntPtr)obj);
-	}
+	/// <summary>The place of the object among its document's objects of its type.</summary>
+	internal static int GetObjectIndex(CTFObject* obj) { return Host.IndexOf2D(obj); }
 
 	internal static int GetObjectColor(CTFObject* obj) { return Host.Obj(obj).Get("Color", 0); }
 

@@ -185,9 +185,12 @@ internal enum GRTypes { TYPE_IFACE_EXT_OPER = 62 }
 
 namespace mnp3d
 {
-	/// <summary>The host's chain editor of an object's transformations: it keeps the object it edits.</summary>
+	/// <summary>The host's chain editor of an object's transformations: it keeps the object it edits, and its views by
+	/// the window they are made in.</summary>
 	internal static unsafe class ChainEditor
 	{
+		internal static readonly System.Collections.Generic.Dictionary<System.IntPtr, System.IntPtr> Views = new System.Collections.Generic.Dictionary<System.IntPtr, System.IntPtr>();
+
 		internal static IChainEditorHost* CreateHost(SelScnObj* obj)
 		{
 			var host = (IChainEditorHost*)Host.Alloc(sizeof(IChainEditorHost), null);
@@ -198,5 +201,29 @@ namespace mnp3d
 		/// <summary>Applies the edited chain to the object; the transformation itself is the kernel's.</summary>
 		internal static void Apply(IChainEditorHost* host, SelScnObj* obj) { Host.SetField(obj, "Transformed", true); }
 		internal static void DestroyHost(IChainEditorHost* host) { Host.Free(host); }
+		/// <summary>The form's side of a chain-edit view, which the view calls back when it goes.</summary>
+		internal static IChainEditViewParent* CreateViewParent(SelroLia.Command.Object3dTransformationForm form)
+		{
+			return (IChainEditViewParent*)Host.Alloc(sizeof(IChainEditViewParent), form);
+		}
+		/// <summary>The editor's view made in a window, regenerating in the given context: it goes with its window,
+		/// calling its parent back (OnChainEditorDestroy) and releasing it.</summary>
+		internal static IChainEditView* CreateView(IChainEditorHost* host, IChainEditViewParent* parent, TFDocRegenContext* context, System.IntPtr window)
+		{
+			System.IntPtr view = Host.Alloc(sizeof(IChainEditView), null), viewParent = (System.IntPtr)parent;
+			System.Windows.Forms.Control control = System.Windows.Forms.Control.FromHandle(window);
+			System.EventHandler destroyed = null;
+			destroyed = (sender, e) =>
+			{
+				control.HandleDestroyed -= destroyed;
+				Views.Remove(window);
+				Host.Data<SelroLia.Command.Object3dTransformationForm>(viewParent).OnChainEditorDestroy();
+				Host.Free((void*)viewParent);
+				Host.Free((void*)view);
+			};
+			control.HandleDestroyed += destroyed;
+			Views[window] = view;
+			return (IChainEditView*)view;
+		}
 	}
 }

@@ -110,7 +110,12 @@ internal static unsafe partial class NativeMethods
 			names.Add(Host.Obj((void*)lcs).Name);
 		return names;
 	}
-	internal static string Fragment3DGetDefaultLCS(CTFObject* frag) { return Host.Field<string>(frag, "DefaultLCS", null); }
+	/// <summary>The coordinate system the fragment marks as its default, or where it marks none the first of its document.</summary>
+	internal static string Fragment3DGetDefaultLCS(CTFObject* frag)
+	{
+		System.Collections.Generic.List<string> names = Fragment3DGetLCSNames(frag);
+		return Host.Field<string>(frag, "DefaultLCS", names.Count > 0 ? names[0] : null);
+	}
 	internal static void Fragment3DFixByLCS(CTFObject* frag, string name, CTFObject* target)
 	{
 		Host.SetField(frag, "FixLCSName", name);

@@ -101,7 +101,7 @@ internal partial struct Point2Dto3D
 
 internal partial struct LCSystem2Dto3D
 {
-	internal enum e_LCSType { type_lsc_standard, type_lsc_points }
+	internal enum e_LCSType { type_lsc_standard, type_lsc_points, type_lsc_imported }
 	internal enum e_PointSlot { ps_origin, ps_axisX, ps_axisY }
 	internal enum e_SurfaceSlot { ss_rotate, ss_move }
 	internal enum e_moveMask { mm_X = 1, mm_Y = 2, mm_Z = 4, mm_XAxisRotate = 8, mm_YAxisRotate = 16, mm_ZAxisRotate = 32 }
@@ -138,6 +138,8 @@ internal unsafe struct CViewLine
 
 internal unsafe partial struct CViewData
 {
+	/// <summary>The kinds of view the host keeps as the view object's subtype.</summary>
+	internal enum ViewKind { Simple, NonStandard, Element }
 	internal bool AxisCreate, CreateThreads, CreateHidden, CreateTangentEdges;
 	internal CViewLine Visible, Hidden, Smooth, Axis, Thread;
 	internal Section* Section;

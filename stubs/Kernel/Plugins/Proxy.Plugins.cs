@@ -57,6 +57,16 @@ internal static unsafe partial class NativeApi
 			messages.Add(message);
 	}
 
+	/// <summary>The document's regeneration context (it keeps the regeneration's messages), made on first request and
+	/// kept with the document.</summary>
+	internal static TFDocRegenContext* GetDocRegenContext(CTfw32Doc* doc)
+	{
+		Dictionary<string, object> values = Host.Doc(doc).Values;
+		if (!values.ContainsKey("RegenContext"))
+			values["RegenContext"] = Host.Alloc(64, new List<object>());
+		return (TFDocRegenContext*)(IntPtr)values["RegenContext"];
+	}
+
 	/// <summary>The view the user works in: the one made last.</summary>
 	internal static CTFView* GetActiveView() { return (CTFView*)Host.ActiveView; }
 

@@ -47,6 +47,19 @@ namespace SelroLia.Tests.Model2D
 			Assert.Throws<ObjectDisposedException>(() => first.FinalBegin);
 		}
 
+		// J33: the nodes a view is placed by read back as set.
+		[Fact]
+		public void DrawingViewNodesReadBackAsSet()
+		{
+			Document doc = NewDrawing();
+			var view = HostObject<DrawingView>(doc, ObjectType.DrawingView);
+			var nodes = new[] { new FreeNode(doc, 0.0, 0.0), new FreeNode(doc, 1.0, 0.0), new FreeNode(doc, 2.0, 0.0) };
+			view.SetPosition(nodes[0], new Parameter(0.0));
+			Assert.Same(nodes[0], view.Node1);
+			view.Node2 = nodes[2];
+			Assert.Same(nodes[2], view.Node2);
+		}
+
 		// J34: a leader note has no text on its arrow; a tolerance frame and a datum symbol come back as their own
 		// classes; a hatch finds no contour on an empty drawing and gets an outline once it has a width.
 		[Fact]

@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using System.Reflection;
 using SelroLia;
 using SelroLia.Model;
 using SelroLia.Model.Model3D;
@@ -86,6 +88,25 @@ namespace SelroLia.Tests.Model3D
 			Assert.False(lcs.MoveY);
 		}
 
+		// J40 + J42: an imported LCS and the view kinds the host keeps come back as their classes, views also after the
+		// document is reopened.
+		[Fact]
+		public void HostKindsComeBackAsTheirClasses()
+		{
+			Document doc = NewModel();
+			IntPtr lcs = NewNative(doc, ObjectType.LCS);
+			Module1.LCSystem2Dto3DSetType((LCSystem2Dto3D*)lcs, LCSystem2Dto3D.e_LCSType.type_lsc_imported, false);
+			Assert.IsType<ImportedLCS>(ModelObject.FromHandle(lcs));
+			new NonStandardProjection(doc);
+			NativeMethods.SetObjectSubType((CTFObject*)NewNative(doc, ObjectType.Projection), (int)CViewData.ViewKind.Element);
+			string file = TempFile();
+			Assert.True(doc.SaveAs(file));
+			doc.Close();
+			Document reopened = Application.OpenDocument(file, false);
+			Assert.Equal(new[] { typeof(NonStandardProjection), typeof(ElementProjection) },
+				reopened.Projections.Cast<object>().Select(o => o.GetType()).ToArray());
+		}
+
 		// J41: the profile's spline conversion flag and thickness parameters are stored apart.
 		[Fact]
 		public void ProfileKeepsThicknessAndFlags()
@@ -144,6 +165,24 @@ namespace SelroLia.Tests.Model3D
 			Assert.Throws<ObjectDisposedException>(() => pipe.EndPart = empty);
 		}
 
+		// J38 + J3: a pipe's end offset changed inside a change block moves its end node when the block ends.
+		[Fact]
+		public void PipeEndNodeFollowsOffsetWhenChangesEnd()
+		{
+			Document part = NewModel();
+			new PointsLCS(part).Name = "Flange";
+			string file = TempFile();
+			Assert.True(part.SaveAs(file));
+			Document doc = NewModel();
+			var pipe = new Pipe(doc);
+			pipe.Path = new Path3D(doc);
+			pipe.BeginPart = file;
+			doc.BeginChanges();
+			pipe.BeginBorder.AddOffset(new Parameter(6.0));
+			doc.EndChanges();
+			Assert.Equal(6.0, ((OnWirePoint)ModelObject.FromHandle((IntPtr)pipe.GetSatelliteNode(0, false))).Offset.Value);
+		}
+
 		// J43: Geometry.Create by subtype; equal geometries need the same type, method and owner; CheckBodies skips null.
 		[Fact]
 		public void GeometryByTypeAndEquality()
@@ -168,6 +207,19 @@ namespace SelroLia.Tests.Model3D
 			Assert.NotSame(faces, simplification.Faces);
 		}
 
+		// J36: a face added to a saved document's simplification comes back as a face, and the document is changed.
+		[Fact]
+		public void FacesComeBackAndAddingChangesDocument()
+		{
+			Document doc = NewModel();
+			var simplification = new Simplification(NewNative(doc, ObjectType.Simplification));
+			var face = (TopolReference)ModelObject.FromHandle(NewNative(doc, ObjectType.Face));
+			Assert.True(doc.SaveAs(TempFile()));
+			simplification.Faces.Add(new ModelFace(face, IntPtr.Zero));
+			Assert.True(doc.Changed);
+			Assert.Same(face, Assert.IsType<ModelFace>(simplification.Faces[0]).Reference);
+		}
+
 		// J44: the transformation panel applies to its object and reports the change.
 		[Fact]
 		public void TransformationPanelAppliesToObject()
@@ -180,6 +232,21 @@ namespace SelroLia.Tests.Model3D
 			form.ApplyTransformation();
 			Assert.True(Host.Field<bool>((void*)node.HandleForGet, "Transformed"));
 			Assert.Same(node, changed);
+		}
+
+		// J44: appended to a properties window, the transformation panel gives its control's window, in which the host's
+		// chain-edit view is made; the view goes with the window and tells the panel.
+		[Fact]
+		public void TransformationPanelShowsChainEditView()
+		{
+			var form = new SelroLia.Command.Object3dTransformationForm(new CoordinateNode3D(NewModel()));
+			var window = new SelroLia.Command.PropertiesWindow();
+			window.AppendForm(form);
+			IntPtr view = window.Forms[0].GenerateFormView();
+			Assert.True(mnp3d.ChainEditor.Views.ContainsKey(view));
+			window.Dispose();
+			Assert.False(mnp3d.ChainEditor.Views.ContainsKey(view));
+			Assert.True((bool)form.GetType().GetField("_controlDestroyed", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
 		}
 	}
 }

@@ -220,12 +220,15 @@ namespace SelroLia.Model.Model3D
 	public partial class LCS
 	{
 		/// <summary>
-		/// Wraps a native coordinate system: one set by points, or a plain one.
+		/// Wraps a native coordinate system: one set by points, an imported one, or a plain one.
 		/// </summary>
 		internal static unsafe LCS Create(IntPtr Handle)
 		{
-			if (Module1.LCSystem2Dto3DGetType((LCSystem2Dto3D*)Handle) == LCSystem2Dto3D.e_LCSType.type_lsc_points)
-				return new PointsLCS(Handle, false);
+			switch (Module1.LCSystem2Dto3DGetType((LCSystem2Dto3D*)Handle))
+			{
+				case LCSystem2Dto3D.e_LCSType.type_lsc_points: return new PointsLCS(Handle, false);
+				case LCSystem2Dto3D.e_LCSType.type_lsc_imported: return new ImportedLCS(Handle, false);
+			}
 			return new LCS(Handle, false);
 		}
 	}
@@ -233,12 +236,17 @@ namespace SelroLia.Model.Model3D
 	public partial class Projection
 	{
 		/// <summary>
-		/// Wraps a native drawing view: a section view, or a simple one.
+		/// Wraps a native drawing view: a section view, a view of its kind (non-standard, by elements), or a simple one.
 		/// </summary>
 		internal static unsafe Projection Create(IntPtr Handle)
 		{
 			if (NativeMethods.IsSectionView((CTFObject*)Handle))
 				return new ProjectionWithSection(Handle);
+			switch ((CViewData.ViewKind)NativeMethods.GetObjectSubType((CTFObject*)Handle))
+			{
+				case CViewData.ViewKind.NonStandard: return new NonStandardProjection(Handle);
+				case CViewData.ViewKind.Element: return new ElementProjection(Handle);
+			}
 			return new SimpleDrawingProjection(Handle);
 		}
 	}

@@ -12,14 +12,16 @@ namespace SelroLia.Model.Model3D
 		{
 		}
 
-		public NonStandardProjection(Document document, Page page)
+		public unsafe NonStandardProjection(Document document, Page page)
 			: base(document, page)
 		{
+			NativeMethods.SetObjectSubType((CTFObject*)ProjectionSet, (int)CViewData.ViewKind.NonStandard);
 		}
 
-		public NonStandardProjection(Document document)
+		public unsafe NonStandardProjection(Document document)
 			: base(document)
 		{
+			NativeMethods.SetObjectSubType((CTFObject*)ProjectionSet, (int)CViewData.ViewKind.NonStandard);
 		}
 
 		public ModelPoint3D ViewTiePoint3D

@@ -193,6 +193,8 @@ namespace SelroLia.Model.Model3D.Geometry
 
 		private List<Host.GeometryLink> Links => NativeMethods.GetGeometryLinks((CTFObject*)m_pObject.HandleForGet, m_nLink);
 
+		private List<Host.GeometryLink> LinksForSet => NativeMethods.GetGeometryLinks((CTFObject*)m_pObject.HandleForSet, m_nLink);
+
 		public int Count => Links.Count;
 
 		public T this[int index]
@@ -200,36 +202,37 @@ namespace SelroLia.Model.Model3D.Geometry
 			get
 			{
 				Host.GeometryLink link = Links[index];
-				return Geometry.Create(ModelObject.FromHandle(link.Object) as Object3D, link.Type, link.Method) as T;
+				Object3D pObject = ModelObject.FromHandle(link.Object) as Object3D;
+				return (link.Type.ToInt32() == 6 ? new ModelFace(pObject, link.Method) : Geometry.Create(pObject, link.Type, link.Method)) as T;
 			}
 			set
 			{
-				Links[index] = Link(value);
+				LinksForSet[index] = Link(value);
 				m_TopolArrayAfterSet?.Invoke(index, value);
 			}
 		}
 
 		public void Add(T item)
 		{
-			Links.Add(Link(item));
+			LinksForSet.Add(Link(item));
 			m_TopolArrayAfterAdd?.Invoke(item);
 		}
 
 		public void Insert(int index, T item)
 		{
-			Links.Insert(index, Link(item));
+			LinksForSet.Insert(index, Link(item));
 			m_TopolArrayAfterInsert?.Invoke(index, item);
 		}
 
 		public void Delete(int index)
 		{
-			Links.RemoveAt(index);
+			LinksForSet.RemoveAt(index);
 			m_TopolArrayAfterDelete?.Invoke(index);
 		}
 
 		public void DeleteAll()
 		{
-			Links.Clear();
+			LinksForSet.Clear();
 			m_TopolArrayAfterDeleteAll?.Invoke();
 		}
 
