@@ -222,7 +222,7 @@ internal static unsafe partial class Host
 	internal static List<string[]> QualityChecks()
 	{
 		var checks = new List<string[]>();
-		foreach (Guid uid in new List<Guid>(s_logicFactories.Keys))
+		foreach (Guid uid in s_logicFactories.Keys)
 		{
 			uu* logic = NewLogic(uid);
 			qm.ActionInfo* info = LogicManager.GetActionInfo(logic);

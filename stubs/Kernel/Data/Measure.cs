@@ -21,7 +21,7 @@ internal static unsafe partial class Module1
 		}
 		else if (objects.Count == 2 && a != null && b != null)
 		{
-			double distance = Math.Sqrt((b[0] - a[0]) * (b[0] - a[0]) + (b[1] - a[1]) * (b[1] - a[1]));
+			double distance = hypot(b[0] - a[0], b[1] - a[1]);
 			values.Add(new[] { "Distance", "Distance between the nodes", distance.ToString(CultureInfo.InvariantCulture) });
 		}
 		return values;

@@ -88,7 +88,7 @@ internal static unsafe partial class Module1
 			double[] point = Host.NodePoint((void*)obj);
 			if (point != null && (page == null || NativeMethods.GetObjectPage((CTFObject*)obj) == page) && (f == null || f.Passes(o.Type)))
 			{
-				double distance = Math.Sqrt((point[0] - x) * (point[0] - x) + (point[1] - y) * (point[1] - y));
+				double distance = hypot(point[0] - x, point[1] - y);
 				if (distance <= radius && distance < nearest)
 				{
 					closest = (CTFObject*)obj;

@@ -51,7 +51,7 @@ internal static unsafe partial class Host
 		SelroLia.Model.View drawn = Container.Manager.GetView(view);
 		SelroLia.Drawing.Graphics graphics = drawn.Graphics;
 		RaiseEvent(ApplicationEvent.DrawingDocumentNotification, new DrawingDocumentEventArgs(drawn.Document, drawn, graphics, drawn.Page));
-		var context = new DrawProxyObjectContext { graphics = gc, documents = &doc, documentCount = 1 };
+		var context = new DrawProxyObjectContext { context = NativeApi.GetDocRegenContext(doc), graphics = gc, documents = &doc, documentCount = 1 };
 		foreach (IntPtr holder in Doc(doc).ProxyObjects)
 			ProxyObjectContainer.Instance.DrawProxyObject(((CTFProxyHolder*)holder)->TypeID, &context);
 		RaiseEvent(ApplicationEvent.DocumentDrawnNotification, new DrawingDocumentEventArgs(drawn.Document, drawn, graphics, drawn.Page));
