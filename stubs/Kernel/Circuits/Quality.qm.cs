@@ -188,7 +188,7 @@ internal static unsafe partial class Host
 	/// <summary>The parameters every check sees (the host's quality settings).</summary>
 	internal static readonly Dictionary<string, object> QualityGlobalParameters = new Dictionary<string, object>();
 
-	internal static void Replace(void* block, object data) { s_blocks[(IntPtr)block] = data; }
+	internal static void Replace(void* block, object data) { lock (s_blocks) s_blocks[(IntPtr)block] = data; }
 
 	internal static ut* LogicFactorySlot(Guid uid, bool create)
 	{

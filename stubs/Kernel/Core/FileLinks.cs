@@ -87,12 +87,13 @@ internal static unsafe partial class Host
 	internal static List<IntPtr> FileLinks(CTfw32Doc* doc)
 	{
 		var links = new List<IntPtr>();
-		foreach (KeyValuePair<IntPtr, object> block in s_blocks)
-		{
-			HostFileLink link = block.Value as HostFileLink;
-			if (link != null && link.Doc == (IntPtr)doc)
-				links.Add(block.Key);
-		}
+		lock (s_blocks)
+			foreach (KeyValuePair<IntPtr, object> block in s_blocks)
+			{
+				HostFileLink link = block.Value as HostFileLink;
+				if (link != null && link.Doc == (IntPtr)doc)
+					links.Add(block.Key);
+			}
 		return links;
 	}
 }

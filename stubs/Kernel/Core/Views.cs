@@ -11,12 +11,13 @@ internal static unsafe partial class Host
 	internal static List<IntPtr> Views(CTfw32Doc* doc)
 	{
 		var views = new List<IntPtr>();
-		foreach (KeyValuePair<IntPtr, object> block in s_blocks)
-		{
-			HostView view = block.Value as HostView;
-			if (view != null && view.Doc == (IntPtr)doc)
-				views.Add(block.Key);
-		}
+		lock (s_blocks)
+			foreach (KeyValuePair<IntPtr, object> block in s_blocks)
+			{
+				HostView view = block.Value as HostView;
+				if (view != null && view.Doc == (IntPtr)doc)
+					views.Add(block.Key);
+			}
 		return views;
 	}
 }

@@ -18,8 +18,9 @@ internal static unsafe partial class Host
 		if (obj != null)
 			return obj.Values;
 		Dictionary<string, object> fields;
-		if (!s_fields.TryGetValue((IntPtr)block, out fields) && make)
-			s_fields[(IntPtr)block] = fields = new Dictionary<string, object>();
+		lock (s_blocks)
+			if (!s_fields.TryGetValue((IntPtr)block, out fields) && make)
+				s_fields[(IntPtr)block] = fields = new Dictionary<string, object>();
 		return fields;
 	}
 
