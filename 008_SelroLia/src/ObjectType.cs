@@ -46,7 +46,7 @@ namespace SelroLia
 		StructureElementLink,
 		StructureElementLinkDescriptor,
 		Node3D,
-		RealNode3D = Node3D,
+		RealNode3D,
 		Path3D,
 		Profile,
 		Workplane,

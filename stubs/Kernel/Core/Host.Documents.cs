@@ -158,14 +158,14 @@ internal static unsafe partial class Host
 		Raise(HostEvent.ObjectDeleted, (void*)o.Doc, null);
 	}
 
-	/// <summary>The document's objects of one type (Undefined: all), in creation order.</summary>
+	/// <summary>The document's objects of one type (Undefined: all; RealNode3D: the 3D nodes), in creation order.</summary>
 	internal static List<IntPtr> Objects(CTfw32Doc* doc, ObjectType type)
 	{
 		var result = new List<IntPtr>();
 		HostDoc d = Doc(doc);
 		if (d != null)
 			foreach (IntPtr o in d.Objects)
-				if (type == ObjectType.Undefined || Obj((void*)o).Type == type)
+				if (type == ObjectType.Undefined || Obj((void*)o).Type == (type == ObjectType.RealNode3D ? ObjectType.Node3D : type))
 					result.Add(o);
 		return result;
 	}

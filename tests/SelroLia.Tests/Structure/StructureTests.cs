@@ -96,7 +96,8 @@ namespace SelroLia.Tests.Structure
 			Element elem = NewElement(doc);
 			var info = new ElementInfo(Module1.GetInstanceSnapshot(elem.GetInstance(false)), elem);
 			Assert.Equal("12.5", info[Length].GetAsString());
-			Assert.Equal("25", info.GetExpressionResult("Length*2"));
+			Module1.SetSnapshotValue(Module1.GetInstanceSnapshot(elem.GetInstance(false)), Pos, Host.NewValue("Length*2"));
+			Assert.Equal("25", info[Pos].GetExpressionResult());
 			Assert.Equal("Length*", info.GetExpressionResult("Length*"));
 		}
 

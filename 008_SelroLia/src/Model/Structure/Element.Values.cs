@@ -374,7 +374,7 @@ namespace SelroLia.Model.Structure
 
         public string ExpressionResult
         {
-            get { return AsString; }
+            get { return _info.GetExpressionResult(AsString); }
         }
 
         public unsafe SelroLia.Model.Units.Unit Unit
