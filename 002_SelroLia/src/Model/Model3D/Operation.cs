@@ -138,7 +138,7 @@ namespace SelroLia.Model.Model3D
 
 		private protected CutOper* CutOperSet
 		{
-			get { return (CutOper*)HandleForGet; }
+			get { return (CutOper*)HandleForSet; }
 		}
 	}
 
