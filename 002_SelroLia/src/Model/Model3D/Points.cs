@@ -712,6 +712,7 @@ namespace SelroLia.Model.Model3D
 			{
 				// The collection returns itself as its enumerator, so two loops over it at once
 				// share one position.
+				Reset();
 				return this;
 			}
 
@@ -827,9 +828,8 @@ namespace SelroLia.Model.Model3D
 			{
 				unsafe
 				{
-					// The mode is written only while it currently reads by parameter; once it is
-					// by offset, setting the property does nothing.
-					if (Parameterization == ParameterizationType.ByParameter)
+					// The mode is written only when it differs from the current one.
+					if (Parameterization != value)
 						Module1.ShPoint2Dto3DSetD(Node3DSet, value == ParameterizationType.ByOffset ? true : false);
 				}
 			}
