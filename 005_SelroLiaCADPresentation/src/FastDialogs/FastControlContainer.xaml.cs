@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
 using System.Windows.Media;
 
 namespace SelroLia.CAD.Presentation.FastDialogs
@@ -65,10 +66,22 @@ namespace SelroLia.CAD.Presentation.FastDialogs
         private bool isUIElementCaption(DependencyObject element) =>
             new UIElement[] { headerGrid, captionGrid, headerBorder }.Contains(element);
 
+        private bool isCaptionHit(DependencyObject element)
+        {
+            for (; element != null && element != this; element = VisualTreeHelper.GetParent(element))
+            {
+                if (element is ButtonBase)
+                    return false;
+                if (isUIElementCaption(element))
+                    return true;
+            }
+            return false;
+        }
+
         /// <summary>
         /// True when the point falls on the header area, so the host can start a drag there. The
-        /// filter skips the children of header elements, so a hit on the close button inside them
-        /// is never reported.
+        /// topmost element hit decides, so a hit on the close button inside the header is not
+        /// reported as the header.
         /// </summary>
         public bool CaptionHitTest(Point point)
         {
@@ -76,22 +89,16 @@ namespace SelroLia.CAD.Presentation.FastDialogs
 
             VisualTreeHelper.HitTest(this,
                 new HitTestFilterCallback((DependencyObject o) =>
-                    isUIElementCaption(o) ?
-                        HitTestFilterBehavior.ContinueSkipChildren :
-                        HitTestFilterBehavior.Continue),
+                    HitTestFilterBehavior.Continue),
                 new HitTestResultCallback((HitTestResult r) =>
                     {
-                        if (isUIElementCaption(r.VisualHit))
-                        {
-                            results = r;
-                            return HitTestResultBehavior.Stop;
-                        }
-                        return HitTestResultBehavior.Continue;
+                        results = r;
+                        return HitTestResultBehavior.Stop;
                     }),
                 new PointHitTestParameters(point));
 
-            // Null means nothing on the header was hit.
-            return results == null ? false : isUIElementCaption(results.VisualHit);
+            // Null means nothing was hit.
+            return results == null ? false : isCaptionHit(results.VisualHit);
         }
 
         /// <summary>
