@@ -115,6 +115,11 @@ namespace SelroLia.CAD.Presentation.FastDialogs
             // Closes an open tooltip so it does not outlive the removed panel.
             if(textString.ToolTip is ToolTip)
                 (textString.ToolTip as ToolTip).IsOpen = false;
+            if (m_Tooltip != null)
+            {
+                m_Tooltip.IsOpen = false;
+                m_Tooltip = null;
+            }
             ViewModel.Callbacks.OnDestroyFastDialogCallback(_dialogID);
         }
 
