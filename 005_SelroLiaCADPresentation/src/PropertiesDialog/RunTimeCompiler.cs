@@ -1,4 +1,5 @@
 using System;
+using System.CodeDom;
 using System.CodeDom.Compiler;
 using System.Collections.Generic;
 using System.IO;
@@ -58,6 +59,12 @@ namespace SelroLia.CAD.Presentation.PropertiesDialog
             return provider.CompileAssemblyFromSource(parameters, sourceCode);
         }
 
+        private static string GetTypeName(Type type)
+        {
+            using (var provider = new CSharpCodeProvider())
+                return provider.GetTypeOutput(new CodeTypeReference(type));
+        }
+
         private static string generateObject(List<OptInfo> options)
         {
             var code = new StringBuilder(2000);
@@ -65,17 +72,17 @@ namespace SelroLia.CAD.Presentation.PropertiesDialog
             {
                 // Each owner gets one public field named by PropName. Each PropInfo gets a
                 // property named by DynName that reads, and unless read-only also writes, that
-                // field's member, e.g. "public System.Int32 Width5{ get{return Foo3.Width; } ...
+                // field's member, e.g. "public int Width5{ get{return Foo3.Width; } ...
                 // }". Braces are doubled for AppendFormat.
-                code.AppendFormat("public {0} {1};\n", option.Owner.GetType().FullName, option.PropName);
+                code.AppendFormat("public {0} {1};\n", GetTypeName(option.Owner.GetType()), option.PropName);
                 foreach (PropInfo prop in option.Properties)
                 {
                     if (prop.IsReadOnly)
                         code.AppendFormat("public {0} {1}{{ get{{return {2}.{3}; }} }}\n",
-                            prop.Type.FullName, prop.DynName, option.PropName, prop.Name);
+                            GetTypeName(prop.Type), prop.DynName, option.PropName, prop.Name);
                     else
                         code.AppendFormat("public {0} {1}{{ get{{return {2}.{3}; }}  set{{ {2}.{3} = value; }} }}\n",
-                            prop.Type.FullName, prop.DynName, option.PropName, prop.Name);
+                            GetTypeName(prop.Type), prop.DynName, option.PropName, prop.Name);
                 }
             }
             return code.ToString();
