@@ -14,7 +14,6 @@ namespace SelroLia.CAD.Presentation.StdCmd
     /// </summary>
     public class CellHolder : Decorator
     {
-        internal static DependencyPropertyDescriptor _dataContextDescriptor = DependencyPropertyDescriptor.FromProperty(FrameworkElement.DataContextProperty, typeof(CellHolder));
         /// <summary>
         /// Reads a non-public member by reflection. When it is not found this is null, and every
         /// row context is cleared.
@@ -28,7 +27,7 @@ namespace SelroLia.CAD.Presentation.StdCmd
 
         public CellHolder():base()
         {
-            _dataContextDescriptor.AddValueChanged(this, DataContextChangedHandler);
+            DataContextChanged += (s, e) => DataContextChangedHandler(s, EventArgs.Empty);
         }
 
         /// <summary>
