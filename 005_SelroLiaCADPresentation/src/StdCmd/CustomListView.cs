@@ -26,8 +26,6 @@ namespace SelroLia.CAD.Presentation.StdCmd
          Loaded += CustomListView_Loaded;
          ContextMenuOpening += CustomListView_ContextMenuOpening;
 
-         _widthDescriptor = DependencyPropertyDescriptor.FromProperty(GridViewColumn.WidthProperty, typeof(GridViewColumn));
-
          _columnHeaderTemplateBinding = new Binding("ColumnHeaderTemplate");
          _columnHeaderTemplateBinding.Source = this;
 
@@ -50,8 +48,7 @@ namespace SelroLia.CAD.Presentation.StdCmd
          ContextMenu listHeaderMenu = new ContextMenu();
          _gridView.ColumnHeaderContextMenu = listHeaderMenu;
          
-         DependencyPropertyDescriptor.FromProperty(ContextMenu.IsOpenProperty, typeof(ContextMenu))
-            .AddValueChanged(listHeaderMenu, HeaderMenuIsOpenChanged);
+         listHeaderMenu.Opened += HeaderMenuIsOpenChanged;
 
          _gridView.Columns.CollectionChanged += GridViewColumns_CollectionChanged;
 
@@ -116,6 +113,7 @@ namespace SelroLia.CAD.Presentation.StdCmd
                   TreeAdapter = null;
                   ItemsSource = Items;
                }
+               _prevGroupHeaders = null;
                SyncColumnsWithGridView();
             }
          }
@@ -195,10 +193,10 @@ namespace SelroLia.CAD.Presentation.StdCmd
 
             ObservableCollection<ICustomListViewHeader> permutatedHeaders = PermutatedHeaders;
 
-            // Group headers have no GridView column, so the move delta is measured between
-            // non-group columns. Groups are taken out, the header is moved by the same delta, and
-            // the groups are put back at their old indices.
-            var groups = (from pair in permutatedHeaders.Select((h, i) => (h, i)) where pair.h.IsGroup orderby pair.i descending select pair).ToArray();
+            // Group and hidden headers have no GridView column, so the move delta is measured
+            // between visible non-group columns. Those headers are taken out, the header is moved
+            // by the same delta, and they are put back at their old indices.
+            var groups = (from pair in permutatedHeaders.Select((h, i) => (h, i)) where pair.h.IsGroup || !pair.h.IsVisible orderby pair.i descending select pair).ToArray();
             foreach (var group in groups)
             {
                // Removal goes in descending index order so each index still points at the same
@@ -577,7 +575,7 @@ namespace SelroLia.CAD.Presentation.StdCmd
                      BindingOperations.SetBinding(newGridViewColumn, GridViewColumn.CellTemplateProperty, cellTemplateBinding);
                      // Every column this control creates gets a width listener, so user resizes
                      // reach OnColumnWidthChanged.
-                     _widthDescriptor.AddValueChanged(newGridViewColumn, OnColumnWidthChanged);
+                     ((INotifyPropertyChanged)newGridViewColumn).PropertyChanged += (s, e) => { if (e.PropertyName == nameof(GridViewColumn.Width)) OnColumnWidthChanged(s, e); };
 
                      newGridViewColumn.Header = header;
                      gridViewColumns.Insert(k, newGridViewColumn);
@@ -765,6 +763,7 @@ namespace SelroLia.CAD.Presentation.StdCmd
          // The new header takes the old one's display position.
          permutatedHeaders[permutatedHeaders.IndexOf(headerOld)] = headerNew;
          SyncColumnsWithGridView();
+         AttachHeader(headerNew);
       }
 
       private void OnColumnHeadersMove(ObservableCollection<ICustomListViewHeader> collection, int indexOld, int indexNew, ICustomListViewHeader header)
@@ -878,8 +877,6 @@ namespace SelroLia.CAD.Presentation.StdCmd
       private Binding _columnHeaderTemplateBinding;
       private Binding _cellTemplateBinding;
       private Binding _treeCellTemplateBinding;
-
-      private DependencyPropertyDescriptor _widthDescriptor;
 
       private GridViewColumn _suppressed;
 
