@@ -424,7 +424,7 @@ namespace SelroLia.CAD.Presentation.StdCmd
                 var tooltip = new ExtendableToolTip(true)
                 {
                     ShortText = ShortText,
-                    ExtendedText = ExtendedText,
+                    ExtendedText = _prevExtendedHint,
                     ImageSource = ImageSource,
                     Foreground = parent.Foreground
                 };
