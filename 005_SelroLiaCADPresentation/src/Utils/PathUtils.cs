@@ -19,14 +19,15 @@ namespace SelroLia.CAD.Presentation.Utils
         }
 
         /// <summary>
-        /// This is a plain prefix test on normalized paths, so a base directory also counts as a
-        /// subpath of itself.
+        /// This is a prefix test on normalized paths that must end at a separator, so a base
+        /// directory also counts as a subpath of itself.
         /// </summary>
         public static bool IsSubPathOf(this string path, string baseDirPath)
         {
             var normalizedPath = path.GetNormalizedPath();
             var normalizedBaseDirPath = baseDirPath.GetNormalizedPath();
-            return normalizedPath.StartsWith(normalizedBaseDirPath, StringComparison.OrdinalIgnoreCase);
+            return normalizedPath.StartsWith(normalizedBaseDirPath, StringComparison.OrdinalIgnoreCase)
+                && (normalizedPath.Length == normalizedBaseDirPath.Length || normalizedPath[normalizedBaseDirPath.Length] == '\\');
         }
 
         public static string GetRelativePathForSubPath(this string path, string baseDirPath)
@@ -35,7 +36,8 @@ namespace SelroLia.CAD.Presentation.Utils
             var normalizedBaseDirPath = baseDirPath.GetNormalizedPath();
             // The + 1 skips the separator after the base, so "C:\a\b\c.txt" under "C:\a" gives
             // "b\c.txt". The base itself yields null.
-            if (normalizedPath.StartsWith(normalizedBaseDirPath, StringComparison.OrdinalIgnoreCase) && normalizedPath.Length > normalizedBaseDirPath.Length + 1)
+            if (normalizedPath.StartsWith(normalizedBaseDirPath, StringComparison.OrdinalIgnoreCase) && normalizedPath.Length > normalizedBaseDirPath.Length + 1
+                && normalizedPath[normalizedBaseDirPath.Length] == '\\')
                 return normalizedPath.Substring(normalizedBaseDirPath.Length + 1);
             return null;
         }
