@@ -50,9 +50,8 @@ namespace SelroLia.Model.Data.Filters
         public abstract bool DoCompare(object firstOperand, object secondOperand);
 
         /// <summary>
-        /// Only InvalidCastException and FormatException are swallowed. An OverflowException, such
-        /// as converting 300 to byte, reaches the caller. When conversion fails, the operand is
-        /// left as it was.
+        /// InvalidCastException, FormatException and OverflowException, such as converting 300 to
+        /// byte, are swallowed. When conversion fails, the operand is left as it was.
         /// </summary>
         protected bool ChangeType(ref object operand, Type type)
         {
@@ -65,6 +64,9 @@ namespace SelroLia.Model.Data.Filters
             {
             }
             catch (FormatException)
+            {
+            }
+            catch (OverflowException)
             {
             }
 
