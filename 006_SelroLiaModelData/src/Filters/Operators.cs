@@ -201,6 +201,7 @@ namespace SelroLia.Model.Data.Filters
 
 			StringBuilder sb = new StringBuilder(mask.Length);
 			bool bracket = false;
+			int bracketStart = 0;
 			foreach (char c in mask)
 			{
 				switch (c)
@@ -225,6 +226,7 @@ namespace SelroLia.Model.Data.Filters
 						if (!bracket)
 						{
 							bracket = true;
+							bracketStart = sb.Length;
 							sb.Append(c);
 							continue;
 						}
@@ -247,6 +249,12 @@ namespace SelroLia.Model.Data.Filters
 				}
 				// Inside brackets, '_' and '%' reach here and are escaped as literals.
 				sb.Append(Regex.Escape(c.ToString()));
+			}
+
+			// An opening bracket that is never closed is taken as a literal character.
+			if (bracket)
+			{
+				sb.Insert(bracketStart, '\\');
 			}
 
 			// The pattern has no anchors, so "a_c" matches "xabcx"; it also keeps case.
