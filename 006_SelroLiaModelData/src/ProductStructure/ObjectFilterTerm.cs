@@ -51,7 +51,7 @@ namespace SelroLia.Model.Data.ProductStructure {
             return new ObjectFilterTerm() {
                 BoolOperVal = BoolOperVal,
                 LogicOperVal = LogicOperVal,
-                Property = Property.Clone() as IParameterProvider,
+                Property = Property != null ? Property.Clone() as IParameterProvider : null,
                 Value = Value,
             };
         }
