@@ -40,6 +40,7 @@ namespace SelroLia.Model.Data.ProductStructure
 		{
 			ProdStructProps result = new ProdStructProps ();
 			result.CopyDataFrom (this);
+			result.ParameterForPosition = ParameterForPosition;
 			return result;
 		}
 
