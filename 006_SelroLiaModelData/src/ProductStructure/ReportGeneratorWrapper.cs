@@ -157,7 +157,7 @@ namespace SelroLia.Model.Data.ProductStructure
                 {
                     ReportGenerator.XMLSerializeProperties(writer);
                 }
-                else
+                else if (propsStr != null)
                 {
                     try
                     {
