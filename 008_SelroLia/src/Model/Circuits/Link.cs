@@ -267,9 +267,9 @@ namespace SelroLia.Model.Circuits
 			{
 				unsafe
 				{
-					// The setter also uses the read-side handle (false), unlike the other setters
-					// in this file, which pass the write-side handle.
-					setLenChains ( GetNativeLink ( false ) , value );
+					// The setter uses the write-side handle (true), like the other setters
+					// in this file.
+					setLenChains ( GetNativeLink ( true ) , value );
 					GC.KeepAlive(this);
 				}
 			}
