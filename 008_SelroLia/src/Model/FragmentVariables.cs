@@ -72,7 +72,8 @@ namespace SelroLia.Model
 
 		void ICollection<FragmentVariableValue>.CopyTo(FragmentVariableValue[] array, int arrayIndex)
 		{
-			throw new NotSupportedException();
+			_list.CopyTo(array, arrayIndex);
+			GC.KeepAlive(this);
 		}
 
 		/// <summary>
