@@ -306,14 +306,13 @@ namespace SelroLia.Model.Model2D
 			{
 				if (null != value)
 				{
-					// This setter goes through repGet, not repSet, unlike the other setters in
-					// this class.
-					var view = repGet;
+					// This setter goes through repSet, like the other setters in this class.
+					var view = repSet;
 					INSCR* note = value.repGet;
 					view->SetLeaderNote(note);
 				}
 				else
-					repGet->SetLeaderNote(null);
+					repSet->SetLeaderNote(null);
 				GC.KeepAlive(this);
 			}
 		}
