@@ -124,10 +124,9 @@ namespace SelroLia.Model.Model2D
 			}
 			set
 			{
-				// The flag can only be switched on here: assigning false, or true when it is
-				// already set, makes no native call, so the second node cannot be re-enabled
-				// through this setter.
-				if( value && !this.UseOnlyFirstPoint )
+				// A native call is made only when the assigned value differs from the current
+				// one, so the flag can be switched both on and off through this setter.
+				if( value != this.UseOnlyFirstPoint )
 				{
 					void* rep = ( void* ) HandleForSet;
 					KeepAlive( this );
