@@ -70,7 +70,7 @@ namespace SelroLia.Model.Model2D
         {
             // Returns false when a node already exists near the given point, and in that case the
             // law is left unchanged.
-            bool result = NativeInterface.Model2DDLL.lgm_node_insert(repGet, value.X, value.Y, false);
+            bool result = NativeInterface.Model2DDLL.lgm_node_insert(repSet, value.X, value.Y, false);
             GC.KeepAlive(this);
             return result;
         }
