@@ -247,6 +247,7 @@ namespace SelroLia.Model.Model2D
 					repText.CallError(RichText.ErrorCode.BadPosition);
 
 				Rich.Document *doc = repText.repSet;
+				SetSelection(cell,cell);
 				if(doc->EraseColumns())
 				{
 					// The erase width is read from the document only after EraseColumns succeeds,
