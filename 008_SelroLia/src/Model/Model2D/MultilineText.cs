@@ -107,6 +107,8 @@ namespace SelroLia.Model.Model2D
                 // A null value detaches the text by passing -1 instead of an object index.
                 Module1.qfj(Module1.rmv((TFTEXT*)obj), value != null ? Module1.lsa((FlatObject*)value.repGet) : -1);
 
+                Update();
+
                 GC.KeepAlive(this);
             }
         }
