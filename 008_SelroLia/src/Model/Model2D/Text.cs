@@ -185,11 +185,15 @@ namespace SelroLia.Model.Model2D
             {
                 CheckObject(value);
 
+                TFTEXT *text = repSet;
                 // Flat index -1 unbinds the text from any node.
-                if (null == value)
-                    repSet->GetModelPoint()->setFlatIndex(-1);
-                else
-                    repSet->GetModelPoint()->setFlatIndex(value.repGet->index());
+                if (null != text)
+                {
+                    if (null == value)
+                        text->GetModelPoint()->setFlatIndex(-1);
+                    else
+                        text->GetModelPoint()->setFlatIndex(value.repGet->index());
+                }
                 
                 GC.KeepAlive(this);
             }
