@@ -310,12 +310,17 @@ namespace SelroLia.Model
         internal virtual unsafe void InternalDraw(ProxyObjectDrawContext context, DrawProxyObjectContext* nativeCtx)
         {
             // The context pointer is valid only for this call; it is cleared afterwards so it
-            // never outlives the native frame. It is not restored if Draw throws.
+            // never outlives the native frame. It is cleared even if Draw throws.
             _curCtx = nativeCtx;
 
-            Draw(context);
-
-            _curCtx = null;
+            try
+            {
+                Draw(context);
+            }
+            finally
+            {
+                _curCtx = null;
+            }
         }
 
         internal unsafe TFDocRegenContext* GetCurRegenContext()
