@@ -896,9 +896,8 @@ namespace SelroLia.Model.Model2D
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				// The setter writes through the read handle, unlike the IsFixedPosition setter,
-				// which uses the write handle.
-				void* num = (void*)HandleForGet;
+				// The setter writes through the write handle, like the IsFixedPosition setter.
+				void* num = (void*)HandleForSet;
 				GC.KeepAlive(this);
 				Module1.qkl((DRAW_FUNCTION*)num, value);
 				GC.KeepAlive(this);
