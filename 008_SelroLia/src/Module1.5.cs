@@ -1099,7 +1099,7 @@ internal partial class Module1
 	{
 		// Only an object that implements IDisposable is disposed; for a null result nothing
 		// happens.
-		IDisposable a = (IDisposable)kvo(pWrappable, true);
+		IDisposable a = kvo(pWrappable, true) as IDisposable;
 		if (a != null)
 		{
 			a.Dispose();
