@@ -125,11 +125,13 @@ namespace SelroLia
             // A point is turned into a comma before parsing, so parsing follows a comma-decimal
             // culture; text that does not parse, such as a variable name, leaves the value as it
             // is.
-            if (!Double.TryParse(Text.Replace('.', ','), out m_LastValue))
+            double parsed;
+            if (!Double.TryParse(Text.Replace('.', ','), out parsed))
             {
                 GC.KeepAlive(this);
                 return;
             }
+            m_LastValue = parsed;
             // Clamped at the bottom; 0.5 minus 1 with MinValue 0 gives 0.
             m_LastValue -= Increment;
             if (m_LastValue < MinValue)
@@ -138,11 +140,13 @@ namespace SelroLia
         }
         public override void UpButton()
         {
-            if (!Double.TryParse(Text.Replace('.', ','), out m_LastValue))
+            double parsed;
+            if (!Double.TryParse(Text.Replace('.', ','), out parsed))
             {
                 GC.KeepAlive(this);
                 return;
             }
+            m_LastValue = parsed;
             // Clamped at the top; 9.5 plus 1 with MaxValue 10 gives 10.
             m_LastValue += Increment;
             if (m_LastValue > MaxValue)
