@@ -180,7 +180,11 @@ namespace SelroLia.Tests.Model3D
 			doc.BeginChanges();
 			pipe.BeginBorder.AddOffset(new Parameter(6.0));
 			doc.EndChanges();
-			Assert.Equal(6.0, ((OnWirePoint)ModelObject.FromHandle((IntPtr)pipe.GetSatelliteNode(0, false))).Offset.Value);
+			var end = (OnWirePoint)ModelObject.FromHandle((IntPtr)pipe.GetSatelliteNode(0, false));
+			Assert.Equal(6.0, end.Offset.Value);
+			end.Parameterization = OnWirePoint.ParameterizationType.ByOffset;
+			end.Parameterization = OnWirePoint.ParameterizationType.ByParameter;
+			Assert.Equal(OnWirePoint.ParameterizationType.ByParameter, end.Parameterization);
 		}
 
 		// J43: Geometry.Create by subtype; equal geometries need the same type, method and owner; CheckBodies skips null.

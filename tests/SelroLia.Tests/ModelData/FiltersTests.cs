@@ -21,6 +21,7 @@ namespace SelroLia.Tests.ModelData
             Assert.True(filter.Match(new Dictionary<string, object> { ["name"] = "Bolt", ["qty"] = 12 }));
             Assert.False(filter.Match(new Dictionary<string, object> { ["name"] = "Bolt", ["qty"] = 9 }));
             Assert.True(filter.Match(new Dictionary<string, object> { ["name"] = "Washer" }));
+            Assert.False(ComparisonOperator.Equal.Compare(300, (byte)44));
         }
 
         [Fact]
@@ -39,6 +40,7 @@ namespace SelroLia.Tests.ModelData
             Assert.False(ComparisonOperator.MatchMask.Compare("abc", "a[_]c"));
             Assert.True(ComparisonOperator.MatchMask.Compare("a_c", "a[_]c"));
             Assert.False(ComparisonOperator.NotMatchMask.Compare("abc", "a_c"));
+            Assert.True(ComparisonOperator.MatchMask.Compare("a[b", "a[b"));
         }
 
         [Fact]

@@ -37,6 +37,10 @@ namespace SelroLia.Tests.ModelData
             Assert.True(loaded.XMLDeserialize(Save(props.XMLSerialize)));
             Assert.True(loaded == props);
             Assert.True(props.Copy() == props);
+            props.UseParameterForPosition = true;
+            props.ParameterForPosition = Guid.NewGuid();
+            Assert.Equal(props.ParameterForPosition, props.Copy().ParameterForPosition);
+            Assert.Equal("ReportGeneratorWrapper", Save(new ReportGeneratorWrapper().XMLSerialize).Name);
 
             loaded.Groupings[0].ParametersOverrides.HiddenColumn.ClearAll();
             Assert.False(loaded == props);
@@ -55,6 +59,11 @@ namespace SelroLia.Tests.ModelData
             doc.LoadXml("<Unknown><NoSuchGenerator /><CustomParameterProvider ProviderType=\"5\" Attribute=\"a\" /></Unknown>");
             Assert.Null(IParameterDataGenerator.XMLCreateAndDeserialize((XmlElement)doc.DocumentElement.FirstChild));
             Assert.IsType<CustomParameterProvider>(IParameterProvider.XMLCreateAndDeserialize((XmlElement)doc.DocumentElement.LastChild));
+
+            ObjectFilterTerm term = new ObjectFilterTerm();
+            doc.LoadXml("<FilterTerm Value=\"1\" Operation=\"0\" BoolOper=\"0\" />");
+            Assert.True(term.XMLDeserialize(doc.DocumentElement));
+            Assert.Null(term.Copy().Property);
         }
     }
 }

@@ -36,6 +36,7 @@ namespace SelroLia.Tests.Presentation
             Assert.True(PathUtils.AreFilePathEqual(@"C:\Parts\Bolt.grb", "c:/parts/BOLT.grb"));
             Assert.Equal(@"b\c.txt", @"C:\a\b\c.txt".GetRelativePathForSubPath(@"C:\a"));
             Assert.Null(@"C:\a".GetRelativePathForSubPath(@"C:\a\"));
+            Assert.Null(@"C:\ab\c.txt".GetRelativePathForSubPath(@"C:\a"));
         }
 
         // J51: the compiled type's properties read and write the members of their owners.
