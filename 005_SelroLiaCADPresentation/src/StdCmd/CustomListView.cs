@@ -1465,7 +1465,6 @@ namespace SelroLia.CAD.Presentation.StdCmd
       }
 
       //
-      // Issue-13720
       // Если перед Show установить ColumnsHeaderVisibility.Hidden, то активируется баг GridViewHeaderRowPresenter, 
       // при котором не работает скролл вправо. Настройка видимости обходится через события Loaded и TEMPLATE_APPLIED.
       //
