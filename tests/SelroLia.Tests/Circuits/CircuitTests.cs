@@ -16,7 +16,7 @@ namespace SelroLia.Tests.Circuits
 			return (T)ModelObject.FromHandle((IntPtr)Host.NewObject(doc.GetDocument(), type, 0));
 		}
 
-		// J24: a link drawn between two pins reports them as its terminal points; a wire added through it is found by
+		// A link drawn between two pins reports them as its terminal points; a wire added through it is found by
 		// index and by wire, and is what the link links.
 		[Fact]
 		public void LinkReportsTerminalPointsAndWireConnections()

@@ -19,7 +19,7 @@ namespace SelroLia.Tests.Core
 
     public class SessionTests
     {
-        // J1: counted InitSession/ExitSession; the last exit ends the session; licences stay refused.
+        // Counted InitSession/ExitSession; the last exit ends the session; licences stay refused.
         [Fact]
         public void Session_IsCounted_AndLicencesAreRefused()
         {
@@ -40,7 +40,7 @@ namespace SelroLia.Tests.Core
             Assert.False(SelroLia.Application.IsSessionInitialized);
         }
 
-        // J1: a document still open when the session ends is detached from it.
+        // A document still open when the session ends is detached from it.
         [Fact]
         public void SessionEnd_DetachesOpenDocuments()
         {
@@ -54,7 +54,7 @@ namespace SelroLia.Tests.Core
 
     public class DocumentTests : SessionTest
     {
-        // J2 + J16: a saved document opens again with its variables; one wrapper per native document.
+        // A saved document opens again with its variables; one wrapper per native document.
         [Fact]
         public void SavedDocument_OpensAgainWithItsVariables()
         {
@@ -81,7 +81,7 @@ namespace SelroLia.Tests.Core
             File.Delete(file);
         }
 
-        // J2: a missing file takes the error path: null, or FileNotFoundException when asked to throw.
+        // A missing file takes the error path: null, or FileNotFoundException when asked to throw.
         [Fact]
         public void MissingFile_GivesNullOrThrows()
         {
@@ -90,7 +90,7 @@ namespace SelroLia.Tests.Core
             Assert.Throws<FileNotFoundException>(() => SelroLia.Application.OpenDocument(file, new OpenDocumentOptions()));
         }
 
-        // J3: cancel restores, undo/redo step over a change block, EndChanges without BeginChanges fails.
+        // Cancel restores, undo/redo step over a change block, EndChanges without BeginChanges fails.
         [Fact]
         public void Changes_CancelUndoRedo()
         {
@@ -115,7 +115,7 @@ namespace SelroLia.Tests.Core
             doc.Close();
         }
 
-        // J15: one typed wrapper per native object; a wrapper of a closed document is detached.
+        // One typed wrapper per native object; a wrapper of a closed document is detached.
         [Fact]
         public void Objects_OneWrapperEach_DetachedAfterClose()
         {

@@ -9,7 +9,7 @@ namespace SelroLia.Tests.Core
 {
     public class UnitTests : SessionTest
     {
-        // J17: conversion goes through the base unit; only known units convert, a null target leaves the value.
+        // Conversion goes through the base unit; only known units convert, a null target leaves the value.
         [Fact]
         public void Units_ConvertBetweenKnownUnitsOnly()
         {
@@ -21,7 +21,7 @@ namespace SelroLia.Tests.Core
             Assert.Equal(7.0, units.Meter.ConvertTo(null, 7.0));
         }
 
-        // J17: the host's units outlive a closed document whose variable had a unit.
+        // The host's units outlive a closed document whose variable had a unit.
         [Fact]
         public void Units_StayUsableAfterClosingDocumentWithUnitVariable()
         {
@@ -37,7 +37,7 @@ namespace SelroLia.Tests.Core
 
     public class PageTests : SessionTest
     {
-        // J18: a document's pages (2D and 3D) and its file links; a link of another document is refused.
+        // A document's pages (2D and 3D) and its file links; a link of another document is refused.
         [Fact]
         public void Pages_AndFileLinks()
         {
@@ -58,7 +58,7 @@ namespace SelroLia.Tests.Core
 
     public class ParameterTests : SessionTest
     {
-        // J16: a parameter bound to a variable takes its value; assigning a number unbinds it; IntValue truncates.
+        // A parameter bound to a variable takes its value; assigning a number unbinds it; IntValue truncates.
         [Fact]
         public void Parameter_BoundOrConstant()
         {

@@ -17,7 +17,7 @@ namespace SelroLia.Tests.Data
 			return Application.NewDocument(false, false);
 		}
 
-		// J19: a table's columns and rows are added, changed and read back; out-of-range indexes are refused.
+		// A table's columns and rows are added, changed and read back; out-of-range indexes are refused.
 		[Fact]
 		public void InternalTableKeepsRowsAndColumns()
 		{
@@ -39,7 +39,7 @@ namespace SelroLia.Tests.Data
 			Assert.Equal(1, table.GetRecordCount());
 		}
 
-		// J20: the closest object is only one whose type the selection filter lets through.
+		// The closest object is only one whose type the selection filter lets through.
 		[Fact]
 		public void SelectionFilterDecidesClosestObject()
 		{
@@ -55,7 +55,7 @@ namespace SelroLia.Tests.Data
 			}
 		}
 
-		// J20: the nearest node within the radius is picked; none lies within a small radius of a far point.
+		// The nearest node within the radius is picked; none lies within a small radius of a far point.
 		[Fact]
 		public void ClosestObjectIsNearestNodeWithinRadius()
 		{
@@ -66,7 +66,7 @@ namespace SelroLia.Tests.Data
 			Assert.Null(doc.GetClosestObject(new Point { X = 30, Y = 40 }, null, null, 5.0));
 		}
 
-		// J21: an export option class has the host write its file in its own format.
+		// An export option class has the host write its file in its own format.
 		[Fact]
 		public void ExportWritesFileInItsFormat()
 		{
@@ -83,7 +83,7 @@ namespace SelroLia.Tests.Data
 			}
 		}
 
-		// J25: measuring hands the objects to the host and picks a value by its name (two nodes: their distance); one the
+		// Measuring hands the objects to the host and picks a value by its name (two nodes: their distance); one the
 		// host does not report gives null.
 		[Fact]
 		public void MeasureFindsValueByName()
@@ -94,7 +94,7 @@ namespace SelroLia.Tests.Data
 			Assert.Null(ModelObject.Measure(objects, "Length", null));
 		}
 
-		// J26: the host's diagnostics are listed with their ids, and removing one by id drops it.
+		// The host's diagnostics are listed with their ids, and removing one by id drops it.
 		[Fact]
 		public void DiagnosticsListAndRemoveMessages()
 		{
@@ -111,7 +111,7 @@ namespace SelroLia.Tests.Data
 			Assert.Empty(diagnostics);
 		}
 
-		// J28: what is drawn on a context reaches it; the nearest palette colour is found, ties going to the lower index.
+		// What is drawn on a context reaches it; the nearest palette colour is found, ties going to the lower index.
 		[Fact]
 		public void GraphicsDrawsAndNearestColourIsFound()
 		{

@@ -8,7 +8,7 @@ namespace SelroLia.Tests.Dialogs
 {
     public class InputControlJobTests : SessionTest
     {
-        // J45: a numeric field over the host's control takes a range, a value and a variable, reports the user's
+        // A numeric field over the host's control takes a range, a value and a variable, reports the user's
         // typing, carries a tool button, a value list and the autocomplete items its handler gives.
         [Fact]
         public unsafe void NumericField_TakesValueVariableButtonValueListAndAutocomplete()

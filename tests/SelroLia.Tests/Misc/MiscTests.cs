@@ -6,7 +6,7 @@ namespace SelroLia.Tests.Misc
 {
 	public unsafe class MiscTests
 	{
-		// J16: a colour parameter keeps its colour as a colour-table index and gives the same colour back
+		// A colour parameter keeps its colour as a colour-table index and gives the same colour back
 		// (red in the low byte, blue in the third).
 		[Fact]
 		public void ColorParameterKeepsColorThroughTableIndex()

@@ -20,7 +20,7 @@ namespace SelroLia.Tests.Model2D
 			return (T)ModelObject.FromHandle((IntPtr)Host.NewObject(doc.GetDocument(), type, 0));
 		}
 
-		// J33: a view's break gets its start and node; a special element keeps its mode;
+		// A view's break gets its start and node; a special element keeps its mode;
 		// special elements need a break set, and a break removed with the rest is gone.
 		[Fact]
 		public void DrawingViewBreakWithSpecialElement()
@@ -47,7 +47,7 @@ namespace SelroLia.Tests.Model2D
 			Assert.Throws<ObjectDisposedException>(() => first.FinalBegin);
 		}
 
-		// J33: the nodes a view is placed by read back as set.
+		// The nodes a view is placed by read back as set.
 		[Fact]
 		public void DrawingViewNodesReadBackAsSet()
 		{
@@ -60,7 +60,7 @@ namespace SelroLia.Tests.Model2D
 			Assert.Same(nodes[2], view.Node2);
 		}
 
-		// J34: a leader note has no text on its arrow; a tolerance frame and a datum symbol come back as their own
+		// A leader note has no text on its arrow; a tolerance frame and a datum symbol come back as their own
 		// classes; a hatch finds no contour on an empty drawing and gets an outline once it has a width.
 		[Fact]
 		public void LeaderNoteToleranceSymbolAndHatch()

@@ -15,7 +15,7 @@ namespace SelroLia.Tests.Model2D
 			return Application.NewDocument(false, false);
 		}
 
-		// J35: the dialog holders show the host's dialogs: cancelled with no answer, the pick taken on OK; a negative
+		// The dialog holders show the host's dialogs: cancelled with no answer, the pick taken on OK; a negative
 		// selection throws before the host is asked; the variable comes back with its index.
 		[Fact]
 		public void InsertDialogsTakeTheHostsAnswer()
@@ -43,7 +43,7 @@ namespace SelroLia.Tests.Model2D
 			Assert.Equal("part.grs", files.SelectedPath);
 		}
 
-		// J34: controls the host made on a page come back as the class of their kind, on their page; a control's
+		// Controls the host made on a page come back as the class of their kind, on their page; a control's
 		// variable is bound by index and a null variable leaves the binding.
 		[Fact]
 		public void ControlsAreReadBackByKind()
@@ -65,7 +65,7 @@ namespace SelroLia.Tests.Model2D
 			Assert.Equal(variable.VarIndex, Host.Field<int>(box, "variable"));
 		}
 
-		// J33: a section line's nodes: a null node is kept as -1, an empty array throws and keeps the nodes, and a
+		// A section line's nodes: a null node is kept as -1, an empty array throws and keeps the nodes, and a
 		// node set past the end throws; a simple symbol is bound to a node until given an absolute position.
 		[Fact]
 		public void ViewSymbolsKeepTheirNodes()

@@ -22,7 +22,7 @@ namespace SelroLia.Tests.Model2D
 			return (T)ModelObject.FromHandle((IntPtr)Host.NewObject(doc.GetDocument(), type, subType));
 		}
 
-		// J31: a rich text edited (paragraph, fraction, index, symbol, hyperlink) and read back; editing needs edit
+		// A rich text edited (paragraph, fraction, index, symbol, hyperlink) and read back; editing needs edit
 		// mode; the symbol code carries the slant flag; with AutoUpdate off one refresh runs when it is back on.
 		[Fact]
 		public void RichTextIsEditedAndReadBack()
@@ -53,7 +53,7 @@ namespace SelroLia.Tests.Model2D
 			Assert.Equal(Rich.InsObjectType.Hyperlink, rich.Items[1].Value.Kind);
 		}
 
-		// J31: text with an HTML anchor goes in as plain text around a hyperlink; text without anchors is left to
+		// Text with an HTML anchor goes in as plain text around a hyperlink; text without anchors is left to
 		// the caller.
 		[Fact]
 		public void TextWithAnchorsIsInsertedAsHyperlinks()
@@ -66,7 +66,7 @@ namespace SelroLia.Tests.Model2D
 			Assert.Equal("see \uFFFC end", Host.RichDoc((void*)text.HandleForGet).Text.ToString());
 		}
 
-		// J32: a fragment inserted from a file link lists the part's external variables; a missing part throws.
+		// A fragment inserted from a file link lists the part's external variables; a missing part throws.
 		[Fact]
 		public void FragmentIsInsertedFromFileLinkWithItsVariables()
 		{
@@ -89,7 +89,7 @@ namespace SelroLia.Tests.Model2D
 			Assert.Throws<FileNotFoundException>(() => new Fragment(new FileLink((IntPtr)missing, false)));
 		}
 
-		// J34: a dimension from the host gets its wrapper by kind; its align type is the host's align code, any code
+		// A dimension from the host gets its wrapper by kind; its align type is the host's align code, any code
 		// not of a kind reading as Distance.
 		[Fact]
 		public void DimensionAlignTypeIsTheAlignCode()

@@ -14,7 +14,7 @@ namespace SelroLia.Tests.Model2D
 			return Application.NewDocument(false, false);
 		}
 
-		// J34: a connector's (a fixing vector's) text is written and read back through the text extension.
+		// A connector's (a fixing vector's) text is written and read back through the text extension.
 		[Fact]
 		public void FixingVectorTextGoesThroughTheExtension()
 		{
@@ -26,7 +26,7 @@ namespace SelroLia.Tests.Model2D
 			Assert.Equal("X1", FixingVectorTextExtension.GetTextValue(vector, 0));
 		}
 
-		// J34: a constraint made on two nodes is a constraint object of its kind on them; its layer reads back.
+		// A constraint made on two nodes is a constraint object of its kind on them; its layer reads back.
 		[Fact]
 		public void ConstraintIsMadeOnNodesAndReadBack()
 		{
@@ -46,7 +46,7 @@ namespace SelroLia.Tests.Model2D
 			Assert.Same(layer, constraint.Layer);
 		}
 
-		// J29: a node known only by handle comes back as the class of its code; a scrapped code gives a plain
+		// A node known only by handle comes back as the class of its code; a scrapped code gives a plain
 		// node and a code the factory does not know a relative node.
 		[Fact]
 		public void NodeCreateFollowsTheNativeCode()

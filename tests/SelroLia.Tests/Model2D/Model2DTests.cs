@@ -14,7 +14,7 @@ namespace SelroLia.Tests.Model2D
 			return Application.NewDocument(false, false);
 		}
 
-		// J29: a node is made and moved; the node lying on an object finds its parent's wrapper again.
+		// A node is made and moved; the node lying on an object finds its parent's wrapper again.
 		[Fact]
 		public void NodesAreMadeMovedAndFoundAgain()
 		{
@@ -31,7 +31,7 @@ namespace SelroLia.Tests.Model2D
 			Assert.Equal(1u, onObject.Index);
 		}
 
-		// J30: an outline drawn over a construction, anchored at a node; a construction and an outline known only by
+		// An outline drawn over a construction, anchored at a node; a construction and an outline known only by
 		// handle come back as the class of their kind.
 		[Fact]
 		public void OutlineRestsOnConstructionAndNode()

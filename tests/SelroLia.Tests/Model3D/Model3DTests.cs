@@ -22,7 +22,7 @@ namespace SelroLia.Tests.Model3D
 			return (IntPtr)NativeMethods.NewObject((CTfw32Doc*)doc.Handle, type);
 		}
 
-		// J36: a cut keeps its operand and workplane; Orientation is stored inverted on every cut parameter.
+		// A cut keeps its operand and workplane; Orientation is stored inverted on every cut parameter.
 		[Fact]
 		public void CutKeepsOperandsAndInvertedOrientation()
 		{
@@ -43,7 +43,7 @@ namespace SelroLia.Tests.Model3D
 			return Object3D.CutOper_GetDirection((CutOper*)cut.HandleForGet, 0);
 		}
 
-		// J37: a bend hands the host its face's reference and its axis as object, geometry type and method, each in its place.
+		// A bend hands the host its face's reference and its axis as object, geometry type and method, each in its place.
 		[Fact]
 		public void BendHandsFaceAndAxisToHost()
 		{
@@ -60,7 +60,7 @@ namespace SelroLia.Tests.Model3D
 			Assert.Equal((EGeometricMethod)53, native->Axis.Method);
 		}
 
-		// J39: a spatial work surface made in the host is found again by its stored kind; the cylinder's Param mapping is
+		// A spatial work surface made in the host is found again by its stored kind; the cylinder's Param mapping is
 		// inverted.
 		[Fact]
 		public void WorkSurfacesAreFoundAgainByKind()
@@ -75,7 +75,7 @@ namespace SelroLia.Tests.Model3D
 				Host.Struct3D<SpecOrtCoordSystems>((void*)cylinder.HandleForGet)->Warping);
 		}
 
-		// J40: a points LCS keeps its flags in their own bits; OneColor is an inverted bit.
+		// A points LCS keeps its flags in their own bits; OneColor is an inverted bit.
 		[Fact]
 		public void LcsKeepsItsFlagsInTheirBits()
 		{
@@ -88,7 +88,7 @@ namespace SelroLia.Tests.Model3D
 			Assert.False(lcs.MoveY);
 		}
 
-		// J40 + J42: an imported LCS and the view kinds the host keeps come back as their classes, views also after the
+		// An imported LCS and the view kinds the host keeps come back as their classes, views also after the
 		// document is reopened.
 		[Fact]
 		public void HostKindsComeBackAsTheirClasses()
@@ -107,7 +107,7 @@ namespace SelroLia.Tests.Model3D
 				reopened.Projections.Cast<object>().Select(o => o.GetType()).ToArray());
 		}
 
-		// J41: the profile's spline conversion flag and thickness parameters are stored apart.
+		// The profile's spline conversion flag and thickness parameters are stored apart.
 		[Fact]
 		public void ProfileKeepsThicknessAndFlags()
 		{
@@ -123,7 +123,7 @@ namespace SelroLia.Tests.Model3D
 			Assert.True(profile.ConvertToSpline.Convert);
 		}
 
-		// J42: a drawing projection draws edges only when the host set both of its edge flags.
+		// A drawing projection draws edges only when the host set both of its edge flags.
 		[Fact]
 		public void ProjectionEdgeModeNeedsBothFlags()
 		{
@@ -135,7 +135,7 @@ namespace SelroLia.Tests.Model3D
 			Assert.Equal(ProjectionClass.DrawEdge, view.GetEdgeMode());
 		}
 
-		// J38: an end fitting is loaded from its fragment file and fixed by the file's LCS at its node on the path;
+		// An end fitting is loaded from its fragment file and fixed by the file's LCS at its node on the path;
 		// a file without an LCS is refused; cutting items are added and removed, a null one refused.
 		[Fact]
 		public void PipeEndFittingIsFixedFromFragmentFile()
@@ -165,7 +165,7 @@ namespace SelroLia.Tests.Model3D
 			Assert.Throws<ObjectDisposedException>(() => pipe.EndPart = empty);
 		}
 
-		// J38 + J3: a pipe's end offset changed inside a change block moves its end node when the block ends.
+		// A pipe's end offset changed inside a change block moves its end node when the block ends.
 		[Fact]
 		public void PipeEndNodeFollowsOffsetWhenChangesEnd()
 		{
@@ -187,7 +187,7 @@ namespace SelroLia.Tests.Model3D
 			Assert.Equal(OnWirePoint.ParameterizationType.ByParameter, end.Parameterization);
 		}
 
-		// J43: Geometry.Create by subtype; equal geometries need the same type, method and owner; CheckBodies skips null.
+		// Geometry.Create by subtype; equal geometries need the same type, method and owner; CheckBodies skips null.
 		[Fact]
 		public void GeometryByTypeAndEquality()
 		{
@@ -200,7 +200,7 @@ namespace SelroLia.Tests.Model3D
 			Assert.Empty(BaseBody.CheckBodies(new BaseBody[] { null, new Body(0) }));
 		}
 
-		// J36: changing a simplification's source drops its cached arrays.
+		// Changing a simplification's source drops its cached arrays.
 		[Fact]
 		public void SimplificationDropsCachedArrays()
 		{
@@ -211,7 +211,7 @@ namespace SelroLia.Tests.Model3D
 			Assert.NotSame(faces, simplification.Faces);
 		}
 
-		// J36: a face added to a saved document's simplification comes back as a face, and the document is changed.
+		// A face added to a saved document's simplification comes back as a face, and the document is changed.
 		[Fact]
 		public void FacesComeBackAndAddingChangesDocument()
 		{
@@ -224,7 +224,7 @@ namespace SelroLia.Tests.Model3D
 			Assert.Same(face, Assert.IsType<ModelFace>(simplification.Faces[0]).Reference);
 		}
 
-		// J44: the transformation panel applies to its object and reports the change.
+		// The transformation panel applies to its object and reports the change.
 		[Fact]
 		public void TransformationPanelAppliesToObject()
 		{
@@ -238,7 +238,7 @@ namespace SelroLia.Tests.Model3D
 			Assert.Same(node, changed);
 		}
 
-		// J44: appended to a properties window, the transformation panel gives its control's window, in which the host's
+		// Appended to a properties window, the transformation panel gives its control's window, in which the host's
 		// chain-edit view is made; the view goes with the window and tells the panel.
 		[Fact]
 		public void TransformationPanelShowsChainEditView()

@@ -10,7 +10,7 @@ namespace SelroLia.Tests.ModelData
 {
     public class FiltersTests
     {
-        // J46: a parsed filter matches rows; a number is compared with the text '10' as a number (as text, 9 would pass).
+        // A parsed filter matches rows; a number is compared with the text '10' as a number (as text, 9 would pass).
         [Fact]
         public void ParsedFilterMatchesOneRowAndNotAnother()
         {

@@ -63,7 +63,7 @@ namespace SelroLia.Tests.PdmApi
             Assert.True(identifier.Equals(read));
         }
 
-        // J52: the login handler latches its own event only, and a disposed handler is detached.
+        // The login handler latches its own event only, and a disposed handler is detached.
         [Fact]
         public void LoginHandlerLatchesItsEventAndDetachesOnDispose()
         {

@@ -15,7 +15,7 @@ namespace SelroLia.Tests.Plugins
             public void Leave() { OnLostFocus(EventArgs.Empty); }
         }
 
-        // J11: a number is the value; a name gives its variable's value, the variable being made in the
+        // A number is the value; a name gives its variable's value, the variable being made in the
         // active document only while creation is enabled; an unknown name then leaves the value.
         [Fact]
         public void VariableTextBoxTakesANumberOrTheVariableItNames()
@@ -45,7 +45,7 @@ namespace SelroLia.Tests.Plugins
             }
         }
 
-        // J11: AutoPreview set before the window exists is handed to the host's preview made with it.
+        // AutoPreview set before the window exists is handed to the host's preview made with it.
         [Fact]
         public void FilePreviewHandsItsAutoPreviewToTheNativePreview()
         {

@@ -46,7 +46,6 @@ namespace SelroLia.Tests.Plugins
                 new GroupButton("Mode", 0, new Button[] { new CustomButton(2, Button.Style.Radio, KeyCode.keyUndefined, "A") }) });
         }
 
-        // J4
         [Fact]
         public void PluginsLoadInDependencyOrderThenCreateToolsAndExit()
         {
@@ -56,7 +55,7 @@ namespace SelroLia.Tests.Plugins
             Application.InitSession(new ApplicationSessionSetup());
         }
 
-        // J5: both plugins register local id 1; each host command reaches only its own plugin.
+        // Both plugins register local id 1; each host command reaches only its own plugin.
         [Fact]
         public void HostCommandIsRoutedToThePluginThatRegisteredIt()
         {
@@ -71,7 +70,7 @@ namespace SelroLia.Tests.Plugins
             Assert.Contains(Host.Toolbars, t => t[0] == "Main" && t[1] == "Main command");
         }
 
-        // J6: only the plugin that overrides the handler is called, and only handled events are enabled.
+        // Only the plugin that overrides the handler is called, and only handled events are enabled.
         [Fact]
         public void HostEventReachesOnlyPluginsThatHandleIt()
         {
@@ -83,7 +82,7 @@ namespace SelroLia.Tests.Plugins
             Assert.DoesNotContain(ApplicationEvent.ViewCreatedNotification, Host.EnabledEvents);
         }
 
-        // J5: a running command's automenu equal by its buttons' values to the one shown is not handed to the host
+        // A running command's automenu equal by its buttons' values to the one shown is not handed to the host
         // again; one that differs is.
         [Fact]
         public void AutomenuIsAppliedAgainOnlyWhenItsButtonsDiffer()
@@ -103,7 +102,6 @@ namespace SelroLia.Tests.Plugins
             Assert.NotSame(shown, Host.View(view).Automenu);
         }
 
-        // J7
         [Fact]
         public void ProxyObjectIsMadeByItsPluginThroughTheRegistry()
         {
@@ -115,7 +113,7 @@ namespace SelroLia.Tests.Plugins
             Assert.True(Host.NewProxyObject(MainFactory.PluginId, doc, MainPlugin.ProxyType + 1) == null);
         }
 
-        // J7, J28: updating a document draws its view; the drawing events carry the view's graphics, into which the
+        // Updating a document draws its view; the drawing events carry the view's graphics, into which the
         // plugin's custom object draws.
         [Fact]
         public void CustomObjectDrawsIntoTheViewGraphicsWhenTheDocumentUpdates()
@@ -129,7 +127,7 @@ namespace SelroLia.Tests.Plugins
             Assert.Equal(new[] { "Circle 0 0 1", "Line 0 0 1 1" }, Host.View(view).Drawn.Drawn);
         }
 
-        // J8: a command sent to the main window and a click on a messages-bar button.
+        // A command sent to the main window and a click on a messages-bar button.
         [Fact]
         public void MainWindowSendsCommandsAndMessagesBarReportsClicks()
         {
@@ -148,7 +146,7 @@ namespace SelroLia.Tests.Plugins
             Assert.Equal(new IntPtr(5), clicked.Tag);
         }
 
-        // J9: a handler answers; a plugin without one, and an unknown plugin, answer NoHandler.
+        // A handler answers; a plugin without one, and an unknown plugin, answer NoHandler.
         [Fact]
         public void RestRequestIsAnsweredByItsPluginOrNoHandler()
         {
@@ -160,7 +158,7 @@ namespace SelroLia.Tests.Plugins
             Assert.False(Container.Manager.OnCallRest(&none, new Request()));
         }
 
-        // J10: a text set in the host's string table wins over the resource; an unknown key gives false.
+        // A text set in the host's string table wins over the resource; an unknown key gives false.
         [Fact]
         public void StringsComeFromTheStringTableThenTheResources()
         {

@@ -39,7 +39,7 @@ namespace SelroLia.Tests.Presentation
             Assert.Null(@"C:\ab\c.txt".GetRelativePathForSubPath(@"C:\a"));
         }
 
-        // J51: the compiled type's properties read and write the members of their owners.
+        // The compiled type's properties read and write the members of their owners.
         [Fact]
         public void DynTypePropertiesReachTheirOwner()
         {

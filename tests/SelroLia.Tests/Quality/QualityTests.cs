@@ -38,7 +38,7 @@ namespace SelroLia.Tests.Quality
 
 	public unsafe class QualityTests : SessionTest
 	{
-		// J27: a registered logic is run by the host on a document (one fixable entry per link found), then fixed.
+		// A registered logic is run by the host on a document (one fixable entry per link found), then fixed.
 		[Fact]
 		public void RegisteredLogicRunsOnDocumentAndFixesItsEntries()
 		{
@@ -66,7 +66,7 @@ namespace SelroLia.Tests.Quality
 			}
 		}
 
-		// J27: the host lists a registered check by the action info the check gives.
+		// The host lists a registered check by the action info the check gives.
 		[Fact]
 		public void HostListsRegisteredCheckByItsActionInfo()
 		{
@@ -74,7 +74,7 @@ namespace SelroLia.Tests.Quality
 			Assert.Equal(new[] { "Links", "Links not applicable" }, Host.QualityChecks().Single());
 		}
 
-		// J27: the checks are taken back from the host when the session ends.
+		// The checks are taken back from the host when the session ends.
 		[Fact]
 		public void SessionEndUnregistersChecks()
 		{

@@ -14,7 +14,7 @@ namespace SelroLia.Tests.Settings
 {
 	public class SettingsTests : SessionTest
 	{
-		// J12: a value changed in an application settings group is read back through a new Application.Settings.
+		// A value changed in an application settings group is read back through a new Application.Settings.
 		[Fact]
 		public void ApplicationSettingKeepsChangedValue()
 		{
@@ -22,7 +22,7 @@ namespace SelroLia.Tests.Settings
 			Assert.Equal(37, Application.Settings.Performance.UndoRedo);
 		}
 
-		// J13: a page's paper size is kept by the page; its orientation follows from the size.
+		// A page's paper size is kept by the page; its orientation follows from the size.
 		[Fact]
 		public void PageSettingsKeepPaperAndGiveOrientation()
 		{
@@ -36,7 +36,7 @@ namespace SelroLia.Tests.Settings
 			Assert.Equal(LandscapePaper.Vertical, page.Properties.Paper.Landscape);
 		}
 
-		// J14: what a group registers for a property is what TypeDescriptor gives.
+		// What a group registers for a property is what TypeDescriptor gives.
 		[Fact]
 		public void RegisteredDescriptionIsSeenThroughTypeDescriptor()
 		{
@@ -48,7 +48,7 @@ namespace SelroLia.Tests.Settings
 			Assert.False(properties["UseSmall2DObjectSize"].IsBrowsable);
 		}
 
-		// J12 + J14: a setting that Options2D registers is a property, read and changed through TypeDescriptor.
+		// A setting that Options2D registers is a property, read and changed through TypeDescriptor.
 		[Fact]
 		public void RegisteredOptions2DSettingIsReadAndChanged()
 		{
@@ -59,7 +59,7 @@ namespace SelroLia.Tests.Settings
 			Assert.Equal(9, nodeSize.GetValue(Application.Settings.Options2D));
 		}
 
-		// J13 + J14: a page's zone step is read through its property and listed by TypeDescriptor.
+		// A page's zone step is read through its property and listed by TypeDescriptor.
 		[Fact]
 		public void PageZonesStepIsReadThroughItsProperty()
 		{
@@ -70,7 +70,7 @@ namespace SelroLia.Tests.Settings
 			Assert.Equal(25, ((DoubleParameter)TypeDescriptor.GetProperties(zones)["StepX"].GetValue(zones)).Value);
 		}
 
-		// J12: a folder that the host holds in a browser list is wrapped in its item group.
+		// A folder that the host holds in a browser list is wrapped in its item group.
 		[Fact]
 		public unsafe void HostHeldBrowserFolderIsReadAsStringWrap()
 		{

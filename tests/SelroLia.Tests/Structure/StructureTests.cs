@@ -44,7 +44,7 @@ namespace SelroLia.Tests.Structure
 			return row;
 		}
 
-		// J22: a document's product structure is read with its scheme and rows; its groups follow 006's grouping
+		// A document's product structure is read with its scheme and rows; its groups follow 006's grouping
 		// (numeric sort, group-by column), and the BOM is built over the same rows.
 		[Fact]
 		public void ProductStructureRowsGroupAndFormBom()
@@ -69,7 +69,7 @@ namespace SelroLia.Tests.Structure
 #pragma warning restore 618
 		}
 
-		// J23: an element's value is read through its type's parameter name and its info; its type's method runs
+		// An element's value is read through its type's parameter name and its info; its type's method runs
 		// with a MethodCallContext naming the element.
 		[Fact]
 		public unsafe void ElementValuesInfoAndMethodRun()
@@ -87,7 +87,7 @@ namespace SelroLia.Tests.Structure
 			Assert.Same(elem, elem.RunMethod(Run, Array.Empty<object>()));
 		}
 
-		// J23: the host evaluates an expression over an element's values, read through its ElementInfo; an expression
+		// The host evaluates an expression over an element's values, read through its ElementInfo; an expression
 		// it cannot evaluate comes back as given.
 		[Fact]
 		public unsafe void ElementInfoEvaluatesExpressionOverValues()
@@ -101,7 +101,7 @@ namespace SelroLia.Tests.Structure
 			Assert.Equal("Length*", info.GetExpressionResult("Length*"));
 		}
 
-		// J23: an element's addable links are the document's descriptors whose ends take the element and the object in
+		// An element's addable links are the document's descriptors whose ends take the element and the object in
 		// the direction asked.
 		[Fact]
 		public unsafe void AddableLinksFollowDescriptorEnds()
