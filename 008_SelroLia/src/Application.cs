@@ -926,7 +926,7 @@ namespace SelroLia
 
         public static IDisposable ForceCulture()
         {
-            var result = new SelroLia.l.CultureChanger();
+            var result = new CultureChanger();
             return result;
         }
 
@@ -936,7 +936,7 @@ namespace SelroLia
             if( document == null )
                 throw new ArgumentNullException( "Document is null" );
 
-            var result = new SelroLia.l.UpdateUILocker( document );
+            var result = new UpdateUILocker( document );
             return result;
         }
 

@@ -627,7 +627,7 @@ internal unsafe partial class Module1
 	/// does not exist, or when any step throws; the exception is logged first.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool LoadLogicAssembly(SelroLia.QualityManagement.ag.ModuleLoader* a, string assemName)
+	internal unsafe static bool LoadLogicAssembly(SelroLia.QualityManagement.ModuleLoader* a, string assemName)
 	{
 		bool result;
 		try
@@ -756,19 +756,19 @@ internal unsafe partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static SelroLia.QualityManagement.ag.ModuleLoader** PassModuleLoaderPointerPointer(SelroLia.QualityManagement.ag.ModuleLoader** _Arg)
+	internal unsafe static SelroLia.QualityManagement.ModuleLoader** PassModuleLoaderPointerPointer(SelroLia.QualityManagement.ModuleLoader** _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static SelroLia.QualityManagement.ag.ModuleLoader* SwapModuleLoaderFromVoid(SelroLia.QualityManagement.ag.ModuleLoader** _Val, void** _New_val)
+	internal unsafe static SelroLia.QualityManagement.ModuleLoader* SwapModuleLoaderFromVoid(SelroLia.QualityManagement.ModuleLoader** _Val, void** _New_val)
 	{
 		long result = *(long*)_Val;
 		*(long*)_Val = *(long*)_New_val;
-		return (SelroLia.QualityManagement.ag.ModuleLoader*)result;
+		return (SelroLia.QualityManagement.ModuleLoader*)result;
 	}
 
-	internal unsafe static SelroLia.QualityManagement.ag.ModuleLoader** PassModuleLoaderPointerPointerArg(SelroLia.QualityManagement.ag.ModuleLoader** _Arg)
+	internal unsafe static SelroLia.QualityManagement.ModuleLoader** PassModuleLoaderPointerPointerArg(SelroLia.QualityManagement.ModuleLoader** _Arg)
 	{
 		return _Arg;
 	}

@@ -420,7 +420,7 @@ unsafe static partial class Module1 {
 		return _Val;
 	}
 
-	internal static SelroLia.Model.Structure.ae.NativeLinkedObjectInfo *PassThroughNativeLinkedObjectInfo(SelroLia.Model.Structure.ae.NativeLinkedObjectInfo *_Arg)
+	internal static SelroLia.Model.Structure.NativeLinkedObjectInfo *PassThroughNativeLinkedObjectInfo(SelroLia.Model.Structure.NativeLinkedObjectInfo *_Arg)
 	{
 		return _Arg;
 	}
@@ -502,12 +502,12 @@ unsafe static partial class Module1 {
 		return _Val;
 	}
 
-	internal static SelroLia.Model.Structure.ae.NativeLinkedObjectInfo **PassThroughNativeLinkedObjectInfoPointer(SelroLia.Model.Structure.ae.NativeLinkedObjectInfo **_Arg)
+	internal static SelroLia.Model.Structure.NativeLinkedObjectInfo **PassThroughNativeLinkedObjectInfoPointer(SelroLia.Model.Structure.NativeLinkedObjectInfo **_Arg)
 	{
 		return _Arg;
 	}
 
-	internal static SelroLia.Model.Structure.ae.NativeLinkedObjectInfo *PassThroughNativeLinkedObjectInfoAlt(SelroLia.Model.Structure.ae.NativeLinkedObjectInfo *_Arg)
+	internal static SelroLia.Model.Structure.NativeLinkedObjectInfo *PassThroughNativeLinkedObjectInfoAlt(SelroLia.Model.Structure.NativeLinkedObjectInfo *_Arg)
 	{
 		return _Arg;
 	}

@@ -92,7 +92,7 @@ namespace SelroLia.QualityManagement
         /// </summary>
         internal static unsafe qm.FixResult* FixLogic(uu* logic, qm.FixContext* context, qm.FixTask* task)
         {
-            using (ag.DocumentUndoHolder undo = new ag.DocumentUndoHolder(Module1.mws(context)))
+            using (DocumentUndoHolder undo = new DocumentUndoHolder(Module1.mws(context)))
             {
                 FixContext fixContext = new FixContext(context);
                 FixTask fixTask = new FixTask(task);

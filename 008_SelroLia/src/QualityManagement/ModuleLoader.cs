@@ -1,7 +1,7 @@
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 
-namespace SelroLia.QualityManagement.ag;
+namespace SelroLia.QualityManagement;
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
 [NativeCppClass]

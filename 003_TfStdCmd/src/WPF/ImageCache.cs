@@ -1,7 +1,7 @@
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-namespace TfStdCmd.WPF.n
+namespace TfStdCmd.WPF
 {
     /// <summary>
     /// Size keeps this opaque block at 56 bytes, whatever the fields declare.

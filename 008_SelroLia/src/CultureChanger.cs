@@ -2,7 +2,7 @@ using System;
 using System.Globalization;
 using System.Threading;
 
-namespace SelroLia.l
+namespace SelroLia
 {
 	/// <summary>
 	/// Switches the thread UI culture to Application.Culture for the lifetime of the instance;
@@ -45,7 +45,7 @@ namespace SelroLia.l
 	}
 }
 
-namespace SelroLia.l
+namespace SelroLia
 {
 	internal class UpdateUILocker: IDisposable {
 		bool m_IsDisposed;

@@ -1,7 +1,7 @@
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 
-namespace SelroLia.Model.Structure.ae;
+namespace SelroLia.Model.Structure;
 
 [StructLayout(LayoutKind.Sequential, Size = 296)]
 [NativeCppClass]

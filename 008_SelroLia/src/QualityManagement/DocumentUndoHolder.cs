@@ -1,6 +1,6 @@
 using System;
 
-namespace SelroLia.QualityManagement.ag
+namespace SelroLia.QualityManagement
 {
     /// <summary>
     /// Opens an undo block when created. Dispose commits the changes unless CancelChanges rolled
