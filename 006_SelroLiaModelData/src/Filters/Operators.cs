@@ -257,8 +257,8 @@ namespace SelroLia.Model.Data.Filters
 				sb.Insert(bracketStart, '\\');
 			}
 
-			// The pattern has no anchors, so "a_c" matches "xabcx"; it also keeps case.
-			return Regex.IsMatch(text, sb.ToString());
+			// The mask matches the whole value, so "a_c" does not match "xabcx"; it also keeps case.
+			return Regex.IsMatch(text, "^" + sb.ToString() + "$");
 		}
 	}
 

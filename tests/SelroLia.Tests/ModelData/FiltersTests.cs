@@ -33,9 +33,10 @@ namespace SelroLia.Tests.ModelData
         }
 
         [Fact]
-        public void MaskWildcardsAreLiteralInsideBrackets()
+        public void MaskMatchesTheWholeValueAndWildcardsAreLiteralInsideBrackets()
         {
-            Assert.True(ComparisonOperator.MatchMask.Compare("xabcx", "a_c"));
+            Assert.False(ComparisonOperator.MatchMask.Compare("xabcx", "a_c"));
+            Assert.False(ComparisonOperator.MatchMask.Compare("bag", "a%"));
             Assert.True(ComparisonOperator.MatchMask.Compare("a1234c", "a%c"));
             Assert.False(ComparisonOperator.MatchMask.Compare("abc", "a[_]c"));
             Assert.True(ComparisonOperator.MatchMask.Compare("a_c", "a[_]c"));
