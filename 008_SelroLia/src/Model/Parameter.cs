@@ -157,8 +157,8 @@ namespace SelroLia.Model
         public unsafe Unit Unit
         {
             get { return _unit; }
-            // Re-converts the cached value only when a variable with a unit is bound, so for a
-            // plain constant the value is left as typed.
+            // Converts the bound variable's value again only when it has a unit, so for a plain
+            // constant the value is left as typed.
             set
             {
                 _unit = value;
@@ -169,7 +169,7 @@ namespace SelroLia.Model
                     {
                         tftypes.Unit* nativeObj = _variable.Unit.GetNativeObj();
                         tftypes.Unit* nativeObj2 = unit.GetNativeObj();
-                        double value2 = _value;
+                        double value2 = _variable.RealValue;
                         _value = NativeMethods.ConvertUnitValue(nativeObj, nativeObj2, value2);
                     }
                 }

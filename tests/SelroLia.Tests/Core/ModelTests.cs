@@ -58,7 +58,8 @@ namespace SelroLia.Tests.Core
 
     public class ParameterTests : SessionTest
     {
-        // A parameter bound to a variable takes its value; assigning a number unbinds it; IntValue truncates.
+        // A parameter bound to a variable takes its value, in the parameter's unit however often it is set;
+        // assigning a number unbinds it; IntValue truncates.
         [Fact]
         public void Parameter_BoundOrConstant()
         {
@@ -76,6 +77,16 @@ namespace SelroLia.Tests.Core
             Assert.Equal(-1, bound.VarIndex);
             Assert.Equal(-2, bound.IntValue);
             Assert.Equal(2, new Parameter(v).IntValue);
+
+            CommonUnits units = SelroLia.Application.Units.CommonUnits;
+            doc.BeginChanges("u");
+            Variable length = doc.CreateRealVariable("l", 1000.0);
+            length.Unit = units.Milimeter;
+            doc.EndChanges();
+            Parameter inMeters = length;
+            inMeters.Unit = units.Meter;
+            inMeters.Unit = units.Meter;
+            Assert.Equal(1.0, inMeters.Value, 9);
             doc.Close();
         }
     }
