@@ -110,8 +110,7 @@ namespace SelroLia
             get
             {
                 // Native country codes are not in Language enum order, for example code 1 maps to
-                // Chinese although Language.Chinese is 3. Any unknown code, including the Czech
-                // value, falls back to Russian.
+                // Chinese although Language.Chinese is 3. Any unknown code falls back to Russian.
                 switch (*(int*)NativeMethods.Country)
                 {
                     case 0:    return Language.Russian;
@@ -122,6 +121,7 @@ namespace SelroLia
                     case 5:    return Language.Polish;
                     case 6:    return Language.Korean;
                     case 7:    return Language.Japanese;
+                    case 8:    return Language.Czech;
                     default:   return Language.Russian;
                 }
             }

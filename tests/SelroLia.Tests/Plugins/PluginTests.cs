@@ -159,9 +159,13 @@ namespace SelroLia.Tests.Plugins
         }
 
         // A text set in the host's string table wins over the resource; an unknown key gives false.
+        // The host's language code 8 is Czech.
         [Fact]
         public void StringsComeFromTheStringTableThenTheResources()
         {
+            *(int*)NativeMethods.Country = 8;
+            Assert.Equal(Application.Language.Czech, Application.InterfaceLanguage);
+            *(int*)NativeMethods.Country = 0;
             StringManager strings = Application.Strings;
             Assert.Equal("PD_Zones_Caption", strings["PD_Zones_Caption"]);
             strings["PD_Zones_Caption"] = "Zones";
