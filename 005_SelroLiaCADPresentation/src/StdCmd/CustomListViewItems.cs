@@ -81,8 +81,7 @@ namespace SelroLia.CAD.Presentation.StdCmd
 				return _isChecked;
 			}
 
-			// Notifies on every set, even when the value is unchanged. It raises the name
-			// "IsCheckedChanged" rather than "IsChecked", so listeners must watch for that name.
+			// Notifies on every set, even when the value is unchanged.
 			set
 			{
 				_isChecked = value;
@@ -178,7 +177,7 @@ namespace SelroLia.CAD.Presentation.StdCmd
 
 		protected virtual void IsCheckedChanged( [CallerMemberName] string prop = "" )
 		{
-			NotifyPropertyChanged( "IsCheckedChanged" );
+			NotifyPropertyChanged( prop );
 		}
 
 		protected void NotifyPropertyChangedImpl( [CallerMemberName] string prop = "" )
