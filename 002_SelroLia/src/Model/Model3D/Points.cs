@@ -263,8 +263,7 @@ namespace SelroLia.Model.Model3D
 			{
 				get
 				{
-					// This code does not follow the 9 to 12 run used by the other planes.
-					IntPtr method = new IntPtr(125);
+					IntPtr method = new IntPtr(13);
 					return new ModelPlane (m_pNode, method);
 				}
 			}
