@@ -112,7 +112,7 @@ namespace SelroLia.Model
         {
             get { return _variable; }
             // The value is cached when the variable is set; later changes to the variable are not
-            // seen until it is assigned again.
+            // seen until it, or a unit, is assigned again.
             set
             {
                 _variable = value;
